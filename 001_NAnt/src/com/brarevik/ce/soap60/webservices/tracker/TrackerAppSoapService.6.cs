@@ -1,0 +1,700 @@
+namespace com.brarevik.ce.soap60.webservices.tracker {
+    using System.Xml.Serialization;
+    using System;
+    using System.Web.Services.Protocols;
+    
+    
+    public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// The lazy check creates the completion delegate once per client instance, and every later
+        /// getArtifactData2Async call reuses it. Dropping the check still works, but it allocates a
+        /// new delegate on each call.
+        /// </summary>
+        public void getArtifactData2Async(string sessionId, string artifactId, object userState) {
+            if ((this.getArtifactData2OperationCompleted == null)) {
+                this.getArtifactData2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetArtifactData2OperationCompleted);
+            }
+            string c0 = "getArtifactData2";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = artifactId;
+            // The operation name must equal the synchronous method name that carries the
+            // SoapRpcMethod attribute. The framework resolves the message layout from that method,
+            // not from this one.
+            this.InvokeAsync(c0, c1, this.getArtifactData2OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// The framework calls this when getArtifactData2Async finishes. When ju is null the
+        /// completion is discarded, and so is any server fault held in Error. Callers using this
+        /// path only see failures if ju is set before the call.
+        /// </summary>
+        private void OngetArtifactData2OperationCompleted(object arg) {
+            if ((this.ju != null)) {
+                // The framework always passes an InvokeCompletedEventArgs here, so the cast cannot
+                // fail for callbacks it raises. Results stays null when Error is set, and the
+                // wrapper is built without inspecting it.
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ju(this, new getArtifactData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <summary>
+        /// The RPC attribute gives an empty SOAPAction and fixes request and response elements to
+        /// the service namespace. Both namespaces must match the server's schema exactly, or the
+        /// server rejects the call or the reply fails to deserialize.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getArtifactData3Return")]
+        public Artifact3SoapDO getArtifactData3(string sessionId, string artifactId) {
+            // RPC encoding is positional. Each slot in the argument array must follow the order of
+            // this method's parameters, because the serializer pairs them by index.
+            string c0 = "getArtifactData3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = artifactId;
+            // Invoke blocks until the reply arrives. A server fault is rethrown as a SoapException
+            // rather than returned.
+            object[] c2 = this.Invoke(c0, c1);
+            // Slot 0 of the results holds the value named by the return element
+            // getArtifactData3Return. A reply whose type differs from Artifact3SoapDO fails here
+            // with an InvalidCastException.
+            return ((Artifact3SoapDO)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetArtifactData3(string sessionId, string artifactId, System.AsyncCallback callback, object asyncState) {
+            // The Begin path still names the synchronous operation. Begin and End are not web
+            // methods themselves, and only the name of the attributed method is recognised.
+            string c0 = "getArtifactData3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = artifactId;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        /// <summary>
+        /// EndInvoke must receive the IAsyncResult from the matching Begin call on this client. It
+        /// rethrows any fault from the exchange, so faults surface here and not in Begin.
+        /// </summary>
+        public Artifact3SoapDO EndgetArtifactData3(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((Artifact3SoapDO)(c0[0]));
+        }
+        
+        /// <summary>
+        /// Passing a null userState lets several calls run at once. They then cannot be told apart
+        /// by state or cancelled one at a time.
+        /// </summary>
+        public void getArtifactData3Async(string sessionId, string artifactId) {
+            this.getArtifactData3Async(sessionId, artifactId, null);
+        }
+        
+        /// <summary>
+        /// A non-null userState must be unique among this client's pending async calls. The
+        /// framework rejects a state object that is already in use, and the same object is what
+        /// CancelAsync takes.
+        /// </summary>
+        public void getArtifactData3Async(string sessionId, string artifactId, object userState) {
+            if ((this.getArtifactData3OperationCompleted == null)) {
+                this.getArtifactData3OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetArtifactData3OperationCompleted);
+            }
+            string c0 = "getArtifactData3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = artifactId;
+            this.InvokeAsync(c0, c1, this.getArtifactData3OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When jv is null, the result and any error of getArtifactData3Async are dropped without
+        /// notice.
+        /// </summary>
+        private void OngetArtifactData3OperationCompleted(object arg) {
+            if ((this.jv != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.jv(this, new getArtifactData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <summary>
+        /// Same namespaces and empty SOAPAction as the other operations. Only the return element
+        /// name differs per operation.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("createArtifact2Return")]
+        public ArtifactSoapDO createArtifact2(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
+            string c0 = "createArtifact2";
+            // There are 18 slots in parameter order. Value-typed fields such as priority,
+            // estimatedEffort, remainingEffort and points are boxed and always sent, so zero is
+            // sent as a real value, not as an absent one.
+            object[] c1 = new object[18];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            c1[13] = assignedUsername;
+            c1[14] = releaseId;
+            c1[15] = planningFolderId;
+            // Null flexFields or attachments are passed through unchanged. How the server treats
+            // them is decided remotely, not by this client.
+            c1[16] = flexFields;
+            c1[17] = attachments;
+            object[] c2 = this.Invoke(c0, c1);
+            // The created artifact comes back as ArtifactSoapDO. createArtifact3 returns
+            // Artifact2SoapDO instead, so the two are not interchangeable at the call site.
+            return ((ArtifactSoapDO)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegincreateArtifact2(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, System.AsyncCallback callback, object asyncState) {
+            string c0 = "createArtifact2";
+            // This layout must stay identical to createArtifact2 above. The Begin and sync paths
+            // share one wire contract, and a shifted index sends a value under the wrong
+            // parameter.
+            object[] c1 = new object[18];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            c1[13] = assignedUsername;
+            c1[14] = releaseId;
+            c1[15] = planningFolderId;
+            c1[16] = flexFields;
+            c1[17] = attachments;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        /// <summary>
+        /// EndcreateArtifact2 is the point where a failed create surfaces as an exception on the
+        /// Begin/End path.
+        /// </summary>
+        public ArtifactSoapDO EndcreateArtifact2(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((ArtifactSoapDO)(c0[0]));
+        }
+        
+        public void createArtifact2Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
+            this.createArtifact2Async(sessionId, trackerId, title, description, group, category, status, customer, priority, estimatedEffort, remainingEffort, autosumming, points, assignedUsername, releaseId, planningFolderId, flexFields, attachments, null);
+        }
+        
+        /// <summary>
+        /// The overload without userState forwards null, so the rules for a null state apply to it.
+        /// </summary>
+        public void createArtifact2Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, object userState) {
+            if ((this.createArtifact2OperationCompleted == null)) {
+                this.createArtifact2OperationCompleted = new System.Threading.SendOrPostCallback(this.OncreateArtifact2OperationCompleted);
+            }
+            string c0 = "createArtifact2";
+            // Same 18-slot layout as the synchronous createArtifact2. Keep all three copies in
+            // step when the parameter list changes.
+            object[] c1 = new object[18];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            c1[13] = assignedUsername;
+            c1[14] = releaseId;
+            c1[15] = planningFolderId;
+            c1[16] = flexFields;
+            c1[17] = attachments;
+            this.InvokeAsync(c0, c1, this.createArtifact2OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When jw is null, a failed createArtifact2Async leaves no trace on the client, even
+        /// though the artifact may or may not exist on the server.
+        /// </summary>
+        private void OncreateArtifact2OperationCompleted(object arg) {
+            if ((this.jw != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.jw(this, new createArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <summary>
+        /// createArtifact3 is a separate operation with its own parameter list, not an overload of
+        /// createArtifact2 on the wire.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("createArtifact3Return")]
+        public Artifact2SoapDO createArtifact3(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
+            string c0 = "createArtifact3";
+            // There are 20 slots, not 18. autoSummingPoints at 13 and teamId at 17 push every
+            // later field down, so assignedUsername moves to 14 and flexFields to 18. Copying
+            // indices from createArtifact2 misplaces every field after points.
+            object[] c1 = new object[20];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            // autoSummingPoints is a separate flag from autosumming at 11. Both are boolean and
+            // both are always sent, so mixing up their positions gives no error, only the wrong
+            // behaviour.
+            c1[13] = autoSummingPoints;
+            c1[14] = assignedUsername;
+            c1[15] = releaseId;
+            c1[16] = planningFolderId;
+            c1[17] = teamId;
+            c1[18] = flexFields;
+            c1[19] = attachments;
+            object[] c2 = this.Invoke(c0, c1);
+            return ((Artifact2SoapDO)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegincreateArtifact3(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, System.AsyncCallback callback, object asyncState) {
+            string c0 = "createArtifact3";
+            // Must mirror the 20-slot order of the synchronous createArtifact3 exactly.
+            object[] c1 = new object[20];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            c1[13] = autoSummingPoints;
+            c1[14] = assignedUsername;
+            c1[15] = releaseId;
+            c1[16] = planningFolderId;
+            c1[17] = teamId;
+            c1[18] = flexFields;
+            c1[19] = attachments;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        public Artifact2SoapDO EndcreateArtifact3(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((Artifact2SoapDO)(c0[0]));
+        }
+        
+        public void createArtifact3Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
+            this.createArtifact3Async(sessionId, trackerId, title, description, group, category, status, customer, priority, estimatedEffort, remainingEffort, autosumming, points, autoSummingPoints, assignedUsername, releaseId, planningFolderId, teamId, flexFields, attachments, null);
+        }
+        
+        public void createArtifact3Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, object userState) {
+            if ((this.createArtifact3OperationCompleted == null)) {
+                this.createArtifact3OperationCompleted = new System.Threading.SendOrPostCallback(this.OncreateArtifact3OperationCompleted);
+            }
+            string c0 = "createArtifact3";
+            // Must mirror the 20-slot order of the synchronous createArtifact3 exactly.
+            object[] c1 = new object[20];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = title;
+            c1[3] = description;
+            c1[4] = group;
+            c1[5] = category;
+            c1[6] = status;
+            c1[7] = customer;
+            c1[8] = priority;
+            c1[9] = estimatedEffort;
+            c1[10] = remainingEffort;
+            c1[11] = autosumming;
+            c1[12] = points;
+            c1[13] = autoSummingPoints;
+            c1[14] = assignedUsername;
+            c1[15] = releaseId;
+            c1[16] = planningFolderId;
+            c1[17] = teamId;
+            c1[18] = flexFields;
+            c1[19] = attachments;
+            this.InvokeAsync(c0, c1, this.createArtifact3OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When jx is null, the outcome of createArtifact3Async is discarded, including faults.
+        /// </summary>
+        private void OncreateArtifact3OperationCompleted(object arg) {
+            if ((this.jx != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.jx(this, new createArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getAllowedWorkflowTransitionList3Return")]
+        public WorkflowTransition3SoapList getAllowedWorkflowTransitionList3(string sessionId, string trackerId) {
+            // The transition list is scoped by trackerId alone, so it covers the tracker's
+            // workflow as a whole rather than one artifact.
+            string c0 = "getAllowedWorkflowTransitionList3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            object[] c2 = this.Invoke(c0, c1);
+            // The reply is deserialized as WorkflowTransition3SoapList. Any other returned type
+            // throws at this cast.
+            return ((WorkflowTransition3SoapList)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetAllowedWorkflowTransitionList3(string sessionId, string trackerId, System.AsyncCallback callback, object asyncState) {
+            string c0 = "getAllowedWorkflowTransitionList3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        public WorkflowTransition3SoapList EndgetAllowedWorkflowTransitionList3(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((WorkflowTransition3SoapList)(c0[0]));
+        }
+        
+        public void getAllowedWorkflowTransitionList3Async(string sessionId, string trackerId) {
+            this.getAllowedWorkflowTransitionList3Async(sessionId, trackerId, null);
+        }
+        
+        public void getAllowedWorkflowTransitionList3Async(string sessionId, string trackerId, object userState) {
+            if ((this.getAllowedWorkflowTransitionList3OperationCompleted == null)) {
+                this.getAllowedWorkflowTransitionList3OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetAllowedWorkflowTransitionList3OperationCompleted);
+            }
+            string c0 = "getAllowedWorkflowTransitionList3";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            this.InvokeAsync(c0, c1, this.getAllowedWorkflowTransitionList3OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When jy is null, the transition list result is discarded.
+        /// </summary>
+        private void OngetAllowedWorkflowTransitionList3OperationCompleted(object arg) {
+            if ((this.jy != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.jy(this, new getAllowedWorkflowTransitionList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("findArtifacts2Return")]
+        public Artifact2SoapList findArtifacts2(
+                    string sessionId, 
+                    string queryString, 
+                    string projectId, 
+                    bool searchAttachments) {
+            string c0 = "findArtifacts2";
+            // Four slots in parameter order. searchAttachments is boxed and always sent, so false
+            // explicitly asks the server not to search attachments.
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            // The query text is sent as given. Any quoting or syntax rules belong to the server.
+            c1[1] = queryString;
+            c1[2] = projectId;
+            c1[3] = searchAttachments;
+            object[] c2 = this.Invoke(c0, c1);
+            return ((Artifact2SoapList)(c2[0]));
+        }
+        
+        public System.IAsyncResult BeginfindArtifacts2(string sessionId, string queryString, string projectId, bool searchAttachments, System.AsyncCallback callback, object asyncState) {
+            string c0 = "findArtifacts2";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = queryString;
+            c1[2] = projectId;
+            c1[3] = searchAttachments;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        public Artifact2SoapList EndfindArtifacts2(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((Artifact2SoapList)(c0[0]));
+        }
+        
+        public void findArtifacts2Async(string sessionId, string queryString, string projectId, bool searchAttachments) {
+            this.findArtifacts2Async(sessionId, queryString, projectId, searchAttachments, null);
+        }
+        
+        public void findArtifacts2Async(string sessionId, string queryString, string projectId, bool searchAttachments, object userState) {
+            if ((this.findArtifacts2OperationCompleted == null)) {
+                this.findArtifacts2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnfindArtifacts2OperationCompleted);
+            }
+            string c0 = "findArtifacts2";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = queryString;
+            c1[2] = projectId;
+            c1[3] = searchAttachments;
+            this.InvokeAsync(c0, c1, this.findArtifacts2OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When jz is null, search results and errors from findArtifacts2Async are dropped.
+        /// </summary>
+        private void OnfindArtifacts2OperationCompleted(object arg) {
+            if ((this.jz != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.jz(this, new findArtifacts2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getFields2Return")]
+        public TrackerField2SoapDO[] getFields2(string sessionId, string trackerId) {
+            string c0 = "getFields2";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            object[] c2 = this.Invoke(c0, c1);
+            // The result is an array, not a list wrapper. It can arrive as null if the reply
+            // carries no element, so callers should check it before indexing.
+            return ((TrackerField2SoapDO[])(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetFields2(string sessionId, string trackerId, System.AsyncCallback callback, object asyncState) {
+            string c0 = "getFields2";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        /// <summary>
+        /// The same array-or-null result as getFields2, returned after the exchange completes.
+        /// </summary>
+        public TrackerField2SoapDO[] EndgetFields2(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((TrackerField2SoapDO[])(c0[0]));
+        }
+        
+        public void getFields2Async(string sessionId, string trackerId) {
+            this.getFields2Async(sessionId, trackerId, null);
+        }
+        
+        public void getFields2Async(string sessionId, string trackerId, object userState) {
+            if ((this.getFields2OperationCompleted == null)) {
+                this.getFields2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetFields2OperationCompleted);
+            }
+            string c0 = "getFields2";
+            object[] c1 = new object[2];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            this.InvokeAsync(c0, c1, this.getFields2OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When ka is null, the field data is discarded.
+        /// </summary>
+        private void OngetFields2OperationCompleted(object arg) {
+            if ((this.ka != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ka(this, new getFields2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getCrossTrackerArtifactListReturn")]
+        public ArtifactDetailSoapList getCrossTrackerArtifactList(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
+            string c0 = "getCrossTrackerArtifactList";
+            // filters comes before selectedColumns here. getArtifactDetailList2 orders them the
+            // other way, so positional copying between the two swaps the arrays.
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            object[] c2 = this.Invoke(c0, c1);
+            // The cross-tracker list is scoped by containerId rather than by a tracker. The result
+            // type is ArtifactDetailSoapList, not the 2 variant.
+            return ((ArtifactDetailSoapList)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetCrossTrackerArtifactList(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, System.AsyncCallback callback, object asyncState) {
+            string c0 = "getCrossTrackerArtifactList";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        public ArtifactDetailSoapList EndgetCrossTrackerArtifactList(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((ArtifactDetailSoapList)(c0[0]));
+        }
+        
+        public void getCrossTrackerArtifactListAsync(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
+            this.getCrossTrackerArtifactListAsync(sessionId, containerId, filters, selectedColumns, null);
+        }
+        
+        public void getCrossTrackerArtifactListAsync(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, object userState) {
+            if ((this.getCrossTrackerArtifactListOperationCompleted == null)) {
+                this.getCrossTrackerArtifactListOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetCrossTrackerArtifactListOperationCompleted);
+            }
+            string c0 = "getCrossTrackerArtifactList";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            this.InvokeAsync(c0, c1, this.getCrossTrackerArtifactListOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When kb is null, the cross-tracker result is discarded.
+        /// </summary>
+        private void OngetCrossTrackerArtifactListOperationCompleted(object arg) {
+            if ((this.kb != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.kb(this, new getCrossTrackerArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getCrossTrackerArtifactList2Return")]
+        public ArtifactDetail2SoapList getCrossTrackerArtifactList2(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
+            // The same arguments as getCrossTrackerArtifactList but a different operation. The
+            // reply is ArtifactDetail2SoapList, so the two results cannot be cast to each other.
+            string c0 = "getCrossTrackerArtifactList2";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            object[] c2 = this.Invoke(c0, c1);
+            return ((ArtifactDetail2SoapList)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetCrossTrackerArtifactList2(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, System.AsyncCallback callback, object asyncState) {
+            string c0 = "getCrossTrackerArtifactList2";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        public ArtifactDetail2SoapList EndgetCrossTrackerArtifactList2(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((ArtifactDetail2SoapList)(c0[0]));
+        }
+        
+        public void getCrossTrackerArtifactList2Async(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
+            this.getCrossTrackerArtifactList2Async(sessionId, containerId, filters, selectedColumns, null);
+        }
+        
+        public void getCrossTrackerArtifactList2Async(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, object userState) {
+            if ((this.getCrossTrackerArtifactList2OperationCompleted == null)) {
+                this.getCrossTrackerArtifactList2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetCrossTrackerArtifactList2OperationCompleted);
+            }
+            string c0 = "getCrossTrackerArtifactList2";
+            object[] c1 = new object[4];
+            c1[0] = sessionId;
+            c1[1] = containerId;
+            c1[2] = filters;
+            c1[3] = selectedColumns;
+            this.InvokeAsync(c0, c1, this.getCrossTrackerArtifactList2OperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// When kc is null, the result of getCrossTrackerArtifactList2Async is discarded.
+        /// </summary>
+        private void OngetCrossTrackerArtifactList2OperationCompleted(object arg) {
+            if ((this.kc != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.kc(this, new getCrossTrackerArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getArtifactDetailList2Return")]
+        public ArtifactDetail2SoapList getArtifactDetailList2(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery) {
+            string c0 = "getArtifactDetailList2";
+            // There are nine slots. selectedColumns sits before filters, the reverse of the
+            // cross-tracker calls, with sortKeys after them.
+            object[] c1 = new object[9];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = selectedColumns;
+            c1[3] = filters;
+            c1[4] = sortKeys;
+            // startIndex and maxRows page the result. For example, startIndex 50 with maxRows 25
+            // asks for the third page of 25 rows, provided the index starts at zero on the server.
+            c1[5] = startIndex;
+            c1[6] = maxRows;
+            // Both flags are always sent. exceptionIfExpiredCache and forceNewQuery tell the
+            // server how to treat a previously cached query, and the behaviour lives entirely on
+            // the server side.
+            c1[7] = exceptionIfExpiredCache;
+            c1[8] = forceNewQuery;
+            object[] c2 = this.Invoke(c0, c1);
+            // Paged rows come back as ArtifactDetail2SoapList. A mismatched reply type throws
+            // here.
+            return ((ArtifactDetail2SoapList)(c2[0]));
+        }
+        
+        public System.IAsyncResult BegingetArtifactDetailList2(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery, System.AsyncCallback callback, object asyncState) {
+            string c0 = "getArtifactDetailList2";
+            // This Begin path must keep the same nine-slot order as the synchronous
+            // getArtifactDetailList2.
+            object[] c1 = new object[9];
+            c1[0] = sessionId;
+            c1[1] = trackerId;
+            c1[2] = selectedColumns;
+            c1[3] = filters;
+            c1[4] = sortKeys;
+            c1[5] = startIndex;
+            c1[6] = maxRows;
+            c1[7] = exceptionIfExpiredCache;
+            c1[8] = forceNewQuery;
+            return this.BeginInvoke(c0, c1, callback, asyncState);
+        }
+        
+        /// <summary>
+        /// Any fault from the paged query, including one the server raises because of
+        /// exceptionIfExpiredCache, is rethrown here.
+        /// </summary>
+        public ArtifactDetail2SoapList EndgetArtifactDetailList2(System.IAsyncResult asyncResult) {
+            object[] c0 = this.EndInvoke(asyncResult);
+            return ((ArtifactDetail2SoapList)(c0[0]));
+        }
+        
+        public void getArtifactDetailList2Async(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery) {
+            // Forwards a null userState, so several such calls may be pending together but cannot
+            // be cancelled one at a time.
+            this.getArtifactDetailList2Async(sessionId, trackerId, selectedColumns, filters, sortKeys, startIndex, maxRows, exceptionIfExpiredCache, forceNewQuery, null);
+        }
+    }
+}

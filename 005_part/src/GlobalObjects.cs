@@ -1,0 +1,34 @@
+using System;
+
+using TorlalioCoderQuery; 
+
+class GlobalObjects
+{
+    /// <summary>
+    /// Builds one shared instance of every query object, so all callers reuse the same state; a
+    /// query's input fields keep the last values set.
+    /// </summary>
+    unsafe static GlobalObjects()
+    {
+        GlobalObjects.Environment = new MCEnvironment();
+        GlobalObjects.ModuleQueryObject = new ModuleQuery();
+        GlobalObjects.ResourceQueryObject = new ResourceQuery();
+        GlobalObjects.BehaviorQueryObject = new BehaviorQuery();
+        GlobalObjects.ToolchainQueryObject = new ToolchainQuery();
+        GlobalObjects.NativeSizesQueryObject = new NativeSizesQuery();
+        GlobalObjects.TextNodeQueryObject = new TextNodeQuery();
+        GlobalObjects.LastQueryResult = (sbyte*)null;
+    }
+
+    public static MCEnvironment Environment;
+    public static ModuleQuery ModuleQueryObject;
+    public static ResourceQuery ResourceQueryObject;
+    public static BehaviorQuery BehaviorQueryObject;
+    public static ToolchainQuery ToolchainQueryObject;
+    public static NativeSizesQuery NativeSizesQueryObject;
+    public static TextNodeQuery TextNodeQueryObject;
+    /// <summary>
+    /// Holds the only unmanaged buffer handed out; whichever query runs next frees it.
+    /// </summary>
+    public unsafe static sbyte* LastQueryResult;
+}

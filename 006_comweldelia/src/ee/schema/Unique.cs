@@ -1,0 +1,14 @@
+namespace com.weldelia.ee.schema
+{
+	public class Unique : IdentityConstraint
+	{
+		public Unique()
+		{
+		}
+
+		public override string getConstraintCategory()
+		{
+			return "unique";
+		}
+	}
+}
