@@ -11,12 +11,12 @@ class GlobalObjects
     unsafe static GlobalObjects()
     {
         GlobalObjects.Environment = new MCEnvironment();
-        GlobalObjects.ModuleQueryObject = new ModuleQuery();
-        GlobalObjects.ResourceQueryObject = new ResourceQuery();
-        GlobalObjects.BehaviorQueryObject = new BehaviorQuery();
-        GlobalObjects.ToolchainQueryObject = new ToolchainQuery();
-        GlobalObjects.NativeSizesQueryObject = new NativeSizesQuery();
-        GlobalObjects.TextNodeQueryObject = new TextNodeQuery();
+        GlobalObjects.ModuleQueryObject = new ModuleQuery(GlobalObjects.Environment);
+        GlobalObjects.ResourceQueryObject = new ResourceQuery(GlobalObjects.Environment);
+        GlobalObjects.BehaviorQueryObject = new BehaviorQuery(GlobalObjects.Environment);
+        GlobalObjects.ToolchainQueryObject = new ToolchainQuery(GlobalObjects.Environment);
+        GlobalObjects.NativeSizesQueryObject = new NativeSizesQuery(GlobalObjects.Environment);
+        GlobalObjects.TextNodeQueryObject = new TextNodeQuery(GlobalObjects.Environment);
         GlobalObjects.LastQueryResult = (sbyte*)null;
     }
 

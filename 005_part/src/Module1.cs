@@ -61,6 +61,7 @@ internal class Module1
     /// <summary>
     /// Sets the MOTOCODER folder and licensing info used by the query functions.
     /// </summary>
+    [UnmanagedCallersOnly(EntryPoint = "motocoder_environment")]
     internal unsafe static void motocoder_environment(sbyte* motocoder_dir, sbyte* licensed_product, sbyte* licensed_version)
     {
         // The handler is attached before the environment is set, so assemblies needed by
@@ -84,6 +85,7 @@ internal class Module1
     /// Returns a native ANSI buffer owned by this class, or null if anything throws; the same
     /// pattern applies to every query below.
     /// </summary>
+    [UnmanagedCallersOnly(EntryPoint = "modules_query")]
     internal unsafe static sbyte* modules_query(sbyte* module_pattern)
     {
         try
@@ -112,6 +114,7 @@ internal class Module1
         }
     }
 
+    [UnmanagedCallersOnly(EntryPoint = "resources_query")]
     internal unsafe static sbyte* resources_query(sbyte* behavior, sbyte* module)
     {
         try
@@ -134,6 +137,7 @@ internal class Module1
         }
     }
 
+    [UnmanagedCallersOnly(EntryPoint = "behaviors_query")]
     internal unsafe static sbyte* behaviors_query(sbyte* resource_set, sbyte* module)
     {
         try
@@ -156,6 +160,7 @@ internal class Module1
         }
     }
 
+    [UnmanagedCallersOnly(EntryPoint = "toolchains_query")]
     internal unsafe static sbyte* toolchains_query(sbyte* module)
     {
         try
@@ -177,6 +182,7 @@ internal class Module1
         }
     }
 
+    [UnmanagedCallersOnly(EntryPoint = "nativesizes_query")]
     internal unsafe static sbyte* nativesizes_query(sbyte* module)
     {
         try
@@ -198,6 +204,7 @@ internal class Module1
         }
     }
 
+    [UnmanagedCallersOnly(EntryPoint = "textnode_query")]
     internal unsafe static sbyte* textnode_query(sbyte* xpath, sbyte* module)
     {
         try
