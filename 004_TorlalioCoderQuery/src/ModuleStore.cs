@@ -14,8 +14,6 @@ namespace TorlalioCoderQuery
     /// </summary>
     internal static class ModuleStore
     {
-        internal const string IncludeElement = "IncludeXML";
-
         internal static bool IsAllowed(IEnvironment environment, string module)
         {
             if (ModuleLicenseData.AllowReleasedModulesOnly && Array.IndexOf(ModuleLicenseData.Released, module) < 0)
@@ -56,7 +54,7 @@ namespace TorlalioCoderQuery
             }
             // The file is taken relative to the including file; the XPath defaults to every child of
             // the included document's root.
-            foreach (XmlElement include in document.SelectNodes("//" + IncludeElement).Cast<XmlElement>().ToList())
+            foreach (XmlElement include in document.SelectNodes("//IncludeXML").Cast<XmlElement>().ToList())
             {
                 string xpath = include.GetAttribute("XPath");
                 XmlDocument included = LoadXml(Path.Combine(Path.GetDirectoryName(path), include.GetAttribute("File")));
