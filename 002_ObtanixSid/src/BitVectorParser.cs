@@ -102,9 +102,8 @@ namespace Obtanix.Sid
 			}
 			IBitFieldDataTypeDescriptor bitDataType = new BitFieldBooleanDescriptor( _isSigned, new ParameterName( _baseParameterName ), position );
 
-			// Static parameters get no initial value. Otherwise the bit is taken from the base
-			// initial value, which must then be non-null.
-			TextValue bitInitialValue = _access == AccessType.Static ? null : new TextValue(bitDataType.ExtractFieldValue(_baseInitialValue), _baseInitialValue.CultureInfo);
+			// Read-only parameters, and bits of a base without initial value, get no initial value.
+			TextValue bitInitialValue = _access == AccessType.ReadOnly || _baseInitialValue == null ? null : new TextValue(bitDataType.ExtractFieldValue(_baseInitialValue), _baseInitialValue.CultureInfo);
 			var parameterDescriptor = new ParameterDescriptor(
 				name,
 				new CommunicationProperties( 0, null, null),
