@@ -457,10 +457,6 @@ namespace Obtanix.Sid.Descriptors
                 }
                 else if (subNode.Name.Equals("Event"))
                 {
-                    // _attributes is overwritten at each Event element with the attributes read so
-                    // far, so it holds only the Attribute elements that come before the last Event
-                    // element. The count check after the loop uses the local list instead.
-                    _attributes = attributes.ToArray();
                     eventDescriptors.Add(new EventDescriptor(subNode));
                 }
                 else if (subNode.Name.Equals("Security"))
@@ -508,6 +504,7 @@ namespace Obtanix.Sid.Descriptors
             {
                 throw new FormatException("Missing StateCommunicationProperties elements");
             }
+            _attributes = attributes.ToArray();
             _eventDescriptors = eventDescriptors.ToArray();
         }
 

@@ -145,8 +145,8 @@ namespace Obtanix.Sid.Descriptors
         /// <value>The byte count.</value>
         public int ByteCount
         {
-            // Dividing by 1 leaves the bit total unchanged, so 16x16 reports 32.
-            get { return (_wholeSize + _fractionSize) / 1; }
+            // Whole bytes of the bit total, so 16x16 reports 4.
+            get { return (_wholeSize + _fractionSize) / 8; }
         }
 
         /// <summary>

@@ -352,21 +352,21 @@ namespace Obtanix.Sid.Descriptors
 
         /// <summary>
         /// logicalFieldIndex counts expanded sub-fields, and valueIndex counts stored values. The
-        /// loop moves i forward past sub-fields as it walks.
+        /// loop moves i, the logical index of the stored value, forward past sub-fields as it walks.
         /// </summary>
         public TextValue ExtractFieldValue(TextValue value, int logicalFieldIndex)
         {
             IDataTypeDescriptor dataType = null;
             int valueIndex = 0;
-            for (int i = 0; i < logicalFieldIndex; i++)
+            for (int i = 0; i <= logicalFieldIndex; valueIndex++)
             {
-                dataType = _fields[i].Value;
+                dataType = _fields[valueIndex].Value;
                 if (dataType is BitFieldsDescriptor)
                 {
                     int j = 0;
                     foreach (KeyValuePair<string, IDataTypeDescriptor> bitField in ((BitFieldsDescriptor)dataType).GetFields())
                     {
-                        if (valueIndex + j == logicalFieldIndex)
+                        if (i + j == logicalFieldIndex)
                         {
                             return new TextValue(((IBitFieldDataTypeDescriptor)bitField.Value).ExtractFieldValue(value[valueIndex]));
                         }
@@ -374,7 +374,10 @@ namespace Obtanix.Sid.Descriptors
                     }
                     i += j;
                 }
-                valueIndex++;
+                else if (i++ == logicalFieldIndex)
+                {
+                    break;
+                }
             }
 
             // When the index lands on a plain field, that stored value is returned.
