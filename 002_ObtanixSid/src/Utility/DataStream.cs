@@ -81,7 +81,7 @@ namespace Obtanix.Utility
 
         public void WriteTimer(TimeSpan value, float resolution)
         {
-            WriteUInt32((uint)Math.Round(value.TotalSeconds / resolution));
+            WriteUInt32((uint)Math.Round((decimal)value.TotalSeconds / (decimal)resolution));
         }
 
         public void WriteWgTime(TimeSpan value)
@@ -166,7 +166,7 @@ namespace Obtanix.Utility
 
         public TimeSpan ReadTimer(float resolution)
         {
-            return TimeSpan.FromSeconds(ReadUInt32() * (double)resolution);
+            return TimeSpan.FromSeconds((double)(ReadUInt32() * (decimal)resolution));
         }
 
         public TimeSpan ReadWgTime()
