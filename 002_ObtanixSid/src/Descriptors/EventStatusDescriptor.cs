@@ -427,6 +427,8 @@ namespace Obtanix.Sid.Descriptors
             // and those elements override the attributes.
             if (handleNode != null) /* optional for new style elements */
             {
+                if (stateHandleNode == null || commandHandleNode == null)
+                    throw new FormatException("Missing StateHandle or CommandHandle attribute");
                 _communicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(handleNode.Value));
                 _stateCommunicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(stateHandleNode.Value));
                 _commandCommunicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(commandHandleNode.Value));
