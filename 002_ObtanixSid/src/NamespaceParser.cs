@@ -70,7 +70,7 @@ namespace Obtanix.Sid
                 else if (dataTypeNode.Name.Equals("DataItem"))
                     new DataItemParser(_schemaVersion, dataTypeNode, _arrayDescriptors, _parameterDescriptors, _enumerationDescriptors, GetNamePrefix()).ParseDataItem();
                 else if (dataTypeNode.Name.Equals("Constant"))
-                    ConstantDescriptor.Parse(_schemaVersion, dataTypeNode, _constantDescriptors, GetNamePrefix());
+                    ConstantDescriptor.Parse(_schemaVersion, dataTypeNode, _constantDescriptors, GetNamePrefix(), _enumerationDescriptors);
                 else if (dataTypeNode.Name.Equals("LookupTable"))
                     new LookupTableParser(dataTypeNode, _lookupTableDescriptors, _arrayDescriptors, _parameterDescriptors).ParseTable();
                 else if (dataTypeNode.Name.Equals("Enumeration"))

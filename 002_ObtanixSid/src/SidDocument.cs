@@ -723,7 +723,7 @@ namespace Obtanix.Sid
                 }
                 else if (childNode.Name.Equals("Constant"))
                 {
-                    ConstantDescriptor.Parse(_sidAttributes.Schema, childNode, _constantDescriptors, string.Empty);
+                    ConstantDescriptor.Parse(_sidAttributes.Schema, childNode, _constantDescriptors, string.Empty, _enumerationDescriptors);
                 }
                 else if (childNode.Name.Equals("LookupTable"))
                 {

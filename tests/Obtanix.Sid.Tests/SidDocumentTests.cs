@@ -110,6 +110,9 @@ namespace Obtanix.Sid.Tests
                 Assert.Equal("3000", rated.Value);
                 Assert.Equal("rpm", rated.Units);
                 Assert.Equal("4", ((ConstantDescriptor)document.ConstantDescriptors[new ParameterName("Motor.Poles")]).Value);
+                ConstantDescriptor defaultMode = (ConstantDescriptor)document.ConstantDescriptors[new ParameterName("DefaultMode")];
+                Assert.Equal("Auto", defaultMode.Value);
+                Assert.Equal(new ParameterName("PumpMode"), ((EnumeratedIntegerDescriptor)defaultMode.DataTypeDescriptor).Enumeration.Name);
 
                 ParameterDescriptor mode = Parameter(document, "Mode");
                 EnumerationDescriptor enumeration = ((EnumeratedIntegerDescriptor)mode.DataTypeDescriptor).Enumeration;

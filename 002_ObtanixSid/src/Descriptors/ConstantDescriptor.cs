@@ -21,11 +21,11 @@ namespace Obtanix.Sid.Descriptors
         /// Same pattern as the function parser: FormatException is traced and skipped, but the
         /// XmlException thrown by the parse steps propagates to the caller.
         /// </summary>
-        public static void Parse(String schemaVersion, XmlNode constantNode, IDictionary constantDescriptors, String namePrefix)
+        public static void Parse(String schemaVersion, XmlNode constantNode, IDictionary constantDescriptors, String namePrefix, IDictionary enumerationDescriptors)
         {
             try
             {
-                ConstantDescriptor newConstant = new ConstantDescriptor(schemaVersion, constantNode, namePrefix);
+                ConstantDescriptor newConstant = new ConstantDescriptor(schemaVersion, constantNode, namePrefix, enumerationDescriptors);
                 constantDescriptors.Add(newConstant.Name, newConstant);
             }
             catch (FormatException exception)
@@ -34,7 +34,7 @@ namespace Obtanix.Sid.Descriptors
             }
         }
 
-        public ConstantDescriptor(String schemaVersion, XmlNode constantNode, String namePrefix)
+        public ConstantDescriptor(String schemaVersion, XmlNode constantNode, String namePrefix, IDictionary enumerationDescriptors)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace Obtanix.Sid.Descriptors
                 ParseAttributes(constantNode, namePrefix);
                 ParseSubElements(constantNode);
                 // the constant can be an enumerations, integer, or eNumerated integer
-                ParseDataType(schemaVersion, constantNode);
+                ParseDataType(schemaVersion, constantNode, enumerationDescriptors);
             }
             catch (Exception exception)
             {
@@ -119,11 +119,11 @@ namespace Obtanix.Sid.Descriptors
         /// Parses the sid file constant data type
         /// </summary>
         /// <param name="constantNode"></param>
-        private void ParseDataType(String schemaVersion, XmlNode constantNode)
+        private void ParseDataType(String schemaVersion, XmlNode constantNode, IDictionary enumerationDescriptors)
         {
             // The data type is parsed after the value, so a constant with a bad value fails before
             // its type is examined.
-            _dataTypeDescriptor = new DataTypeParser(schemaVersion, null).ParseDataType(constantNode.FirstChild);
+            _dataTypeDescriptor = new DataTypeParser(schemaVersion, enumerationDescriptors).ParseDataType(constantNode.FirstChild);
             if (_dataTypeDescriptor == null)
             {
                 throw new XmlException("Unsupported Data Type");
