@@ -427,6 +427,8 @@ namespace Obtanix.Sid.Descriptors
             // and those elements override the attributes.
             if (handleNode != null) /* optional for new style elements */
             {
+                if (stateHandleNode == null || commandHandleNode == null)
+                    throw new FormatException("Missing StateHandle or CommandHandle attribute");
                 _communicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(handleNode.Value));
                 _stateCommunicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(stateHandleNode.Value));
                 _commandCommunicationProperties = new CommunicationProperties(XmlConvert.ToUInt32(commandHandleNode.Value));
@@ -457,10 +459,6 @@ namespace Obtanix.Sid.Descriptors
                 }
                 else if (subNode.Name.Equals("Event"))
                 {
-                    // _attributes is overwritten at each Event element with the attributes read so
-                    // far, so it holds only the Attribute elements that come before the last Event
-                    // element. The count check after the loop uses the local list instead.
-                    _attributes = attributes.ToArray();
                     eventDescriptors.Add(new EventDescriptor(subNode));
                 }
                 else if (subNode.Name.Equals("Security"))
@@ -508,6 +506,7 @@ namespace Obtanix.Sid.Descriptors
             {
                 throw new FormatException("Missing StateCommunicationProperties elements");
             }
+            _attributes = attributes.ToArray();
             _eventDescriptors = eventDescriptors.ToArray();
         }
 
