@@ -1,0 +1,49 @@
+// Stand-in for the NAnt host: a name/value pair given as <... name="" value="" if="" unless=""/>.
+using System.Collections.ObjectModel;
+
+using NAnt.Core.Attributes;
+
+namespace NAnt.Core.Types
+{
+    public class Option : Element
+    {
+        private string _name;
+        private string _value;
+        private bool _ifDefined = true;
+        private bool _unlessDefined;
+
+        [TaskAttribute("name", Required = true)]
+        public string OptionName
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        [TaskAttribute("value")]
+        public string Value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+
+        [TaskAttribute("if")]
+        [BooleanValidator]
+        public bool IfDefined
+        {
+            get { return _ifDefined; }
+            set { _ifDefined = value; }
+        }
+
+        [TaskAttribute("unless")]
+        [BooleanValidator]
+        public bool UnlessDefined
+        {
+            get { return _unlessDefined; }
+            set { _unlessDefined = value; }
+        }
+    }
+
+    public class OptionCollection : Collection<Option>
+    {
+    }
+}
