@@ -164,19 +164,10 @@ namespace NAnt.Actel.Tasks
                 // do not share a log.
                 textfile = Path.GetTempFileName();
                 _logFile = new FileInfo(textfile);
-                // The license type and log options always come first, then the user's arguments,
-                // then -batch with the script, e.g. -licensetype synplifypro_actel -log
+                // The license type and log options always come first, then -batch with the script;
+                // the base class appends the user's <arg>s, e.g. -licensetype synplifypro_actel -log
                 // "C:\Temp\tmp1.tmp" -batch "C:\s.tcl".
                 _synplifyArgs = string.Format("-licensetype synplifypro_actel -log \"{0}\" ", textfile);
-                // Build the argument list for the executable
-
-                foreach (Argument arg in Arguments)
-                {
-                    if (arg.IfDefined && !arg.UnlessDefined)
-                    {
-                        _synplifyArgs += arg.ToString() + " ";
-                    }
-                }
                 if (ScriptFile != null)
                 {
                     _synplifyArgs += "-batch \"" + ScriptFile.FullName + "\" ";
