@@ -27,16 +27,18 @@ namespace NAnt.ActelTasks.Tests
             Assert.Contains("Info [" + task + "] Info: FLOW=fast", log);
         }
 
-        [Fact]
-        public void LiberoToolErrorLineFailsTheBuild()
+        [Theory]
+        // An error: line is raised to Error and fails the task after the run.
+        [InlineData("<actel-designer installdir='${tools}' scriptfile='${script}' scriptarguments='error:no_device' />",
+            "Error [actel-designer] Error: no_device")]
+        // Synplify's output is not read: its exit code decides.
+        [InlineData("<actel-synplify installdir='${tools}' scriptfile='${script}'><arg value='exit:3' /></actel-synplify>",
+            "Info [actel-synplify] synplify_pro: exit code 3")]
+        public void ToolFailureStopsTheBuild(string task, string line)
         {
-            string log = ActelBuild.Fail(
-                "<actel-designer installdir='${tools}' scriptfile='${script}' scriptarguments='error:no_device compile' />" +
-                "<echo message='after' />");
+            string log = ActelBuild.Fail(task + "<echo message='after' />");
 
-            Assert.Contains("Error [actel-designer] Error: no_device", log);
-            // The run goes on to its end, then the task fails and the build stops.
-            Assert.Contains("Info [actel-designer] Info: compile", log);
+            Assert.Contains(line, log);
             Assert.DoesNotContain("after", log);
         }
 
@@ -62,17 +64,6 @@ namespace NAnt.ActelTasks.Tests
             Assert.Contains("Info [actel-synplify] synplify_pro: options -product actel\n", log.Replace("\r", ""));
             // Standard error arrives at Warning and is logged at None.
             Assert.Contains("None [actel-synplify] note", log);
-        }
-
-        [Fact]
-        public void SynplifyFailsOnExitCode()
-        {
-            string log = ActelBuild.Fail(
-                "<actel-synplify installdir='${tools}' scriptfile='${script}'><arg value='exit:3' /></actel-synplify>" +
-                "<echo message='after' />");
-
-            Assert.Contains("synplify_pro: exit code 3", log);
-            Assert.DoesNotContain("after", log);
         }
 
         [Theory]

@@ -6,12 +6,10 @@ using NAnt.Core.Attributes;
 
 namespace NAnt.Core
 {
-    public abstract class Task : Element
+    public abstract class Task : ConditionalElement
     {
         private bool _failOnError = true;
         private bool _verbose;
-        private bool _ifDefined = true;
-        private bool _unlessDefined;
 
         /// <summary>When false, a failure of the task is logged and the build goes on.</summary>
         [TaskAttribute("failonerror")]
@@ -29,24 +27,6 @@ namespace NAnt.Core
         {
             get { return _verbose; }
             set { _verbose = value; }
-        }
-
-        /// <summary>The task runs only where this is true.</summary>
-        [TaskAttribute("if")]
-        [BooleanValidator]
-        public bool IfDefined
-        {
-            get { return _ifDefined; }
-            set { _ifDefined = value; }
-        }
-
-        /// <summary>The task is skipped where this is true.</summary>
-        [TaskAttribute("unless")]
-        [BooleanValidator]
-        public bool UnlessDefined
-        {
-            get { return _unlessDefined; }
-            set { _unlessDefined = value; }
         }
 
         /// <summary>The element name given by the task's [TaskName].</summary>

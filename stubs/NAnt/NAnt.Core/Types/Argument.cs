@@ -6,12 +6,10 @@ using NAnt.Core.Attributes;
 
 namespace NAnt.Core.Types
 {
-    public class Argument : Element
+    public class Argument : ConditionalElement
     {
         private string _value;
         private string _line;
-        private bool _ifDefined = true;
-        private bool _unlessDefined;
 
         [TaskAttribute("value")]
         public string Value
@@ -25,22 +23,6 @@ namespace NAnt.Core.Types
         {
             get { return _line; }
             set { _line = value; }
-        }
-
-        [TaskAttribute("if")]
-        [BooleanValidator]
-        public bool IfDefined
-        {
-            get { return _ifDefined; }
-            set { _ifDefined = value; }
-        }
-
-        [TaskAttribute("unless")]
-        [BooleanValidator]
-        public bool UnlessDefined
-        {
-            get { return _unlessDefined; }
-            set { _unlessDefined = value; }
         }
 
         /// <summary>The argument as it goes on the command line.</summary>

@@ -16,41 +16,12 @@ namespace NAnt.Core.Types
         }
     }
 
-    public class EnvironmentVariable : Element
+    /// <summary>A variable given as &lt;variable name="" value="" if="" unless=""/&gt;.</summary>
+    public class EnvironmentVariable : Option
     {
-        private string _name;
-        private string _value;
-        private bool _ifDefined = true;
-        private bool _unlessDefined;
-
-        [TaskAttribute("name", Required = true)]
         public string VariableName
         {
-            get { return _name; }
-            set { _name = value; }
-        }
-
-        [TaskAttribute("value")]
-        public string Value
-        {
-            get { return _value; }
-            set { _value = value; }
-        }
-
-        [TaskAttribute("if")]
-        [BooleanValidator]
-        public bool IfDefined
-        {
-            get { return _ifDefined; }
-            set { _ifDefined = value; }
-        }
-
-        [TaskAttribute("unless")]
-        [BooleanValidator]
-        public bool UnlessDefined
-        {
-            get { return _unlessDefined; }
-            set { _unlessDefined = value; }
+            get { return OptionName; }
         }
     }
 

@@ -5,12 +5,10 @@ using NAnt.Core.Attributes;
 
 namespace NAnt.Core.Types
 {
-    public class Formatter : Element
+    public class Formatter : ConditionalElement
     {
         private string _property;
         private string _pattern;
-        private bool _ifDefined = true;
-        private bool _unlessDefined;
 
         [TaskAttribute("property", Required = true)]
         public string Property
@@ -24,22 +22,6 @@ namespace NAnt.Core.Types
         {
             get { return _pattern; }
             set { _pattern = value; }
-        }
-
-        [TaskAttribute("if")]
-        [BooleanValidator]
-        public bool IfDefined
-        {
-            get { return _ifDefined; }
-            set { _ifDefined = value; }
-        }
-
-        [TaskAttribute("unless")]
-        [BooleanValidator]
-        public bool UnlessDefined
-        {
-            get { return _unlessDefined; }
-            set { _unlessDefined = value; }
         }
     }
 

@@ -5,12 +5,10 @@ using NAnt.Core.Attributes;
 
 namespace NAnt.Core.Types
 {
-    public class Option : Element
+    public class Option : ConditionalElement
     {
         private string _name;
         private string _value;
-        private bool _ifDefined = true;
-        private bool _unlessDefined;
 
         [TaskAttribute("name", Required = true)]
         public string OptionName
@@ -24,22 +22,6 @@ namespace NAnt.Core.Types
         {
             get { return _value; }
             set { _value = value; }
-        }
-
-        [TaskAttribute("if")]
-        [BooleanValidator]
-        public bool IfDefined
-        {
-            get { return _ifDefined; }
-            set { _ifDefined = value; }
-        }
-
-        [TaskAttribute("unless")]
-        [BooleanValidator]
-        public bool UnlessDefined
-        {
-            get { return _unlessDefined; }
-            set { _unlessDefined = value; }
         }
     }
 
