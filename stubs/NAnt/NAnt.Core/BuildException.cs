@@ -16,10 +16,6 @@ namespace NAnt.Core
         {
         }
 
-        public BuildException(string message, Exception innerException) : base(message, innerException)
-        {
-        }
-
         public BuildException(string message, Location location) : base(message)
         {
             if (location != null)

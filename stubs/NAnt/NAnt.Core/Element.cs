@@ -20,7 +20,6 @@ namespace NAnt.Core
         public Project Project
         {
             get { return _project; }
-            set { _project = value; }
         }
 
         public PropertyDictionary Properties
@@ -43,7 +42,7 @@ namespace NAnt.Core
         /// Sets the marked properties from the element: attributes (expanded, validated, converted)
         /// and child elements.
         /// </summary>
-        public void Initialize(XmlElement element, Project project)
+        internal void Initialize(XmlElement element, Project project)
         {
             _project = project;
             _xmlNode = element;

@@ -16,16 +16,6 @@ namespace NAnt.Core
             _column = column;
         }
 
-        public string FileName
-        {
-            get { return _fileName; }
-        }
-
-        public int LineNumber
-        {
-            get { return _line; }
-        }
-
         public override string ToString()
         {
             if (_fileName == null)

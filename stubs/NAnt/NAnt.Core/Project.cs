@@ -111,13 +111,13 @@ namespace NAnt.Core
         }
 
         /// <summary>A path from the build file, made absolute against the project's base directory.</summary>
-        public string GetFullPath(string path)
+        internal string GetFullPath(string path)
         {
             return Path.GetFullPath(Path.Combine(_baseDirectory, path));
         }
 
         /// <summary>Creates the task that the element names and binds the element to it.</summary>
-        public Task CreateTask(XmlElement element)
+        internal Task CreateTask(XmlElement element)
         {
             Type type;
             if (!TaskTypes().TryGetValue(element.Name, out type))

@@ -56,7 +56,7 @@ namespace NAnt.Core.Tasks
         }
 
         /// <summary>ProgramArguments followed by the &lt;arg&gt; elements whose if/unless allow them.</summary>
-        public string CommandLine
+        private string CommandLine
         {
             get
             {
