@@ -68,3 +68,19 @@ namespace NAnt.ActelTasks.Tests
         }
     }
 }
+
+namespace NAnt.ActelTasks.Tests
+{
+    [CollectionDefinition("Actel")]
+    public class ActelCollection : ICollectionFixture<ActelCollection.Cleanup>
+    {
+        /// <summary>Removes the tests' folder (script and registry) after the last test.</summary>
+        public sealed class Cleanup : IDisposable
+        {
+            public void Dispose()
+            {
+                Directory.Delete(ActelBuild.Folder, true);
+            }
+        }
+    }
+}
