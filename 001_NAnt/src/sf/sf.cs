@@ -1,6 +1,6 @@
 using System;
 
-namespace sf {
+namespace com.brarevik.ce.soap60.webservices.cemain {
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("wsdl", "4.0.30319.17929")]
@@ -17,7 +17,7 @@ namespace sf {
     public class getSubprojectListCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal getSubprojectListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Project2SoapList Result { get { RaiseExceptionIfNecessary(); return ((Project2SoapList)(this.results[0])); } }
+        public ProjectSoapList Result { get { RaiseExceptionIfNecessary(); return ((ProjectSoapList)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -53,7 +53,7 @@ namespace sf {
     public class listGroupsWithGeneralPermissionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal listGroupsWithGeneralPermissionCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Group2SoapList Result { get { RaiseExceptionIfNecessary(); return ((Group2SoapList)(this.results[0])); } }
+        public UserGroupSoapList Result { get { RaiseExceptionIfNecessary(); return ((UserGroupSoapList)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -89,7 +89,7 @@ namespace sf {
     public class getMemberProjectsForProjectGroupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal getMemberProjectsForProjectGroupCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Project2SoapList Result { get { RaiseExceptionIfNecessary(); return ((Project2SoapList)(this.results[0])); } }
+        public ProjectSoapList Result { get { RaiseExceptionIfNecessary(); return ((ProjectSoapList)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -152,7 +152,7 @@ namespace sf {
     public class getGroupListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal getGroupListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public GroupSoapList Result { get { RaiseExceptionIfNecessary(); return ((GroupSoapList)(this.results[0])); } }
+        public UserGroupSoapList Result { get { RaiseExceptionIfNecessary(); return ((UserGroupSoapList)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -278,7 +278,7 @@ namespace sf {
     public class lockProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal lockProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Project2SoapDO Result { get { RaiseExceptionIfNecessary(); return ((Project2SoapDO)(this.results[0])); } }
+        public ProjectSoapDO Result { get { RaiseExceptionIfNecessary(); return ((ProjectSoapDO)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -287,7 +287,7 @@ namespace sf {
     public class unLockProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         internal unLockProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Project2SoapDO Result { get { RaiseExceptionIfNecessary(); return ((Project2SoapDO)(this.results[0])); } }
+        public ProjectSoapDO Result { get { RaiseExceptionIfNecessary(); return ((ProjectSoapDO)(this.results[0])); } }
     }
 
     [System.Diagnostics.DebuggerStepThrough]

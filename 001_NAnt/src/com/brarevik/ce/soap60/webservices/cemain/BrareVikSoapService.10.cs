@@ -553,9 +553,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnlistProjectLinkedApps2OperationCompleted(object arg) {
-            if ((this.listProjectLinkedApps2Completed != null)) {
+            if ((this.df != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.listProjectLinkedApps2Completed(this, new listProjectLinkedApps2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.df(this, new listProjectLinkedApps2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -598,9 +598,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OncreateUserGroupOperationCompleted(object arg) {
-            if ((this.createUserGroupCompleted != null)) {
+            if ((this.dg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.createUserGroupCompleted(this, new createUserGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dg(this, new createUserGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -636,9 +636,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OndeleteUserGroupOperationCompleted(object arg) {
-            if ((this.deleteUserGroupCompleted != null)) {
+            if ((this.dh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.deleteUserGroupCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -7,7 +7,6 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(com.brarevik.ce.soap60.webservices.cemain.AssociationSoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(AttachmentSoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(AuditHistorySoapRow))]
@@ -22,8 +21,6 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(User2SoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(UserGroupSoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(VersionInformationSoapRow))]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="BrareVikSoapBinding", Namespace="http://schema.open.collab.net/sfee50/soap60/service")]
     public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         

@@ -132,13 +132,13 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         /// not reported and the result is lost.
         /// </summary>
         private void OngetVersionOperationCompleted(object arg) {
-            if ((this.a != null)) {
+            if ((this.getVersionCompletedEvent != null)) {
                 // The base class always passes InvokeCompletedEventArgs here, so this cast does
                 // not fail.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Reading
                 // the result from the event args throws if Error is set or the call was cancelled.
-                this.a(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionCompletedEvent(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -176,9 +176,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetUserDataOperationCompleted(object arg) {
-            if ((this.b != null)) {
+            if ((this.getUserDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.b(this, new getUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserDataCompletedEvent(this, new getUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -216,11 +216,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnsetUserDataOperationCompleted(object arg) {
-            if ((this.c != null)) {
+            if ((this.setUserDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns no data, so the plain AsyncCompletedEventArgs is used. It
                 // carries only the error, the cancellation flag and the user state.
-                this.c(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setUserDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -258,9 +258,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnremoveUserGroupMemberOperationCompleted(object arg) {
-            if ((this.d != null)) {
+            if ((this.removeUserGroupMemberCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.d(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeUserGroupMemberCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -298,9 +298,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetLinkedApplicationDataOperationCompleted(object arg) {
-            if ((this.f != null)) {
+            if ((this.getLinkedApplicationDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.f(this, new getLinkedApplicationDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLinkedApplicationDataCompletedEvent(this, new getLinkedApplicationDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -344,9 +344,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnsetLinkedApplicationDataOperationCompleted(object arg) {
-            if ((this.g != null)) {
+            if ((this.setLinkedApplicationDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.g(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setLinkedApplicationDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,9 +384,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnaddUserGroupMemberOperationCompleted(object arg) {
-            if ((this.h != null)) {
+            if ((this.addUserGroupMemberCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUserGroupMemberCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -426,9 +426,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnloginOperationCompleted(object arg) {
-            if ((this.i != null)) {
+            if ((this.loginCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.i(this, new loginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginCompletedEvent(this, new loginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -460,9 +460,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnkeepAliveOperationCompleted(object arg) {
-            if ((this.j != null)) {
+            if ((this.keepAliveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.keepAliveCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnlogoffOperationCompleted(object arg) {
-            if ((this.k != null)) {
+            if ((this.logoffCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.k(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logoffCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,9 +534,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetSessionIdOperationCompleted(object arg) {
-            if ((this.l != null)) {
+            if ((this.getSessionIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new getSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionIdCompletedEvent(this, new getSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -606,9 +606,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OncreateUserOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.createUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new createUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUserCompletedEvent(this, new createUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -648,11 +648,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnfindUsersOperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.findUsersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // findUsersCompletedEventArgs wraps the raw results array; the typed value is read
                 // from it only after the error check.
-                this.n(this, new findUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findUsersCompletedEvent(this, new findUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

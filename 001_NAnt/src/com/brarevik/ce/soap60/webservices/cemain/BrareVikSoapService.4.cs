@@ -68,11 +68,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		/// and UserState are forwarded unchanged so the subscriber can tell failure from success.
 		/// </summary>
 		private void OngetBroadCastMessageOperationCompleted(object arg) {
-			if ((this.o != null)) {
+			if ((this.getBroadCastMessageCompletedEvent != null)) {
 				// The cast holds because InvokeAsync always completes with
 				// InvokeCompletedEventArgs.
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.o(this, new getBroadCastMessageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getBroadCastMessageCompletedEvent(this, new getBroadCastMessageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -116,9 +116,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OngetJSessionBySoapIdOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.p != null)) {
+			if ((this.getJSessionBySoapIdCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.p(this, new getJSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getJSessionBySoapIdCompletedEvent(this, new getJSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -155,9 +155,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OngetUserSessionBySoapIdOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.q != null)) {
+			if ((this.getUserSessionBySoapIdCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.q(this, new getUserSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getUserSessionBySoapIdCompletedEvent(this, new getUserSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -212,9 +212,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OncreateSiteWideLinkedAppOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.r != null)) {
+			if ((this.createSiteWideLinkedAppCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.r(this, new createSiteWideLinkedAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.createSiteWideLinkedAppCompletedEvent(this, new createSiteWideLinkedAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -274,9 +274,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OncreateProjectLinkedAppOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.s != null)) {
+			if ((this.createProjectLinkedAppCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.s(this, new createProjectLinkedAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.createProjectLinkedAppCompletedEvent(this, new createProjectLinkedAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -338,9 +338,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OncreateProjectLinkedApp2OperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.t != null)) {
+			if ((this.createProjectLinkedApp2CompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.t(this, new createProjectLinkedApp2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.createProjectLinkedApp2CompletedEvent(this, new createProjectLinkedApp2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -383,9 +383,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OngetLinkedApplicationData2OperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.u != null)) {
+			if ((this.getLinkedApplicationData2CompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.u(this, new getLinkedApplicationData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getLinkedApplicationData2CompletedEvent(this, new getLinkedApplicationData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -426,9 +426,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OngetProjectAccessLevelOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.v != null)) {
+			if ((this.getProjectAccessLevelCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.v(this, new getProjectAccessLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getProjectAccessLevelCompletedEvent(this, new getProjectAccessLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -464,9 +464,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OngetApiVersionOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.w != null)) {
+			if ((this.getApiVersionCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.w(this, new getApiVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.getApiVersionCompletedEvent(this, new getApiVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -504,9 +504,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OnloginAnonymousOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.x != null)) {
+			if ((this.loginAnonymousCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.x(this, new loginAnonymousCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.loginAnonymousCompletedEvent(this, new loginAnonymousCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -546,9 +546,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OnloginWithTokenOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.y != null)) {
+			if ((this.loginWithTokenCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.y(this, new loginWithTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.loginWithTokenCompletedEvent(this, new loginWithTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -592,9 +592,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OndoMandatoryPasswordChangeOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.z != null)) {
+			if ((this.doMandatoryPasswordChangeCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.z(this, new doMandatoryPasswordChangeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.doMandatoryPasswordChangeCompletedEvent(this, new doMandatoryPasswordChangeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -639,9 +639,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
 		
 		private void OnchangePasswordOperationCompleted(object arg) {
 			// Without a subscriber the completion is discarded, including any error it carries.
-			if ((this.aa != null)) {
+			if ((this.changePasswordCompletedEvent != null)) {
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.aa(this, new changePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.changePasswordCompletedEvent(this, new changePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 	}

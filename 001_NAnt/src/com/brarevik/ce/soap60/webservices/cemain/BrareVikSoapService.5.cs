@@ -64,13 +64,13 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         private void OngetCommentListOperationCompleted(object arg) {
             // When ab is null the completion is dropped, including any error it carries. A fault
             // then goes unreported for this call.
-            if ((this.ab != null)) {
+            if ((this.getCommentListCompletedEvent != null)) {
                 // The arg posted by InvokeAsync is always an InvokeCompletedEventArgs, which is
                 // why the cast here cannot fail.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Reading
                 // the result from the typed args while Error is set rethrows that error.
-                this.ab(this, new getCommentListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCommentListCompletedEvent(this, new getCommentListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -117,9 +117,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnfindProjectsOperationCompleted(object arg) {
             // When ac is null the completion and any fault it carries are dropped.
-            if ((this.ac != null)) {
+            if ((this.findProjectsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new findProjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findProjectsCompletedEvent(this, new findProjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,9 +167,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnunLockProjectOperationCompleted(object arg) {
             // When ad is null the completion is dropped, including errors.
-            if ((this.ad != null)) {
+            if ((this.unLockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new unLockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.unLockProjectCompletedEvent(this, new unLockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,9 +215,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetProjectMemberListOperationCompleted(object arg) {
             // When ae is null the completion is dropped.
-            if ((this.ae != null)) {
+            if ((this.getProjectMemberListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new getProjectMemberListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectMemberListCompletedEvent(this, new getProjectMemberListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -263,9 +263,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnlistProjectAdminsOperationCompleted(object arg) {
             // When af is null the completion is dropped.
-            if ((this.af != null)) {
+            if ((this.listProjectAdminsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new listProjectAdminsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listProjectAdminsCompletedEvent(this, new listProjectAdminsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -311,9 +311,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetUserGroupListForProjectOperationCompleted(object arg) {
             // When ag is null the completion is dropped.
-            if ((this.ag != null)) {
+            if ((this.getUserGroupListForProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new getUserGroupListForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserGroupListForProjectCompletedEvent(this, new getUserGroupListForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -373,9 +373,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnhasPermissionOperationCompleted(object arg) {
             // When ah is null the completion is dropped. Permission faults are then not seen.
-            if ((this.ah != null)) {
+            if ((this.hasPermissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new hasPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hasPermissionCompletedEvent(this, new hasPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -421,9 +421,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnlockProjectOperationCompleted(object arg) {
             // When ai is null the completion is dropped.
-            if ((this.ai != null)) {
+            if ((this.lockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new lockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lockProjectCompletedEvent(this, new lockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -469,9 +469,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetAssociationListOperationCompleted(object arg) {
             // When aj is null the completion is dropped.
-            if ((this.aj != null)) {
+            if ((this.getAssociationListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new getAssociationListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAssociationListCompletedEvent(this, new getAssociationListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetAuditHistoryListOperationCompleted(object arg) {
             // When ak is null the completion is dropped.
-            if ((this.ak != null)) {
+            if ((this.getAuditHistoryListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new getAuditHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAuditHistoryListCompleted(this, new getAuditHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -569,11 +569,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OnreindexObjectOperationCompleted(object arg) {
             // When al is null the completion is dropped, errors included.
-            if ((this.al != null)) {
+            if ((this.reindexObjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no return part there is no Results array. The plain AsyncCompletedEventArgs
                 // carries only the error, the cancel flag and the user state.
-                this.al(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.reindexObjectCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -616,9 +616,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetUserEffectiveModeOperationCompleted(object arg) {
             // When am is null the completion is dropped.
-            if ((this.am != null)) {
+            if ((this.getUserEffectiveModeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new getUserEffectiveModeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserEffectiveModeCompleted(this, new getUserEffectiveModeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -664,9 +664,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetConfigurationValueOperationCompleted(object arg) {
             // When an is null the completion is dropped.
-            if ((this.an != null)) {
+            if ((this.getConfigurationValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new getConfigurationValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getConfigurationValueCompleted(this, new getConfigurationValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -711,9 +711,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private void OngetProjectByPathOperationCompleted(object arg) {
             // When ao is null the completion is dropped.
-            if ((this.ao != null)) {
+            if ((this.getProjectByPathCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new getProjectByPathCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectByPathCompleted(this, new getProjectByPathCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

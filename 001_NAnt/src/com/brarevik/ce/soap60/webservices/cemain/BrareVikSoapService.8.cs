@@ -61,11 +61,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         private void OnlistGroupsWithGeneralPermissionOperationCompleted(object arg) {
             // If the field checked here is null, nothing is raised, and the result and any error
             // of the call are dropped without notice.
-            if ((this.br != null)) {
+            if ((this.listGroupsWithGeneralPermissionCompleted != null)) {
                 // The argument posted by InvokeAsync is always an InvokeCompletedEventArgs, so
                 // this cast is expected to succeed.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new listGroupsWithGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listGroupsWithGeneralPermissionCompleted(this, new listGroupsWithGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -114,9 +114,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         private void OnisSoapRedirectPostOnlyModeOperationCompleted(object arg) {
             // As in the other handlers, a completion with nothing assigned to the checked field is
             // discarded.
-            if ((this.bs != null)) {
+            if ((this.isSoapRedirectPostOnlyModeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new isSoapRedirectPostOnlyModeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isSoapRedirectPostOnlyModeCompleted(this, new isSoapRedirectPostOnlyModeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -166,9 +166,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetSubprojectListOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.getSubprojectListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new getSubprojectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSubprojectListCompleted(this, new getSubprojectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,11 +220,11 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OndeleteProjectOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.deleteProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation carries no results, so the plain AsyncCompletedEventArgs is
                 // used and there is no typed result property.
-                this.bu(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -263,9 +263,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetProjectListOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getProjectListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectListCompleted(this, new getProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetCurrentUserDataOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.getCurrentUserDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new getCurrentUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCurrentUserDataCompleted(this, new getCurrentUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -358,9 +358,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OncreateOrReplaceProjectTemplateOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.createOrReplaceProjectTemplateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new createOrReplaceProjectTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createOrReplaceProjectTemplateCompleted(this, new createOrReplaceProjectTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -402,9 +402,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         /// Uses its own completion field, separate from the other operations.
         /// </summary>
         private void OngetJSessionIdOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.getJSessionIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new getJSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getJSessionIdCompleted(this, new getJSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -446,10 +446,10 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OndeleteAssociationOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.deleteAssociationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No result is returned; only the error, cancellation and userState are reported.
-                this.ca(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteAssociationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,9 +489,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetUserListOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.getUserListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserListCompleted(this, new getUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -535,9 +535,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnaddProjectGroupMemberOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.addProjectGroupMemberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addProjectGroupMemberCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -576,9 +576,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnremoveProjectGroupMemberOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.removeProjectGroupMemberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeProjectGroupMemberCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -617,9 +617,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetUserGroupMembersOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.getUserGroupMembersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new getUserGroupMembersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserGroupMembersCompleted(this, new getUserGroupMembersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

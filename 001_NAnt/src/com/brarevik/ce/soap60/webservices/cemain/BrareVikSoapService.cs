@@ -458,17 +458,17 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private listProjectLinkedAppsCompletedEventHandler listProjectLinkedAppsCompletedEvent;
         
-        private listProjectLinkedApps2CompletedEventHandler listProjectLinkedApps2CompletedEvent;
+        private listProjectLinkedApps2CompletedEventHandler df;
         
-        private createUserGroupCompletedEventHandler createUserGroupCompletedEvent;
+        private createUserGroupCompletedEventHandler dg;
         
-        private deleteUserGroupCompletedEventHandler deleteUserGroupCompletedEvent;
+        private deleteUserGroupCompletedEventHandler dh;
         
-        private createProjectFromTemplateCompletedEventHandler createProjectFromTemplateCompletedEvent;
+        private createProjectFromTemplateCompletedEventHandler di;
         
-        private getUserByEmailCompletedEventHandler getUserByEmailCompletedEvent;
+        private getUserByEmailCompletedEventHandler dj;
         
-        private hasPermission2CompletedEventHandler hasPermission2CompletedEvent;
+        private hasPermission2CompletedEventHandler dk;
         
         public BrareVikSoapService() {
             this.Url = "https://ctf.example/ce-soap60/services/BrareVik";

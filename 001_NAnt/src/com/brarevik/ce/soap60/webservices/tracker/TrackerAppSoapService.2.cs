@@ -258,9 +258,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         private void OnsetFieldOperationCompleted(object arg) {
             // When the checked member is null, the completion is dropped without a trace, and any
             // error from the call is lost with it.
-            if ((this.ib != null)) {
+            if ((this.setFieldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ib(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -345,9 +345,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         private void OncreateTracker3OperationCompleted(object arg) {
             // Nothing is raised when the checked member is null, so an unobserved creation error
             // is silently dropped.
-            if ((this.ic != null)) {
+            if ((this.createTracker3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ic(this, new createTracker3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTracker3Completed(this, new createTracker3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -422,9 +422,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// value.
         /// </summary>
         private void OnaddSingleSelectFieldOperationCompleted(object arg) {
-            if ((this.ie != null)) {
+            if ((this.addSingleSelectFieldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ie(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addSingleSelectFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +495,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// Passes Results so that createTracker2CompletedEventArgs can expose the returned tracker.
         /// </summary>
         private void OncreateTracker2OperationCompleted(object arg) {
-            if ((this.ig != null)) {
+            if ((this.createTracker2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ig(this, new createTracker2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTracker2Completed(this, new createTracker2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -572,9 +572,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// A void operation, so no results are forwarded.
         /// </summary>
         private void OnaddUserSelectFieldOperationCompleted(object arg) {
-            if ((this.ih != null)) {
+            if ((this.addUserSelectFieldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ih(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUserSelectFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -621,9 +621,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// Forwards only the error, cancellation and state.
         /// </summary>
         private void OnsetTracker2DataOperationCompleted(object arg) {
-            if ((this.ii != null)) {
+            if ((this.setTracker2DataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ii(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setTracker2DataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -676,9 +676,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// read.
         /// </summary>
         private void OngetTracker3DataOperationCompleted(object arg) {
-            if ((this.ij != null)) {
+            if ((this.getTracker3DataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ij(this, new getTracker3DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker3DataCompleted(this, new getTracker3DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -725,9 +725,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// Forwards only the error, cancellation and state.
         /// </summary>
         private void OnsetTracker3DataOperationCompleted(object arg) {
-            if ((this.ik != null)) {
+            if ((this.setTracker3DataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ik(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setTracker3DataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

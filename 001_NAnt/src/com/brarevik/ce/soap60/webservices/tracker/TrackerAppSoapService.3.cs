@@ -65,11 +65,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         private void OnaddSingleSelectChildFieldOperationCompleted(object arg) {
             // With no subscriber the result is dropped, and any error from the call is never
             // surfaced.
-            if ((this.il != null)) {
+            if ((this.addSingleSelectChildFieldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A failed call does not throw here; the exception arrives in the Error property
                 // of the event arguments.
-                this.il(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addSingleSelectChildFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -126,10 +126,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OnsetField2OperationCompleted(object arg) {
             // Skipped entirely when nothing is subscribed, so errors are lost silently.
-            if ((this.im != null)) {
+            if ((this.setField2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Errors are delivered through the Error property, not thrown.
-                this.im(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setField2Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -246,11 +246,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OncreateArtifact4OperationCompleted(object arg) {
             // With no subscriber the created item and any error are both dropped.
-            if ((this.io != null)) {
+            if ((this.createArtifact4Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Reading the typed result from these arguments throws if Error is set or the call
                 // was cancelled, as AsyncCompletedEventArgs requires.
-                this.io(this, new createArtifact4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifact4Completed(this, new createArtifact4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,10 +305,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OngetAllowedWorkflowTransitionListOperationCompleted(object arg) {
             // Result and error are lost if nothing is subscribed.
-            if ((this.ip != null)) {
+            if ((this.getAllowedWorkflowTransitionListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled travel with the results; read them before the result.
-                this.ip(this, new getAllowedWorkflowTransitionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllowedWorkflowTransitionListCompleted(this, new getAllowedWorkflowTransitionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -363,10 +363,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OngetTracker2ListOperationCompleted(object arg) {
             // Without a subscriber nothing is reported.
-            if ((this.iq != null)) {
+            if ((this.getTracker2ListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The subscriber must check Error before reading the result.
-                this.iq(this, new getTracker2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker2ListCompleted(this, new getTracker2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -422,10 +422,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OngetTracker3ListOperationCompleted(object arg) {
             // Dropped when unsubscribed.
-            if ((this.ir != null)) {
+            if ((this.getTracker3ListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled go with the results.
-                this.ir(this, new getTracker3ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker3ListCompleted(this, new getTracker3ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,10 +480,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OngetTracker2DataOperationCompleted(object arg) {
             // Nothing is reported without a subscriber.
-            if ((this.it != null)) {
+            if ((this.getTracker2DataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Check Error before reading the result.
-                this.it(this, new getTracker2DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker2DataCompleted(this, new getTracker2DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -538,10 +538,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OngetTrackerListOperationCompleted(object arg) {
             // The result is lost if unsubscribed.
-            if ((this.iu != null)) {
+            if ((this.getTrackerListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled go with the results.
-                this.iu(this, new getTrackerListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTrackerListCompleted(this, new getTrackerListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -595,10 +595,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OncopyWorkflowTransitionsOperationCompleted(object arg) {
             // Failures are lost silently if nothing is subscribed.
-            if ((this.iv != null)) {
+            if ((this.copyWorkflowTransitionsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The error is passed on through the Error property.
-                this.iv(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyWorkflowTransitionsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -709,10 +709,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// </summary>
         private void OncreateArtifactOperationCompleted(object arg) {
             // The created item is dropped if nothing is subscribed.
-            if ((this.iw != null)) {
+            if ((this.createArtifactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The subscriber must check Error and Cancelled before reading the result.
-                this.iw(this, new createArtifactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifactCompleted(this, new createArtifactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

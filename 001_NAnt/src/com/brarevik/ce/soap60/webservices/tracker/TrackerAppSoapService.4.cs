@@ -81,11 +81,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// always an InvokeCompletedEventArgs, so the cast holds.
         /// </summary>
         private void OnsetArtifactDataOperationCompleted(object arg) {
-            if ((this.ix != null)) {
+            if ((this.setArtifactDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No results are passed on because this operation returns nothing. Only the error,
                 // the cancel flag and the user state reach the receiver.
-                this.ix(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -159,9 +159,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// non-null. Otherwise a failed add goes unseen.
         /// </summary>
         private void OnaddMultiSelectFieldOperationCompleted(object arg) {
-            if ((this.iy != null)) {
+            if ((this.addMultiSelectFieldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.iy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addMultiSelectFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -221,12 +221,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
 
         private void OncreateTrackerOperationCompleted(object arg) {
-            if ((this.iz != null)) {
+            if ((this.createTrackerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw result array is handed on unconverted, and the typed event arguments
                 // read the first entry when asked. The error and cancel flags go with it, so a
                 // failed call still reaches the receiver.
-                this.iz(this, new createTrackerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTrackerCompleted(this, new createTrackerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -276,9 +276,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// If the checked field is null, the completion is dropped without notice.
         /// </summary>
         private void OnaddSeparatorOperationCompleted(object arg) {
-            if ((this.ja != null)) {
+            if ((this.addSeparatorCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ja(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addSeparatorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -321,9 +321,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// If the checked field is null, the completion is dropped without notice.
         /// </summary>
         private void OndeleteSeparatorOperationCompleted(object arg) {
-            if ((this.jb != null)) {
+            if ((this.deleteSeparatorCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteSeparatorCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -364,11 +364,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
 
         private void OngetOrderedTrackerFieldsOperationCompleted(object arg) {
-            if ((this.jc != null)) {
+            if ((this.getOrderedTrackerFieldsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The results array is passed on whole, so the list is read from the event
                 // arguments, not from this method.
-                this.jc(this, new getOrderedTrackerFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOrderedTrackerFieldsCompleted(this, new getOrderedTrackerFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -414,9 +414,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// If the checked field is null, the completion is dropped without notice.
         /// </summary>
         private void OnreorderTrackerFieldsOperationCompleted(object arg) {
-            if ((this.jd != null)) {
+            if ((this.reorderTrackerFieldsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jd(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.reorderTrackerFieldsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -456,9 +456,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
 
         private void OngetTrackerDataOperationCompleted(object arg) {
-            if ((this.je != null)) {
+            if ((this.getTrackerDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.je(this, new getTrackerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTrackerDataCompleted(this, new getTrackerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -498,9 +498,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// If the checked field is null, the completion is dropped without notice.
         /// </summary>
         private void OnsetTrackerDataOperationCompleted(object arg) {
-            if ((this.jf != null)) {
+            if ((this.setTrackerDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setTrackerDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -543,9 +543,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// If the checked field is null, a failed delete goes unseen.
         /// </summary>
         private void OndeleteArtifactOperationCompleted(object arg) {
-            if ((this.jg != null)) {
+            if ((this.deleteArtifactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteArtifactCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -596,9 +596,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// exception.
         /// </summary>
         private void OnmoveArtifactOperationCompleted(object arg) {
-            if ((this.jh != null)) {
+            if ((this.moveArtifactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jh(this, new moveArtifactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.moveArtifactCompleted(this, new moveArtifactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

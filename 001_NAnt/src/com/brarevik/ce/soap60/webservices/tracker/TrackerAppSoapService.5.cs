@@ -15,12 +15,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// anywhere.
         /// </summary>
         private void OngetParentDependencyListOperationCompleted(object arg) {
-            if ((this.ji != null)) {
+            if ((this.getParentDependencyListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. A failed or
                 // cancelled call still ends up here, so the receiver must check Error and
                 // Cancelled before reading the result.
-                this.ji(this, new getParentDependencyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getParentDependencyListCompleted(this, new getParentDependencyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -89,9 +89,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         private void OngetChildDependencyListOperationCompleted(object arg) {
             // Same pattern as the other completion handlers. When jj is null the result is
             // discarded.
-            if ((this.jj != null)) {
+            if ((this.getChildDependencyListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jj(this, new getChildDependencyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getChildDependencyListCompleted(this, new getChildDependencyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// Runs on the captured context. When jk is null the new tracker in Results is lost.
         /// </summary>
         private void OncloneTrackerOperationCompleted(object arg) {
-            if ((this.jk != null)) {
+            if ((this.cloneTrackerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jk(this, new cloneTrackerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cloneTrackerCompleted(this, new cloneTrackerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,9 +209,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jl is null the completion is discarded.
         /// </summary>
         private void OncloneTrackerAcrossProjectOperationCompleted(object arg) {
-            if ((this.jl != null)) {
+            if ((this.cloneTrackerAcrossProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jl(this, new cloneTrackerAcrossProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cloneTrackerAcrossProjectCompleted(this, new cloneTrackerAcrossProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -265,9 +265,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// can only learn success from Error being null and Cancelled being false.
         /// </summary>
         private void OncreateArtifactDependencyOperationCompleted(object arg) {
-            if ((this.jm != null)) {
+            if ((this.createArtifactDependencyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jm(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifactDependencyCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -314,9 +314,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jn is null failures of the removal go unseen.
         /// </summary>
         private void OnremoveArtifactDependencyOperationCompleted(object arg) {
-            if ((this.jn != null)) {
+            if ((this.removeArtifactDependencyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeArtifactDependencyCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +367,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// is null.
         /// </summary>
         private void OnsetArtifactData2OperationCompleted(object arg) {
-            if ((this.jo != null)) {
+            if ((this.setArtifactData2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactData2Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -416,9 +416,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jp is null the outcome is discarded.
         /// </summary>
         private void OnsetArtifactData3OperationCompleted(object arg) {
-            if ((this.jp != null)) {
+            if ((this.setArtifactData3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactData3Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -465,9 +465,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jq is null the outcome is discarded.
         /// </summary>
         private void OnsetArtifactData4OperationCompleted(object arg) {
-            if ((this.jq != null)) {
+            if ((this.setArtifactData4Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactData4Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,9 +518,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jr is null the list is dropped.
         /// </summary>
         private void OngetArtifactListOperationCompleted(object arg) {
-            if ((this.jr != null)) {
+            if ((this.getArtifactListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jr(this, new getArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactListCompleted(this, new getArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -565,9 +565,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When js is null the list is dropped.
         /// </summary>
         private void OngetArtifactList2OperationCompleted(object arg) {
-            if ((this.js != null)) {
+            if ((this.getArtifactList2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.js(this, new getArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactList2Completed(this, new getArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -619,9 +619,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         /// When jt is null the search results are lost.
         /// </summary>
         private void OnfindArtifactsOperationCompleted(object arg) {
-            if ((this.jt != null)) {
+            if ((this.findArtifactsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jt(this, new findArtifactsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findArtifactsCompleted(this, new findArtifactsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -31,12 +31,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// path only see failures if ju is set before the call.
         /// </summary>
         private void OngetArtifactData2OperationCompleted(object arg) {
-            if ((this.ju != null)) {
+            if ((this.getArtifactData2Completed != null)) {
                 // The framework always passes an InvokeCompletedEventArgs here, so the cast cannot
                 // fail for callbacks it raises. Results stays null when Error is set, and the
                 // wrapper is built without inspecting it.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ju(this, new getArtifactData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactData2Completed(this, new getArtifactData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +111,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// notice.
         /// </summary>
         private void OngetArtifactData3OperationCompleted(object arg) {
-            if ((this.jv != null)) {
+            if ((this.getArtifactData3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jv(this, new getArtifactData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactData3Completed(this, new getArtifactData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -232,9 +232,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// though the artifact may or may not exist on the server.
         /// </summary>
         private void OncreateArtifact2OperationCompleted(object arg) {
-            if ((this.jw != null)) {
+            if ((this.createArtifact2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jw(this, new createArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifact2Completed(this, new createArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +347,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// When jx is null, the outcome of createArtifact3Async is discarded, including faults.
         /// </summary>
         private void OncreateArtifact3OperationCompleted(object arg) {
-            if ((this.jx != null)) {
+            if ((this.createArtifact3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jx(this, new createArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifact3Completed(this, new createArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +400,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// When jy is null, the transition list result is discarded.
         /// </summary>
         private void OngetAllowedWorkflowTransitionList3OperationCompleted(object arg) {
-            if ((this.jy != null)) {
+            if ((this.getAllowedWorkflowTransitionList3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jy(this, new getAllowedWorkflowTransitionList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllowedWorkflowTransitionList3Completed(this, new getAllowedWorkflowTransitionList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,9 +462,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// When jz is null, search results and errors from findArtifacts2Async are dropped.
         /// </summary>
         private void OnfindArtifacts2OperationCompleted(object arg) {
-            if ((this.jz != null)) {
+            if ((this.findArtifacts2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.jz(this, new findArtifacts2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findArtifacts2Completed(this, new findArtifacts2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

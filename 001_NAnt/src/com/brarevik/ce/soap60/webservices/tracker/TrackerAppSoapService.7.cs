@@ -41,11 +41,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         private void OngetArtifactDetailList2OperationCompleted(object arg) {
             // With no subscriber, the result and any error are dropped without a trace. A build
             // task that needs the outcome must subscribe before starting the call.
-            if ((this.getArtifactDetailList2Completed != null)) {
+            if ((this.kd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled pass through unchanged. A handler should check
                 // Error and Cancelled before it uses the result.
-                this.getArtifactDetailList2Completed(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kd(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,10 +107,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// cancellation flag and the state, and no result.
         /// </summary>
         private void OnreorderTrackersOperationCompleted(object arg) {
-            if ((this.reorderTrackersCompleted != null)) {
+            if ((this.ke != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error is not thrown here. It reaches the caller only through the event args.
-                this.reorderTrackersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ke(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,9 +164,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetUnitsByProjectOperationCompleted(object arg) {
-            if ((this.getUnitsByProjectCompleted != null)) {
+            if ((this.kf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getUnitsByProjectCompleted(this, new getUnitsByProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kf(this, new getUnitsByProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnmoveArtifact2OperationCompleted(object arg) {
-            if ((this.moveArtifact2Completed != null)) {
+            if ((this.kg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.moveArtifact2Completed(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kg(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnsetArtifactRankOperationCompleted(object arg) {
-            if ((this.setArtifactRankCompleted != null)) {
+            if ((this.kh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.setArtifactRankCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,9 +338,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnaddDateFieldOperationCompleted(object arg) {
-            if ((this.addDateFieldCompleted != null)) {
+            if ((this.ki != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.addDateFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ki(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -385,9 +385,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OndeleteFieldOperationCompleted(object arg) {
-            if ((this.deleteFieldCompleted != null)) {
+            if ((this.kj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.deleteFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -456,9 +456,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetArtifactDetailListOperationCompleted(object arg) {
-            if ((this.getArtifactDetailListCompleted != null)) {
+            if ((this.kk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getArtifactDetailListCompleted(this, new getArtifactDetailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kk(this, new getArtifactDetailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -502,9 +502,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetArtifactDataOperationCompleted(object arg) {
-            if ((this.getArtifactDataCompleted != null)) {
+            if ((this.kl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getArtifactDataCompleted(this, new getArtifactDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kl(this, new getArtifactDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -575,9 +575,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnaddTextFieldOperationCompleted(object arg) {
-            if ((this.addTextFieldCompleted != null)) {
+            if ((this.km != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.addTextFieldCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.km(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -623,9 +623,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetAllowedWorkflowTransitionList2OperationCompleted(object arg) {
-            if ((this.getAllowedWorkflowTransitionList2Completed != null)) {
+            if ((this.kn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getAllowedWorkflowTransitionList2Completed(this, new getAllowedWorkflowTransitionList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.kn(this, new getAllowedWorkflowTransitionList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -163,20 +163,20 @@ namespace com.brarevik.ce.soap60.webservices.tracker
 	public event createArtifact3CompletedEventHandler createArtifact3Completed;
 	public event getAllowedWorkflowTransitionList3CompletedEventHandler getAllowedWorkflowTransitionList3Completed;
 	public event findArtifacts2CompletedEventHandler findArtifacts2Completed;
-	public event getFields2CompletedEventHandler getFields2Completed;
-	public event getCrossTrackerArtifactListCompletedEventHandler getCrossTrackerArtifactListCompleted;
-	public event getCrossTrackerArtifactList2CompletedEventHandler getCrossTrackerArtifactList2Completed;
-	public event getArtifactDetailList2CompletedEventHandler getArtifactDetailList2Completed;
-	public event reorderTrackersCompletedEventHandler reorderTrackersCompleted;
-	public event getUnitsByProjectCompletedEventHandler getUnitsByProjectCompleted;
-	public event moveArtifact2CompletedEventHandler moveArtifact2Completed;
-	public event setArtifactRankCompletedEventHandler setArtifactRankCompleted;
-	public event addDateFieldCompletedEventHandler addDateFieldCompleted;
-	public event deleteFieldCompletedEventHandler deleteFieldCompleted;
-	public event getArtifactDetailListCompletedEventHandler getArtifactDetailListCompleted;
-	public event getArtifactDataCompletedEventHandler getArtifactDataCompleted;
-	public event addTextFieldCompletedEventHandler addTextFieldCompleted;
-	public event getAllowedWorkflowTransitionList2CompletedEventHandler getAllowedWorkflowTransitionList2Completed;
-	public event getFieldsCompletedEventHandler getFieldsCompleted;
+	private getFields2CompletedEventHandler ka;
+	private getCrossTrackerArtifactListCompletedEventHandler kb;
+	private getCrossTrackerArtifactList2CompletedEventHandler kc;
+	private getArtifactDetailList2CompletedEventHandler kd;
+	private reorderTrackersCompletedEventHandler ke;
+	private getUnitsByProjectCompletedEventHandler kf;
+	private moveArtifact2CompletedEventHandler kg;
+	private setArtifactRankCompletedEventHandler kh;
+	private addDateFieldCompletedEventHandler ki;
+	private deleteFieldCompletedEventHandler kj;
+	private getArtifactDetailListCompletedEventHandler kk;
+	private getArtifactDataCompletedEventHandler kl;
+	private addTextFieldCompletedEventHandler km;
+	private getAllowedWorkflowTransitionList2CompletedEventHandler kn;
+	private getFieldsCompletedEventHandler ko;
   }
 }

@@ -1,4 +1,4 @@
-namespace NAnt.SourceForgeTasks {
+namespace com.brarevik.ce.soap60.webservices.filestorage {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
@@ -10,7 +10,7 @@ namespace NAnt.SourceForgeTasks {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.17929")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="SimpleFileStorageAppSoapBinding", Namespace="http://schema.open.collab.net/sfee50/soap50/service")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="SimpleFileStorageAppSoapBinding", Namespace="http://schema.open.collab.net/sfee50/soap60/service")]
     public class SimpleFileStorageAppSoapService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback writeOperationCompleted;
@@ -34,7 +34,7 @@ namespace NAnt.SourceForgeTasks {
         private System.Threading.SendOrPostCallback endFileUpload1OperationCompleted;
         
         public SimpleFileStorageAppSoapService() {
-            this.Url = "http://collab.example/ce-soap50/services/SimpleFileStorageApp";
+            this.Url = "http://collab.example/ce-soap60/services/SimpleFileStorageApp";
         }
         
         public event writeCompletedEventHandler writeCompleted;
@@ -57,7 +57,7 @@ namespace NAnt.SourceForgeTasks {
         
         public event endFileUpload1CompletedEventHandler endFileUpload1Completed;
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         public void write(string sessionId, string fileId, [System.Xml.Serialization.SoapElementAttribute(DataType="base64Binary")] byte[] data) {
             this.Invoke("write", new object[] {
                         sessionId,
@@ -98,7 +98,7 @@ namespace NAnt.SourceForgeTasks {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="write1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         public void write1(string sessionId, string fileId, [System.Xml.Serialization.SoapElementAttribute(DataType="base64Binary")] byte[] data) {
             this.Invoke("write1", new object[] {
                         sessionId,
@@ -138,7 +138,7 @@ namespace NAnt.SourceForgeTasks {
             }
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("getSizeReturn")]
         public long getSize(string sessionId, string fileId) {
             object[] results = this.Invoke("getSize", new object[] {
@@ -179,7 +179,7 @@ namespace NAnt.SourceForgeTasks {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="getSize1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("getSizeReturn")]
         public long getSize1(string sessionId, string fileId) {
             object[] results = this.Invoke("getSize1", new object[] {
@@ -219,7 +219,7 @@ namespace NAnt.SourceForgeTasks {
             }
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("readReturn", DataType="base64Binary")]
         public byte[] read(string sessionId, string fileId, int offset, int length) {
             object[] results = this.Invoke("read", new object[] {
@@ -266,7 +266,7 @@ namespace NAnt.SourceForgeTasks {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="read1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("readReturn", DataType="base64Binary")]
         public byte[] read1(string sessionId, string fileId, int offset, int length) {
             object[] results = this.Invoke("read1", new object[] {
@@ -312,7 +312,7 @@ namespace NAnt.SourceForgeTasks {
             }
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("startFileUploadReturn")]
         public string startFileUpload(string sessionId) {
             object[] results = this.Invoke("startFileUpload", new object[] {
@@ -350,7 +350,7 @@ namespace NAnt.SourceForgeTasks {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="startFileUpload1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("startFileUploadReturn")]
         public string startFileUpload1(string sessionId) {
             object[] results = this.Invoke("startFileUpload1", new object[] {
@@ -387,7 +387,7 @@ namespace NAnt.SourceForgeTasks {
             }
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         public void endFileUpload(string sessionId, string fileId) {
             this.Invoke("endFileUpload", new object[] {
                         sessionId,
@@ -425,7 +425,7 @@ namespace NAnt.SourceForgeTasks {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="endFileUpload1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap50/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap50/service")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         public void endFileUpload1(string sessionId, string fileId) {
             this.Invoke("endFileUpload1", new object[] {
                         sessionId,
@@ -467,7 +467,7 @@ namespace NAnt.SourceForgeTasks {
         }
     }
 }
-namespace NAnt.SourceForgeTasks {
+namespace com.brarevik.ce.soap60.webservices.filestorage {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
@@ -477,7 +477,7 @@ namespace NAnt.SourceForgeTasks {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://schema.open.collab.net/sfee50/soap50/type")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://schema.open.collab.net/sfee50/soap60/type")]
     public class SoapFilter {
         
         private string nameField;
@@ -509,7 +509,7 @@ namespace NAnt.SourceForgeTasks {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://schema.open.collab.net/sfee50/soap50/type")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://schema.open.collab.net/sfee50/soap60/type")]
     public class SoapNamedValues {
         
         private string[] namesField;

@@ -1,0 +1,397 @@
+namespace com.brarevik.ce.soap60.webservices.tracker {
+    using System.Xml.Serialization;
+    using com.brarevik.ce.soap60.types;
+
+    public delegate void addDateFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addMultiSelectFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addSeparatorCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addSingleSelectChildFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addSingleSelectFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addTextFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void addUserSelectFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public partial class cloneTrackerAcrossProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal cloneTrackerAcrossProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    }
+    public delegate void cloneTrackerAcrossProjectCompletedEventHandler(object sender, cloneTrackerAcrossProjectCompletedEventArgs e);
+    public partial class cloneTrackerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal cloneTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    }
+    public delegate void cloneTrackerCompletedEventHandler(object sender, cloneTrackerCompletedEventArgs e);
+    public delegate void copyWorkflowTransitionsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public partial class createArtifact2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    }
+    public delegate void createArtifact2CompletedEventHandler(object sender, createArtifact2CompletedEventArgs e);
+    public partial class createArtifact3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createArtifact3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    }
+    public delegate void createArtifact3CompletedEventHandler(object sender, createArtifact3CompletedEventArgs e);
+    public partial class createArtifact4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createArtifact4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact3SoapDO)(this.results[0])); } }
+    }
+    public delegate void createArtifact4CompletedEventHandler(object sender, createArtifact4CompletedEventArgs e);
+    public partial class createArtifactCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    }
+    public delegate void createArtifactCompletedEventHandler(object sender, createArtifactCompletedEventArgs e);
+    public delegate void createArtifactDependencyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public partial class createTracker2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createTracker2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    }
+    public delegate void createTracker2CompletedEventHandler(object sender, createTracker2CompletedEventArgs e);
+    public partial class createTracker3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createTracker3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapDO)(this.results[0])); } }
+    }
+    public delegate void createTracker3CompletedEventHandler(object sender, createTracker3CompletedEventArgs e);
+    public partial class createTrackerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal createTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public TrackerSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapDO)(this.results[0])); } }
+    }
+    public delegate void createTrackerCompletedEventHandler(object sender, createTrackerCompletedEventArgs e);
+    public delegate void deleteArtifactCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void deleteFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void deleteSeparatorCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public partial class findArtifacts2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal findArtifacts2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapList)(this.results[0])); } }
+    }
+    public delegate void findArtifacts2CompletedEventHandler(object sender, findArtifacts2CompletedEventArgs e);
+    public partial class findArtifactsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal findArtifactsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapList)(this.results[0])); } }
+    }
+    public delegate void findArtifactsCompletedEventHandler(object sender, findArtifactsCompletedEventArgs e);
+    public partial class getAllowedWorkflowTransitionList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getAllowedWorkflowTransitionList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public WorkflowTransition2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransition2SoapList)(this.results[0])); } }
+    }
+    public delegate void getAllowedWorkflowTransitionList2CompletedEventHandler(object sender, getAllowedWorkflowTransitionList2CompletedEventArgs e);
+    public partial class getAllowedWorkflowTransitionList3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getAllowedWorkflowTransitionList3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public WorkflowTransition3SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransition3SoapList)(this.results[0])); } }
+    }
+    public delegate void getAllowedWorkflowTransitionList3CompletedEventHandler(object sender, getAllowedWorkflowTransitionList3CompletedEventArgs e);
+    public partial class getAllowedWorkflowTransitionListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getAllowedWorkflowTransitionListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public WorkflowTransitionSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransitionSoapList)(this.results[0])); } }
+    }
+    public delegate void getAllowedWorkflowTransitionListCompletedEventHandler(object sender, getAllowedWorkflowTransitionListCompletedEventArgs e);
+    public partial class getArtifactData2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    }
+    public delegate void getArtifactData2CompletedEventHandler(object sender, getArtifactData2CompletedEventArgs e);
+    public partial class getArtifactData3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactData3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact3SoapDO)(this.results[0])); } }
+    }
+    public delegate void getArtifactData3CompletedEventHandler(object sender, getArtifactData3CompletedEventArgs e);
+    public partial class getArtifactDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    }
+    public delegate void getArtifactDataCompletedEventHandler(object sender, getArtifactDataCompletedEventArgs e);
+    public partial class getArtifactDetailList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactDetailList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDetail2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetail2SoapList)(this.results[0])); } }
+    }
+    public delegate void getArtifactDetailList2CompletedEventHandler(object sender, getArtifactDetailList2CompletedEventArgs e);
+    public partial class getArtifactDetailListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactDetailListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDetailSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetailSoapList)(this.results[0])); } }
+    }
+    public delegate void getArtifactDetailListCompletedEventHandler(object sender, getArtifactDetailListCompletedEventArgs e);
+    public partial class getArtifactList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapList)(this.results[0])); } }
+    }
+    public delegate void getArtifactList2CompletedEventHandler(object sender, getArtifactList2CompletedEventArgs e);
+    public partial class getArtifactListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapList)(this.results[0])); } }
+    }
+    public delegate void getArtifactListCompletedEventHandler(object sender, getArtifactListCompletedEventArgs e);
+    public partial class getChildDependencyListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getChildDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDependencySoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDependencySoapList)(this.results[0])); } }
+    }
+    public delegate void getChildDependencyListCompletedEventHandler(object sender, getChildDependencyListCompletedEventArgs e);
+    public partial class getCrossTrackerArtifactList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getCrossTrackerArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDetail2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetail2SoapList)(this.results[0])); } }
+    }
+    public delegate void getCrossTrackerArtifactList2CompletedEventHandler(object sender, getCrossTrackerArtifactList2CompletedEventArgs e);
+    public partial class getCrossTrackerArtifactListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getCrossTrackerArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDetailSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetailSoapList)(this.results[0])); } }
+    }
+    public delegate void getCrossTrackerArtifactListCompletedEventHandler(object sender, getCrossTrackerArtifactListCompletedEventArgs e);
+    public partial class getFields2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getFields2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public TrackerField2SoapDO[] Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerField2SoapDO[])(this.results[0])); } }
+    }
+    public delegate void getFields2CompletedEventHandler(object sender, getFields2CompletedEventArgs e);
+    public delegate void getFieldsCompletedEventHandler(object sender, getFieldsCompletedEventArgs e);
+    public partial class getOrderedTrackerFieldsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getOrderedTrackerFieldsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public OrderedTrackerFieldSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((OrderedTrackerFieldSoapList)(this.results[0])); } }
+    }
+    public delegate void getOrderedTrackerFieldsCompletedEventHandler(object sender, getOrderedTrackerFieldsCompletedEventArgs e);
+    public partial class getParentDependencyListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getParentDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactDependencySoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDependencySoapList)(this.results[0])); } }
+    }
+    public delegate void getParentDependencyListCompletedEventHandler(object sender, getParentDependencyListCompletedEventArgs e);
+    public partial class getTracker2DataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTracker2DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    }
+    public delegate void getTracker2DataCompletedEventHandler(object sender, getTracker2DataCompletedEventArgs e);
+    public partial class getTracker2ListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTracker2ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapList)(this.results[0])); } }
+    }
+    public delegate void getTracker2ListCompletedEventHandler(object sender, getTracker2ListCompletedEventArgs e);
+    public partial class getTracker3DataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTracker3DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapDO)(this.results[0])); } }
+    }
+    public delegate void getTracker3DataCompletedEventHandler(object sender, getTracker3DataCompletedEventArgs e);
+    public partial class getTracker3ListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTracker3ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Tracker3SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapList)(this.results[0])); } }
+    }
+    public delegate void getTracker3ListCompletedEventHandler(object sender, getTracker3ListCompletedEventArgs e);
+    public partial class getTrackerDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTrackerDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public TrackerSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapDO)(this.results[0])); } }
+    }
+    public delegate void getTrackerDataCompletedEventHandler(object sender, getTrackerDataCompletedEventArgs e);
+    public partial class getTrackerListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getTrackerListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public TrackerSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapList)(this.results[0])); } }
+    }
+    public delegate void getTrackerListCompletedEventHandler(object sender, getTrackerListCompletedEventArgs e);
+    public partial class getUnitsByProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal getUnitsByProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public TrackerUnitSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerUnitSoapList)(this.results[0])); } }
+    }
+    public delegate void getUnitsByProjectCompletedEventHandler(object sender, getUnitsByProjectCompletedEventArgs e);
+    public partial class moveArtifact2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal moveArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    }
+    public delegate void moveArtifact2CompletedEventHandler(object sender, moveArtifact2CompletedEventArgs e);
+    public partial class moveArtifactCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal moveArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    }
+    public delegate void moveArtifactCompletedEventHandler(object sender, moveArtifactCompletedEventArgs e);
+    public delegate void removeArtifactDependencyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void reorderTrackerFieldsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void reorderTrackersCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setArtifactData2CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setArtifactData3CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setArtifactData4CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setArtifactDataCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setArtifactRankCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setField2CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setTracker2DataCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setTracker3DataCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void setTrackerDataCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Artifact2SoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Artifact3SoapDO {
+        [SoapElement(IsNullable=true)] public string id { get; set; }
+        [SoapElement(IsNullable=true)] public string title { get; set; }
+        [SoapElement(IsNullable=true)] public string description { get; set; }
+        [SoapElement(IsNullable=true)] public string status { get; set; }
+        [SoapElement(IsNullable=true)] public string assignedTo { get; set; }
+        [SoapElement(IsNullable=true)] public string createdBy { get; set; }
+        [SoapElement(IsNullable=true)] public string customer { get; set; }
+        [SoapElement(IsNullable=true)] public string group { get; set; }
+        [SoapElement(IsNullable=true)] public string category { get; set; }
+        [SoapElement(IsNullable=true)] public string planningFolderId { get; set; }
+        [SoapElement(IsNullable=true)] public string reportedReleaseId { get; set; }
+        [SoapElement(IsNullable=true)] public string resolvedReleaseId { get; set; }
+        public int priority { get; set; }
+        public int actualEffort { get; set; }
+        public int estimatedEffort { get; set; }
+        public int remainingEffort { get; set; }
+        public int points { get; set; }
+        public bool autosumming { get; set; }
+        [SoapElement(IsNullable=true)] public System.Nullable<System.DateTime> createdDate { get; set; }
+        [SoapElement(IsNullable=true)] public System.Nullable<System.DateTime> lastModifiedDate { get; set; }
+        [SoapElement(IsNullable=true)] public System.Nullable<System.DateTime> closeDate { get; set; }
+        [SoapElement(IsNullable=true)] public SoapFieldValues flexFields { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactDependencySoapList {
+        [SoapElement(IsNullable=true)] public ArtifactDependencySoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactDependencySoapRow {
+        [SoapElement(IsNullable=true)] public string targetId { get; set; }
+        [SoapElement(IsNullable=true)] public string targetTitle { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactDetail2SoapList {
+        [SoapElement(IsNullable=true)] public ArtifactDetail2SoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactDetail2SoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactDetailSoapList {
+        [SoapElement(IsNullable=true)] public ArtifactDetailSoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ArtifactSoapDO {
+        [SoapElement(IsNullable=true)] public string id { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class AttachmentSoapDO {
+        [SoapElement(IsNullable=true)] public string attachmentFileName { get; set; }
+        [SoapElement(IsNullable=true)] public string attachmentFileId { get; set; }
+        [SoapElement(IsNullable=true)] public string attachmentMimeType { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class DependencyViolationFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class IllegalArgumentFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class InconsistentFieldValueFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class InvalidOperationFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class InvalidRankFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class InvalidSessionFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class NoSuchObjectFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class NoSuchRelationshipFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class ObjectAlreadyExistsFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class OrderedTrackerFieldSoapList {
+        [SoapElement(IsNullable=true)] public OrderedTrackerFieldSoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class OrderedTrackerFieldSoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class PermissionDeniedFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class PlanningFolderRuleViolationFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class SoapFieldValues {
+        [SoapElement(IsNullable=true)] public string[] names { get; set; }
+        [SoapElement(IsNullable=true)] public object[] values { get; set; }
+        [SoapElement(IsNullable=true)] public string[] types { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class SoapNamedValues { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class SoapSortKey { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class SystemFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker2SoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker2SoapList {
+        [SoapElement(IsNullable=true)] public Tracker2SoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker2SoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker3SoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker3SoapList {
+        [SoapElement(IsNullable=true)] public Tracker3SoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class Tracker3SoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerField2SoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerFieldSoapDO {
+        [SoapElement(IsNullable=true)] public string name { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerFieldValueSoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerSoapDO { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerSoapList {
+        [SoapElement(IsNullable=true)] public TrackerSoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerSoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerUnitSoapList {
+        [SoapElement(IsNullable=true)] public TrackerUnitSoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class TrackerUnitSoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class VersionMismatchFault { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class WorkflowTransition2SoapList {
+        [SoapElement(IsNullable=true)] public WorkflowTransition2SoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class WorkflowTransition2SoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class WorkflowTransitionSoapList {
+        [SoapElement(IsNullable=true)] public WorkflowTransitionSoapRow[] dataRows { get; set; }
+    }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class WorkflowTransitionSoapRow { }
+    [SoapType(Namespace=Soap60Namespaces.Type)]
+    public partial class WorkflowViolationFault { }
+}
