@@ -21,7 +21,6 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(User2SoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(UserGroupSoapRow))]
     [System.Xml.Serialization.SoapIncludeAttribute(typeof(VersionInformationSoapRow))]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BrareVikSoapBinding", Namespace="http://schema.open.collab.net/sfee50/soap60/service")]
     public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
