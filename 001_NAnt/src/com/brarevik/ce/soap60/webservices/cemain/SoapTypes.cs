@@ -2,285 +2,173 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
     using System.Xml.Serialization;
     using com.brarevik.ce.soap60.types;
 
-    public partial class canReceiveOwnUpdatesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal canReceiveOwnUpdatesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class canReceiveOwnUpdatesCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal canReceiveOwnUpdatesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class changePasswordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal changePasswordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class changePasswordCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal changePasswordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createOrReplaceProjectTemplateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createOrReplaceProjectTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectSoapDO)(this.results[0])); } }
+    public partial class createOrReplaceProjectTemplateCompletedEventArgs : SoapCompletedEventArgs<ProjectSoapDO> {
+        internal createOrReplaceProjectTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectSoapDO)(this.results[0])); } }
+    public partial class createProjectCompletedEventArgs : SoapCompletedEventArgs<ProjectSoapDO> {
+        internal createProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createProjectLinkedApp2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createProjectLinkedApp2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class createProjectLinkedApp2CompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal createProjectLinkedApp2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createProjectLinkedAppCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createProjectLinkedAppCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class createProjectLinkedAppCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal createProjectLinkedAppCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createSiteWideLinkedAppCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createSiteWideLinkedAppCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class createSiteWideLinkedAppCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal createSiteWideLinkedAppCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapDO)(this.results[0])); } }
+    public partial class createUserCompletedEventArgs : SoapCompletedEventArgs<UserSoapDO> {
+        internal createUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class createUserGroupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createUserGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserGroupSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserGroupSoapDO)(this.results[0])); } }
+    public partial class createUserGroupCompletedEventArgs : SoapCompletedEventArgs<UserGroupSoapDO> {
+        internal createUserGroupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class doMandatoryPasswordChangeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal doMandatoryPasswordChangeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class doMandatoryPasswordChangeCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal doMandatoryPasswordChangeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getApiVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getApiVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getApiVersionCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getApiVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getBroadCastMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getBroadCastMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getBroadCastMessageCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getBroadCastMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getConfigurationValueCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getConfigurationValueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getConfigurationValueCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getConfigurationValueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getCurrentUserDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getCurrentUserDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapDO)(this.results[0])); } }
+    public partial class getCurrentUserDataCompletedEventArgs : SoapCompletedEventArgs<UserSoapDO> {
+        internal getCurrentUserDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getJSessionBySoapIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getJSessionBySoapIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getJSessionBySoapIdCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getJSessionBySoapIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getJSessionIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getJSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getJSessionIdCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getJSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getLinkedApplicationData2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getLinkedApplicationData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public LinkedApplication2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((LinkedApplication2SoapDO)(this.results[0])); } }
+    public partial class getLinkedApplicationData2CompletedEventArgs : SoapCompletedEventArgs<LinkedApplication2SoapDO> {
+        internal getLinkedApplicationData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getLinkedApplicationDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getLinkedApplicationDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public LinkedApplicationSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((LinkedApplicationSoapDO)(this.results[0])); } }
+    public partial class getLinkedApplicationDataCompletedEventArgs : SoapCompletedEventArgs<LinkedApplicationSoapDO> {
+        internal getLinkedApplicationDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getOneTimeTokenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getOneTimeTokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getOneTimeTokenCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getOneTimeTokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectAccessLevelCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectAccessLevelCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public int Result { get { this.RaiseExceptionIfNecessary(); return ((int)(this.results[0])); } }
+    public partial class getProjectAccessLevelCompletedEventArgs : SoapCompletedEventArgs<int> {
+        internal getProjectAccessLevelCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectByPathCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectByPathCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectSoapDO)(this.results[0])); } }
+    public partial class getProjectByPathCompletedEventArgs : SoapCompletedEventArgs<ProjectSoapDO> {
+        internal getProjectByPathCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectDiskUsageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectDiskUsageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public long Result { get { this.RaiseExceptionIfNecessary(); return ((long)(this.results[0])); } }
+    public partial class getProjectDiskUsageCompletedEventArgs : SoapCompletedEventArgs<long> {
+        internal getProjectDiskUsageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectGroupDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectGroupDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectGroupSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectGroupSoapDO)(this.results[0])); } }
+    public partial class getProjectGroupDataCompletedEventArgs : SoapCompletedEventArgs<ProjectGroupSoapDO> {
+        internal getProjectGroupDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectGroupMemberListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectGroupMemberListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectGroupMemberSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectGroupMemberSoapList)(this.results[0])); } }
+    public partial class getProjectGroupMemberListCompletedEventArgs : SoapCompletedEventArgs<ProjectGroupMemberSoapList> {
+        internal getProjectGroupMemberListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectGroupsForProject1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectGroupsForProject1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectGroupSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectGroupSoapList)(this.results[0])); } }
+    public partial class getProjectGroupsForProject1CompletedEventArgs : SoapCompletedEventArgs<ProjectGroupSoapList> {
+        internal getProjectGroupsForProject1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectHierarchyPathsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectHierarchyPathsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public SoapNamedValues Result { get { this.RaiseExceptionIfNecessary(); return ((SoapNamedValues)(this.results[0])); } }
+    public partial class getProjectHierarchyPathsCompletedEventArgs : SoapCompletedEventArgs<SoapNamedValues> {
+        internal getProjectHierarchyPathsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getProjectListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getProjectListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ProjectSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ProjectSoapList)(this.results[0])); } }
+    public partial class getProjectListCompletedEventArgs : SoapCompletedEventArgs<ProjectSoapList> {
+        internal getProjectListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getSessionIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getSessionIdCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserByEmailCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserByEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapDO)(this.results[0])); } }
+    public partial class getUserByEmailCompletedEventArgs : SoapCompletedEventArgs<UserSoapDO> {
+        internal getUserByEmailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserByNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserByNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapDO)(this.results[0])); } }
+    public partial class getUserByNameCompletedEventArgs : SoapCompletedEventArgs<UserSoapDO> {
+        internal getUserByNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserData2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public User2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((User2SoapDO)(this.results[0])); } }
+    public partial class getUserData2CompletedEventArgs : SoapCompletedEventArgs<User2SoapDO> {
+        internal getUserData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapDO)(this.results[0])); } }
+    public partial class getUserDataCompletedEventArgs : SoapCompletedEventArgs<UserSoapDO> {
+        internal getUserDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserEffectiveModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserEffectiveModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getUserEffectiveModeCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getUserEffectiveModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserGroupDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserGroupDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserGroupSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((UserGroupSoapDO)(this.results[0])); } }
+    public partial class getUserGroupDataCompletedEventArgs : SoapCompletedEventArgs<UserGroupSoapDO> {
+        internal getUserGroupDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserGroupListForProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserGroupListForProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserGroupSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((UserGroupSoapList)(this.results[0])); } }
+    public partial class getUserGroupListForProjectCompletedEventArgs : SoapCompletedEventArgs<UserGroupSoapList> {
+        internal getUserGroupListForProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserGroupListForUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserGroupListForUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserGroupSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((UserGroupSoapList)(this.results[0])); } }
+    public partial class getUserGroupListForUserCompletedEventArgs : SoapCompletedEventArgs<UserGroupSoapList> {
+        internal getUserGroupListForUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserGroupMembersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserGroupMembersCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapList)(this.results[0])); } }
+    public partial class getUserGroupMembersCompletedEventArgs : SoapCompletedEventArgs<UserSoapList> {
+        internal getUserGroupMembersCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public User2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((User2SoapList)(this.results[0])); } }
+    public partial class getUserList2CompletedEventArgs : SoapCompletedEventArgs<User2SoapList> {
+        internal getUserList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getUserSessionBySoapIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUserSessionBySoapIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getUserSessionBySoapIdCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getUserSessionBySoapIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getVersionCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getVersionInformationListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getVersionInformationListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public VersionInformationSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((VersionInformationSoapList)(this.results[0])); } }
+    public partial class getVersionInformationListCompletedEventArgs : SoapCompletedEventArgs<VersionInformationSoapList> {
+        internal getVersionInformationListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class getWebAndSoapSessionIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getWebAndSoapSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class getWebAndSoapSessionIdCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal getWebAndSoapSessionIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class hasGeneralPermissionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal hasGeneralPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class hasGeneralPermissionCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal hasGeneralPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class hasPermission2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal hasPermission2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class hasPermission2CompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal hasPermission2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class hasPermissionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal hasPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class hasPermissionCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal hasPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class hasSitewideRolePermissionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal hasSitewideRolePermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class hasSitewideRolePermissionCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal hasSitewideRolePermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class isHostedModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal isHostedModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class isHostedModeCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal isHostedModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class isSoapRedirectPostOnlyModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal isSoapRedirectPostOnlyModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+    public partial class isSoapRedirectPostOnlyModeCompletedEventArgs : SoapCompletedEventArgs<bool> {
+        internal isSoapRedirectPostOnlyModeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class listAttachmentsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal listAttachmentsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public AttachmentSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((AttachmentSoapList)(this.results[0])); } }
+    public partial class listAttachmentsCompletedEventArgs : SoapCompletedEventArgs<AttachmentSoapList> {
+        internal listAttachmentsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class listProjectLinkedApps2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal listProjectLinkedApps2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public LinkedApplication2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((LinkedApplication2SoapList)(this.results[0])); } }
+    public partial class listProjectLinkedApps2CompletedEventArgs : SoapCompletedEventArgs<LinkedApplication2SoapList> {
+        internal listProjectLinkedApps2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class listProjectLinkedAppsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal listProjectLinkedAppsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public LinkedApplicationSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((LinkedApplicationSoapList)(this.results[0])); } }
+    public partial class listProjectLinkedAppsCompletedEventArgs : SoapCompletedEventArgs<LinkedApplicationSoapList> {
+        internal listProjectLinkedAppsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class listSiteWideLinkedAppsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal listSiteWideLinkedAppsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public LinkedApplicationSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((LinkedApplicationSoapList)(this.results[0])); } }
+    public partial class listSiteWideLinkedAppsCompletedEventArgs : SoapCompletedEventArgs<LinkedApplicationSoapList> {
+        internal listSiteWideLinkedAppsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class listUsersWithGeneralPermissionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal listUsersWithGeneralPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public UserSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((UserSoapList)(this.results[0])); } }
+    public partial class listUsersWithGeneralPermissionCompletedEventArgs : SoapCompletedEventArgs<UserSoapList> {
+        internal listUsersWithGeneralPermissionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class loginAnonymousCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal loginAnonymousCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class loginAnonymousCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal loginAnonymousCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class loginCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal loginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class loginCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal loginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
-    public partial class loginWithTokenCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal loginWithTokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+    public partial class loginWithTokenCompletedEventArgs : SoapCompletedEventArgs<string> {
+        internal loginWithTokenCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void logoffCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void reindexObjectCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);

@@ -9,226 +9,154 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
     public delegate void addSingleSelectFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void addTextFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void addUserSelectFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    public partial class cloneTrackerAcrossProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal cloneTrackerAcrossProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    public partial class cloneTrackerAcrossProjectCompletedEventArgs : SoapCompletedEventArgs<Tracker2SoapDO> {
+        internal cloneTrackerAcrossProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void cloneTrackerAcrossProjectCompletedEventHandler(object sender, cloneTrackerAcrossProjectCompletedEventArgs e);
-    public partial class cloneTrackerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal cloneTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    public partial class cloneTrackerCompletedEventArgs : SoapCompletedEventArgs<Tracker2SoapDO> {
+        internal cloneTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void cloneTrackerCompletedEventHandler(object sender, cloneTrackerCompletedEventArgs e);
     public delegate void copyWorkflowTransitionsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    public partial class createArtifact2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    public partial class createArtifact2CompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapDO> {
+        internal createArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createArtifact2CompletedEventHandler(object sender, createArtifact2CompletedEventArgs e);
-    public partial class createArtifact3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createArtifact3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    public partial class createArtifact3CompletedEventArgs : SoapCompletedEventArgs<Artifact2SoapDO> {
+        internal createArtifact3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createArtifact3CompletedEventHandler(object sender, createArtifact3CompletedEventArgs e);
-    public partial class createArtifact4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createArtifact4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact3SoapDO)(this.results[0])); } }
+    public partial class createArtifact4CompletedEventArgs : SoapCompletedEventArgs<Artifact3SoapDO> {
+        internal createArtifact4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createArtifact4CompletedEventHandler(object sender, createArtifact4CompletedEventArgs e);
-    public partial class createArtifactCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    public partial class createArtifactCompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapDO> {
+        internal createArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createArtifactCompletedEventHandler(object sender, createArtifactCompletedEventArgs e);
     public delegate void createArtifactDependencyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    public partial class createTracker2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createTracker2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    public partial class createTracker2CompletedEventArgs : SoapCompletedEventArgs<Tracker2SoapDO> {
+        internal createTracker2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createTracker2CompletedEventHandler(object sender, createTracker2CompletedEventArgs e);
-    public partial class createTracker3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createTracker3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapDO)(this.results[0])); } }
+    public partial class createTracker3CompletedEventArgs : SoapCompletedEventArgs<Tracker3SoapDO> {
+        internal createTracker3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createTracker3CompletedEventHandler(object sender, createTracker3CompletedEventArgs e);
-    public partial class createTrackerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal createTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TrackerSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapDO)(this.results[0])); } }
+    public partial class createTrackerCompletedEventArgs : SoapCompletedEventArgs<TrackerSoapDO> {
+        internal createTrackerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void createTrackerCompletedEventHandler(object sender, createTrackerCompletedEventArgs e);
     public delegate void deleteArtifactCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void deleteFieldCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void deleteSeparatorCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    public partial class findArtifacts2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal findArtifacts2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapList)(this.results[0])); } }
+    public partial class findArtifacts2CompletedEventArgs : SoapCompletedEventArgs<Artifact2SoapList> {
+        internal findArtifacts2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void findArtifacts2CompletedEventHandler(object sender, findArtifacts2CompletedEventArgs e);
-    public partial class findArtifactsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal findArtifactsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapList)(this.results[0])); } }
+    public partial class findArtifactsCompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapList> {
+        internal findArtifactsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void findArtifactsCompletedEventHandler(object sender, findArtifactsCompletedEventArgs e);
-    public partial class getAllowedWorkflowTransitionList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getAllowedWorkflowTransitionList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public WorkflowTransition2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransition2SoapList)(this.results[0])); } }
+    public partial class getAllowedWorkflowTransitionList2CompletedEventArgs : SoapCompletedEventArgs<WorkflowTransition2SoapList> {
+        internal getAllowedWorkflowTransitionList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getAllowedWorkflowTransitionList2CompletedEventHandler(object sender, getAllowedWorkflowTransitionList2CompletedEventArgs e);
-    public partial class getAllowedWorkflowTransitionList3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getAllowedWorkflowTransitionList3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public WorkflowTransition3SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransition3SoapList)(this.results[0])); } }
+    public partial class getAllowedWorkflowTransitionList3CompletedEventArgs : SoapCompletedEventArgs<WorkflowTransition3SoapList> {
+        internal getAllowedWorkflowTransitionList3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getAllowedWorkflowTransitionList3CompletedEventHandler(object sender, getAllowedWorkflowTransitionList3CompletedEventArgs e);
-    public partial class getAllowedWorkflowTransitionListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getAllowedWorkflowTransitionListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public WorkflowTransitionSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((WorkflowTransitionSoapList)(this.results[0])); } }
+    public partial class getAllowedWorkflowTransitionListCompletedEventArgs : SoapCompletedEventArgs<WorkflowTransitionSoapList> {
+        internal getAllowedWorkflowTransitionListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getAllowedWorkflowTransitionListCompletedEventHandler(object sender, getAllowedWorkflowTransitionListCompletedEventArgs e);
-    public partial class getArtifactData2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    public partial class getArtifactData2CompletedEventArgs : SoapCompletedEventArgs<Artifact2SoapDO> {
+        internal getArtifactData2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactData2CompletedEventHandler(object sender, getArtifactData2CompletedEventArgs e);
-    public partial class getArtifactData3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactData3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact3SoapDO)(this.results[0])); } }
+    public partial class getArtifactData3CompletedEventArgs : SoapCompletedEventArgs<Artifact3SoapDO> {
+        internal getArtifactData3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactData3CompletedEventHandler(object sender, getArtifactData3CompletedEventArgs e);
-    public partial class getArtifactDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    public partial class getArtifactDataCompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapDO> {
+        internal getArtifactDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactDataCompletedEventHandler(object sender, getArtifactDataCompletedEventArgs e);
-    public partial class getArtifactDetailList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactDetailList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDetail2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetail2SoapList)(this.results[0])); } }
+    public partial class getArtifactDetailList2CompletedEventArgs : SoapCompletedEventArgs<ArtifactDetail2SoapList> {
+        internal getArtifactDetailList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactDetailList2CompletedEventHandler(object sender, getArtifactDetailList2CompletedEventArgs e);
-    public partial class getArtifactDetailListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactDetailListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDetailSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetailSoapList)(this.results[0])); } }
+    public partial class getArtifactDetailListCompletedEventArgs : SoapCompletedEventArgs<ArtifactDetailSoapList> {
+        internal getArtifactDetailListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactDetailListCompletedEventHandler(object sender, getArtifactDetailListCompletedEventArgs e);
-    public partial class getArtifactList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapList)(this.results[0])); } }
+    public partial class getArtifactList2CompletedEventArgs : SoapCompletedEventArgs<Artifact2SoapList> {
+        internal getArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactList2CompletedEventHandler(object sender, getArtifactList2CompletedEventArgs e);
-    public partial class getArtifactListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapList)(this.results[0])); } }
+    public partial class getArtifactListCompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapList> {
+        internal getArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getArtifactListCompletedEventHandler(object sender, getArtifactListCompletedEventArgs e);
-    public partial class getChildDependencyListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getChildDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDependencySoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDependencySoapList)(this.results[0])); } }
+    public partial class getChildDependencyListCompletedEventArgs : SoapCompletedEventArgs<ArtifactDependencySoapList> {
+        internal getChildDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getChildDependencyListCompletedEventHandler(object sender, getChildDependencyListCompletedEventArgs e);
-    public partial class getCrossTrackerArtifactList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getCrossTrackerArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDetail2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetail2SoapList)(this.results[0])); } }
+    public partial class getCrossTrackerArtifactList2CompletedEventArgs : SoapCompletedEventArgs<ArtifactDetail2SoapList> {
+        internal getCrossTrackerArtifactList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getCrossTrackerArtifactList2CompletedEventHandler(object sender, getCrossTrackerArtifactList2CompletedEventArgs e);
-    public partial class getCrossTrackerArtifactListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getCrossTrackerArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDetailSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDetailSoapList)(this.results[0])); } }
+    public partial class getCrossTrackerArtifactListCompletedEventArgs : SoapCompletedEventArgs<ArtifactDetailSoapList> {
+        internal getCrossTrackerArtifactListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getCrossTrackerArtifactListCompletedEventHandler(object sender, getCrossTrackerArtifactListCompletedEventArgs e);
-    public partial class getFields2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getFields2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TrackerField2SoapDO[] Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerField2SoapDO[])(this.results[0])); } }
+    public partial class getFields2CompletedEventArgs : SoapCompletedEventArgs<TrackerField2SoapDO[]> {
+        internal getFields2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getFields2CompletedEventHandler(object sender, getFields2CompletedEventArgs e);
     public delegate void getFieldsCompletedEventHandler(object sender, getFieldsCompletedEventArgs e);
-    public partial class getOrderedTrackerFieldsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getOrderedTrackerFieldsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public OrderedTrackerFieldSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((OrderedTrackerFieldSoapList)(this.results[0])); } }
+    public partial class getOrderedTrackerFieldsCompletedEventArgs : SoapCompletedEventArgs<OrderedTrackerFieldSoapList> {
+        internal getOrderedTrackerFieldsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getOrderedTrackerFieldsCompletedEventHandler(object sender, getOrderedTrackerFieldsCompletedEventArgs e);
-    public partial class getParentDependencyListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getParentDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactDependencySoapList Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactDependencySoapList)(this.results[0])); } }
+    public partial class getParentDependencyListCompletedEventArgs : SoapCompletedEventArgs<ArtifactDependencySoapList> {
+        internal getParentDependencyListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getParentDependencyListCompletedEventHandler(object sender, getParentDependencyListCompletedEventArgs e);
-    public partial class getTracker2DataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTracker2DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapDO)(this.results[0])); } }
+    public partial class getTracker2DataCompletedEventArgs : SoapCompletedEventArgs<Tracker2SoapDO> {
+        internal getTracker2DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTracker2DataCompletedEventHandler(object sender, getTracker2DataCompletedEventArgs e);
-    public partial class getTracker2ListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTracker2ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker2SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker2SoapList)(this.results[0])); } }
+    public partial class getTracker2ListCompletedEventArgs : SoapCompletedEventArgs<Tracker2SoapList> {
+        internal getTracker2ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTracker2ListCompletedEventHandler(object sender, getTracker2ListCompletedEventArgs e);
-    public partial class getTracker3DataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTracker3DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker3SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapDO)(this.results[0])); } }
+    public partial class getTracker3DataCompletedEventArgs : SoapCompletedEventArgs<Tracker3SoapDO> {
+        internal getTracker3DataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTracker3DataCompletedEventHandler(object sender, getTracker3DataCompletedEventArgs e);
-    public partial class getTracker3ListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTracker3ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Tracker3SoapList Result { get { this.RaiseExceptionIfNecessary(); return ((Tracker3SoapList)(this.results[0])); } }
+    public partial class getTracker3ListCompletedEventArgs : SoapCompletedEventArgs<Tracker3SoapList> {
+        internal getTracker3ListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTracker3ListCompletedEventHandler(object sender, getTracker3ListCompletedEventArgs e);
-    public partial class getTrackerDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTrackerDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TrackerSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapDO)(this.results[0])); } }
+    public partial class getTrackerDataCompletedEventArgs : SoapCompletedEventArgs<TrackerSoapDO> {
+        internal getTrackerDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTrackerDataCompletedEventHandler(object sender, getTrackerDataCompletedEventArgs e);
-    public partial class getTrackerListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getTrackerListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TrackerSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerSoapList)(this.results[0])); } }
+    public partial class getTrackerListCompletedEventArgs : SoapCompletedEventArgs<TrackerSoapList> {
+        internal getTrackerListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getTrackerListCompletedEventHandler(object sender, getTrackerListCompletedEventArgs e);
-    public partial class getUnitsByProjectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal getUnitsByProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public TrackerUnitSoapList Result { get { this.RaiseExceptionIfNecessary(); return ((TrackerUnitSoapList)(this.results[0])); } }
+    public partial class getUnitsByProjectCompletedEventArgs : SoapCompletedEventArgs<TrackerUnitSoapList> {
+        internal getUnitsByProjectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void getUnitsByProjectCompletedEventHandler(object sender, getUnitsByProjectCompletedEventArgs e);
-    public partial class moveArtifact2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal moveArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public Artifact2SoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((Artifact2SoapDO)(this.results[0])); } }
+    public partial class moveArtifact2CompletedEventArgs : SoapCompletedEventArgs<Artifact2SoapDO> {
+        internal moveArtifact2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void moveArtifact2CompletedEventHandler(object sender, moveArtifact2CompletedEventArgs e);
-    public partial class moveArtifactCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        private object[] results;
-        internal moveArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public ArtifactSoapDO Result { get { this.RaiseExceptionIfNecessary(); return ((ArtifactSoapDO)(this.results[0])); } }
+    public partial class moveArtifactCompletedEventArgs : SoapCompletedEventArgs<ArtifactSoapDO> {
+        internal moveArtifactCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
     public delegate void moveArtifactCompletedEventHandler(object sender, moveArtifactCompletedEventArgs e);
     public delegate void removeArtifactDependencyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
