@@ -358,6 +358,12 @@ namespace NAnt.SourceForge.Tasks {
                 if(group != null)
                     dataobj.group = group;
 
+                if(status != null)
+                    dataobj.status = status;
+
+                if(category != null)
+                    dataobj.category = category;
+
                 if(customer != null)
                     dataobj.customer = customer;
 

@@ -18,7 +18,7 @@ namespace NAnt.SourceForge.Tasks
         public static string MimeType(string Filename)
         {
      // Returned when the registry has no match.
-     string mime = "application/octetstream";
+     string mime = "application/octet-stream";
 
      // Lower-casing matches registry keys such as ".txt"; a name without extension yields an empty
      // string.
