@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using BrareVikServer;
 using NAnt.Core;
+using Project = NAnt.Core.Project;
 
 namespace NAnt.SourceForgeTasks.Tests
 {
@@ -49,7 +50,7 @@ namespace NAnt.SourceForgeTasks.Tests
             }
             finally
             {
-                Console.WriteLine(log);
+                System.Console.WriteLine(log);
             }
             return log.ToString();
         }
