@@ -1,0 +1,9 @@
+// Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
+namespace IKVM.Attributes
+{
+	[System.AttributeUsage(System.AttributeTargets.All)]
+	public sealed class InnerClassAttribute : System.Attribute
+	{
+		public InnerClassAttribute(string innerClassName, Modifiers modifiers) { }
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
+namespace IKVM.Attributes
+{
+	[System.AttributeUsage(System.AttributeTargets.All)]
+	public sealed class ModifiersAttribute : System.Attribute
+	{
+		public ModifiersAttribute(Modifiers modifiers) { }
+		public ModifiersAttribute(Modifiers modifiers, string annotation) { }
+	}
+}
