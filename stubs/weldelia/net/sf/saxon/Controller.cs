@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.Controller).
+namespace net.sf.saxon
+{
+	public class Controller : java.lang.Object
+	{
+		public virtual object allocateSequenceOutputter(int p0) { return default; }
+	}
+}

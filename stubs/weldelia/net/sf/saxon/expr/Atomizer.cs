@@ -1,0 +1,10 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.Atomizer).
+namespace net.sf.saxon.expr
+{
+	public class Atomizer : global::net.sf.saxon.expr.Expression
+	{
+		public virtual object getCardinality() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
+		public virtual bool isUntyped() { return default; }
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.Binding).
+namespace net.sf.saxon.expr
+{
+	public class Binding : java.lang.Object
+	{
+	}
+}

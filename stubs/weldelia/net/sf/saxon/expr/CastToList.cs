@@ -1,0 +1,9 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.CastToList).
+namespace net.sf.saxon.expr
+{
+	public class CastToList : global::net.sf.saxon.expr.Expression
+	{
+		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
+		public virtual void getTargetType() { }
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.ComparisonExpression).
+namespace net.sf.saxon.expr
+{
+	public class ComparisonExpression : java.lang.Object
+	{
+		public virtual int getSingletonOperator() { return default; }
+		public virtual object getAtomicComparer() { return default; }
+		public virtual object getLhsExpression() { return default; }
+		public virtual object getRhsExpression() { return default; }
+	}
+}

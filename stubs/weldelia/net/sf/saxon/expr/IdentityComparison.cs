@@ -1,0 +1,11 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.IdentityComparison).
+namespace net.sf.saxon.expr
+{
+	public class IdentityComparison : global::net.sf.saxon.expr.Expression
+	{
+		public virtual global::net.sf.saxon.expr.Expression getLhsExpression() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getRhsExpression() { return default; }
+		public virtual bool isGenerateIdEmulation() { return default; }
+		public virtual int getOperator() { return default; }
+	}
+}

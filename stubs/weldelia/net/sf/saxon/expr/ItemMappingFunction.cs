@@ -1,0 +1,7 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.ItemMappingFunction).
+namespace net.sf.saxon.expr
+{
+	public interface ItemMappingFunction
+	{
+	}
+}

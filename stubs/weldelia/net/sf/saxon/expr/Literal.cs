@@ -1,0 +1,10 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.Literal).
+namespace net.sf.saxon.expr
+{
+	public class Literal : global::net.sf.saxon.expr.Expression
+	{
+		public static bool hasEffectiveBooleanValue(global::net.sf.saxon.expr.Expression p0, bool p1) { return default; }
+		public static bool isEmptySequence(global::net.sf.saxon.expr.Expression p0) { return default; }
+		public virtual object getValue() { return default; }
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.LocalParam).
+namespace net.sf.saxon.expr
+{
+	public class LocalParam : global::net.sf.saxon.expr.Expression
+	{
+		public virtual int getSlotNumber() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
+		public virtual object getVariableQName() { return default; }
+		public virtual int isTunnelParam() { return default; }
+		public virtual object getConversion() { return default; }
+		public virtual bool isImplicitlyRequiredParam() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+		public virtual bool isRequiredParam() { return default; }
+	}
+}

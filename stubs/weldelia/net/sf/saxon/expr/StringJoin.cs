@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.StringJoin).
+namespace net.sf.saxon.expr
+{
+	public class StringJoin : java.lang.Object
+	{
+		public virtual bool isReturnEmptyIfEmpty() { return default; }
+	}
+}

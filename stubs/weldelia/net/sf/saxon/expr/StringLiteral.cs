@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.StringLiteral).
+namespace net.sf.saxon.expr
+{
+	public class StringLiteral : global::net.sf.saxon.expr.Expression
+	{
+		public virtual int getStringValue() { return default; }
+	}
+}

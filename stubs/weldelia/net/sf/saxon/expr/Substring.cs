@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.Substring).
+namespace net.sf.saxon.expr
+{
+	public class Substring : java.lang.Object
+	{
+		public virtual int getArity() { return default; }
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.UserFunctionCall).
+namespace net.sf.saxon.expr
+{
+	public class UserFunctionCall : global::net.sf.saxon.expr.Expression
+	{
+		public virtual global::net.sf.saxon.expr.UserFunction getFunction() { return default; }
+		public virtual int getArity() { return default; }
+		public virtual object getArgumentEvaluators() { return default; }
+		public virtual void allocateArgumentEvaluators() { }
+		public virtual global::net.sf.saxon.expr.Expression getArg(int p0) { return default; }
+		public virtual bool isRecursiveTailCall() { return default; }
+		public virtual int getBindingSlot() { return default; }
+		public virtual object getDisplayName() { return default; }
+	}
+}

@@ -1,0 +1,13 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.ComputedElement).
+namespace net.sf.saxon.expr.instruct
+{
+	public class ComputedElement : global::net.sf.saxon.expr.Expression
+	{
+		public virtual global::net.sf.saxon.expr.Expression getNameExp() { return default; }
+		public virtual bool isXSLT() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+		public virtual bool isAllowNameAsQName() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getNamespaceExp() { return default; }
+		public virtual global::net.sf.saxon.om.NamespaceResolver getNamespaceResolver() { return default; }
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.GlobalVariable).
+namespace net.sf.saxon.expr.instruct
+{
+	public class GlobalVariable : java.lang.Object
+	{
+		public virtual object getDeclaringComponent() { return default; }
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.ValidatingInstruction).
+namespace net.sf.saxon.expr.instruct
+{
+	public class ValidatingInstruction : java.lang.Object
+	{
+		public virtual global::net.sf.saxon.type.SchemaType getSchemaType() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+		public virtual object getPackageData() { return default; }
+		public virtual int getValidationAction() { return default; }
+	}
+}

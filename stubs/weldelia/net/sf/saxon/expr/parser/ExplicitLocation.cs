@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExplicitLocation).
+namespace net.sf.saxon.expr.parser
+{
+	public class ExplicitLocation : java.lang.Object
+	{
+		public static global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.lib.ConversionRules).
+namespace net.sf.saxon.lib
+{
+	public class ConversionRules : java.lang.Object
+	{
+		public virtual object getConverter(object p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual object getConverter(object p0, global::net.sf.saxon.type.AtomicType p1) { return default; }
+	}
+}

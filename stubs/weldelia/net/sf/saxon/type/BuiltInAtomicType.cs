@@ -1,0 +1,26 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.BuiltInAtomicType).
+namespace net.sf.saxon.type
+{
+	public class BuiltInAtomicType : global::net.sf.saxon.type.PlainType
+	{
+		public virtual int getFingerprint() { return default; }
+		public static object stringType;
+		public static global::net.sf.saxon.type.BuiltInAtomicType ANY_ATOMIC;
+		public static object kuo;
+		public static global::net.sf.saxon.type.BuiltInAtomicType DOUBLE;
+		public static global::net.sf.saxon.type.BuiltInAtomicType FLOAT;
+		public static global::net.sf.saxon.type.BuiltInAtomicType INTEGER;
+		public static global::net.sf.saxon.type.BuiltInAtomicType DECIMAL;
+		public static object kup;
+		public static global::net.sf.saxon.type.BuiltInAtomicType STRING;
+		public static global::net.sf.saxon.type.BuiltInAtomicType BOOLEAN;
+		public static global::net.sf.saxon.type.BuiltInAtomicType UNTYPED_ATOMIC;
+		public static object kuq;
+		public static object kvf;
+		public static object kvc;
+		public static object kvi;
+		public static object kvh;
+		public static object kvd;
+		public virtual global::net.sf.saxon.om.StringConverter getStringConverter(object p0) { return default; }
+	}
+}

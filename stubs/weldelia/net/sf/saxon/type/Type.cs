@@ -1,0 +1,9 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Type).
+namespace net.sf.saxon.type
+{
+	public class Type : java.lang.Object
+	{
+		public const int ELEMENT = 9000;
+		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Untyped).
+namespace net.sf.saxon.type
+{
+	public class Untyped : java.lang.Object
+	{
+		public static object getInstance() { return default; }
+	}
+}

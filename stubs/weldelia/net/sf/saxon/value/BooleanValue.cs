@@ -1,0 +1,9 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.BooleanValue).
+namespace net.sf.saxon.value
+{
+	public class BooleanValue : global::net.sf.saxon.om.Item
+	{
+		public virtual bool getBooleanValue() { return default; }
+		public static global::net.sf.saxon.value.BooleanValue TRUE;
+	}
+}

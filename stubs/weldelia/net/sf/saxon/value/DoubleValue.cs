@@ -1,0 +1,8 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.DoubleValue).
+namespace net.sf.saxon.value
+{
+	public class DoubleValue : global::net.sf.saxon.om.Item
+	{
+		public virtual int getDoubleValue() { return default; }
+	}
+}

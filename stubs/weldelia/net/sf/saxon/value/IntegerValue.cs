@@ -1,0 +1,10 @@
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.IntegerValue).
+namespace net.sf.saxon.value
+{
+	public class IntegerValue : java.lang.Object
+	{
+		public virtual int longValue() { return default; }
+		public virtual int compareTo(long p0) { return default; }
+		public virtual object abs() { return default; }
+	}
+}
