@@ -1,0 +1,87 @@
+// Stand-in: the Java class library as used through IKVM (java.lang.Class over a .NET type).
+namespace java.lang
+{
+	public sealed class Class : Object
+	{
+		private static readonly System.Collections.Concurrent.ConcurrentDictionary<System.Type, Class> classes = new System.Collections.Concurrent.ConcurrentDictionary<System.Type, Class>();
+		private readonly System.Type type;
+
+		private Class(System.Type type)
+		{
+			this.type = type;
+		}
+
+		/// <summary>The one Class object of a .NET type; java.lang.String and java.lang.Object stand for System.String and System.Object as under IKVM.</summary>
+		public static Class of(System.Type type)
+		{
+			if (type == typeof(String))
+			{
+				type = typeof(string);
+			}
+			else if (type == typeof(Object))
+			{
+				type = typeof(object);
+			}
+			return classes.GetOrAdd(type, t => new Class(t));
+		}
+
+		/// <summary>Finds a loaded type by its Java binary name (nested classes joined by '$').</summary>
+		public static System.Type findType(string name)
+		{
+			switch (name)
+			{
+				case "java.lang.String": return typeof(string);
+				case "java.lang.Object": return typeof(object);
+				case "java.lang.Throwable": return typeof(System.Exception);
+			}
+			string netName = name.Replace('$', '+');
+			foreach (System.Reflection.Assembly assembly in System.AppDomain.CurrentDomain.GetAssemblies())
+			{
+				System.Type t = assembly.GetType(netName, false);
+				if (t != null)
+				{
+					return t;
+				}
+			}
+			return null;
+		}
+
+		public static Class forName(string name)
+		{
+			System.Type t = findType(name);
+			if (t == null)
+			{
+				throw new ClassNotFoundException(name);
+			}
+			return of(t);
+		}
+
+		public System.Type getType()
+		{
+			return type;
+		}
+
+		public string getName()
+		{
+			if (type == typeof(string))
+			{
+				return "java.lang.String";
+			}
+			if (type == typeof(object))
+			{
+				return "java.lang.Object";
+			}
+			return type.FullName.Replace('+', '$');
+		}
+
+		public bool isInstance(object obj)
+		{
+			return obj != null && type.IsInstanceOfType(obj);
+		}
+
+		public override string ToString()
+		{
+			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
+		}
+	}
+}

@@ -1,0 +1,18 @@
+// Stand-in: the Java class library as used through IKVM (java.lang.Exception).
+namespace java.lang
+{
+	public class Exception : Throwable
+	{
+		public Exception()
+		{
+		}
+
+		public Exception(string message) : base(message)
+		{
+		}
+
+		public Exception(string message, System.Exception cause) : base(message, cause)
+		{
+		}
+	}
+}
