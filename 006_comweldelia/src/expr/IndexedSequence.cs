@@ -7,6 +7,7 @@ using net.sf.saxon.om;
 using net.sf.saxon.value;
 
 namespace com.weldelia.expr {
+    using IndexedValue = com.weldelia.extra.IndexedValue;
     /// <summary>
     /// Read-only holder that ties an indexed sequence to the expression it came from and the
     /// collator used for its string keys. Nothing is checked here, so null arguments are stored as

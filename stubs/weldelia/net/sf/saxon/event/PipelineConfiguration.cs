@@ -1,0 +1,13 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (PipelineConfiguration).
+namespace net.sf.saxon.@event
+{
+	public class PipelineConfiguration : java.lang.Object
+	{
+		private net.sf.saxon.Configuration config;
+
+		public virtual net.sf.saxon.Configuration getConfiguration()
+		{
+			return config;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeInfo).
+namespace net.sf.saxon.om
+{
+	public interface NodeInfo : Item
+	{
+		int getNodeKind();
+
+		net.sf.saxon.type.SchemaType getSchemaType();
+	}
+}

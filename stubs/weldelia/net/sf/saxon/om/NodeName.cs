@@ -1,0 +1,12 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeName).
+namespace net.sf.saxon.om
+{
+	public interface NodeName
+	{
+		string getPrefix();
+
+		string getURI();
+
+		string getLocalPart();
+	}
+}

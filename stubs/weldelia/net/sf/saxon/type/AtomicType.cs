@@ -1,0 +1,7 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AtomicType).
+namespace net.sf.saxon.type
+{
+	public interface AtomicType : SimpleType
+	{
+	}
+}

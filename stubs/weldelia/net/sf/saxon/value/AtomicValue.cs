@@ -1,0 +1,16 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AtomicValue).
+namespace net.sf.saxon.value
+{
+	public abstract class AtomicValue : java.lang.Object, net.sf.saxon.om.Item
+	{
+		public virtual java.lang.CharSequence getStringValueCS()
+		{
+			return java.lang.CharSequence.Cast(null);
+		}
+
+		public virtual net.sf.saxon.type.AtomicType getItemType()
+		{
+			return null;
+		}
+	}
+}
