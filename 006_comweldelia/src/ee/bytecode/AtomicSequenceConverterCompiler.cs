@@ -1,7 +1,5 @@
 using ikvm.@internal;
 using ikvm.runtime;
-using java = global::java;
-using javax = global::javax;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using System;

@@ -1,8 +1,6 @@
 using System;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using java = global::java;
-using javax = global::javax;
 using ikvm.@internal;
 
 namespace com.weldelia.ee.bytecode
