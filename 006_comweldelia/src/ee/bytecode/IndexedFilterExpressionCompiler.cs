@@ -21,7 +21,7 @@ namespace com.weldelia.ee.bytecode
 	using EmptySequence = net.sf.saxon.value.EmptySequence;
 	using Controller = net.sf.saxon.Controller;
 	using IndexedFilterExpression = com.weldelia.ee.optim.IndexedFilterExpression;
-	using IndexedValue = com.weldelia.ee.optim.IndexedValue;
+	using IndexedValue = com.weldelia.extra.IndexedValue;
 	using SearchableValue = com.weldelia.ee.optim.SearchableValue;
 	using ikvm.@internal;
 	using IKVM.Runtime;

@@ -83,5 +83,9 @@ namespace java.lang
 		{
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
+		public bool desiredAssertionStatus() { return default; }
+		public bool isPrimitive() { return default; }
+		public bool isAssignableFrom(object p0) { return default; }
+		public object newInstance(global::ikvm.@internal.CallerID p0) { return default; }
 	}
 }

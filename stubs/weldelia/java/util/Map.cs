@@ -1,9 +1,21 @@
-// Stand-in: the Java class library as used through IKVM (java.util.Map).
+// Stand-in: the Java class library as used through IKVM (java.util.Map, with its Entry).
 namespace java.util
 {
-	public class Map : global::java.util.HashMap
+	public interface Map
 	{
-		public virtual object size() { return default; }
-		public virtual object entrySet() { return default; }
+		int size();
+
+		object get(object key);
+
+		object put(object key, object value);
+
+		Set entrySet();
+
+		public interface Entry
+		{
+			object getKey();
+
+			object getValue();
+		}
 	}
 }

@@ -50,7 +50,7 @@ namespace com.weldelia.ee.bytecode.converter
             casterExpression = ((net.sf.saxon.expr.CastExpression)(expression));
             sourceExpression = casterExpression.getBaseExpression();
             targetAtomicType = casterExpression.getTargetType();
-            net.sf.saxon.expr.Converter converter = casterExpression.getConverter();
+            net.sf.saxon.type.Converter converter = casterExpression.getConverter();
             generator = compiler.getCurrentGenerator();
             currentMethodInfo = compiler.getCurrentMethod();
             typeSystem = compiler.getConfiguration().getTypeHierarchy();
@@ -101,7 +101,7 @@ namespace com.weldelia.ee.bytecode.converter
             casterExpression = ((net.sf.saxon.expr.CastExpression)(expression));
             sourceExpression = casterExpression.getBaseExpression();
             targetAtomicType = casterExpression.getTargetType();
-            net.sf.saxon.expr.Converter converter = casterExpression.getConverter();
+            net.sf.saxon.type.Converter converter = casterExpression.getConverter();
             generator = compiler.getCurrentGenerator();
             currentMethodInfo = compiler.getCurrentMethod();
             typeSystem = compiler.getConfiguration().getTypeHierarchy();

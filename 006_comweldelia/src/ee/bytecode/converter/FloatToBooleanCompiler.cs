@@ -15,7 +15,7 @@ namespace com.weldelia.ee.bytecode.converter
 using Generator = com.weldelia.ee.bytecode.util.Generator;
 using GeneratedMethodInfo = com.weldelia.ee.bytecode.util.GeneratedMethodInfo;
 using AtomicType = net.sf.saxon.type.AtomicType;
-using ConversionResult = net.sf.saxon.value.ConversionResult;
+using ConversionResult = net.sf.saxon.type.ConversionResult;
 
 	/// <summary>
 	///  This class implements a converter from float to boolean: true if the float is not NaN or zero.
@@ -28,7 +28,7 @@ using ConversionResult = net.sf.saxon.value.ConversionResult;
 			CastExpression convertor = (CastExpression) expression;
 			Expression sourceEx = convertor.getBaseExpression();
 			AtomicType targetType = convertor.getTargetType();
-			net.sf.saxon.convert.Converter converter = convertor.getConverter();
+			net.sf.saxon.type.Converter converter = convertor.getConverter();
 			Generator emitter = compiler.getCurrentGenerator();
 			GeneratedMethodInfo methodInfo = compiler.getCurrentMethod();
 			net.sf.saxon.type.TypeHierarchy th = compiler.getConfiguration().getTypeHierarchy();
@@ -79,7 +79,7 @@ using ConversionResult = net.sf.saxon.value.ConversionResult;
 			CastExpression convertor = (CastExpression) expression;
 			Expression sourceEx = convertor.getBaseExpression();
 			AtomicType targetType = convertor.getTargetType();
-			net.sf.saxon.convert.Converter converter = convertor.getConverter();
+			net.sf.saxon.type.Converter converter = convertor.getConverter();
 			Generator emitter = compiler.getCurrentGenerator();
 			GeneratedMethodInfo methodInfo = compiler.getCurrentMethod();
 			net.sf.saxon.type.TypeHierarchy th = compiler.getConfiguration().getTypeHierarchy();

@@ -28,7 +28,7 @@ namespace com.weldelia.ee.bytecode.converter
 			global::net.sf.saxon.type.TypeHierarchy typeHierarchy = compiler.getConfiguration().getTypeHierarchy();
 			global::net.sf.saxon.type.AtomicType sourceType = ((global::net.sf.saxon.type.AtomicType)argument.getItemType());
 			bool allowsEmpty = global::net.sf.saxon.value.Cardinality.allowsZero(castExpr.getCardinality());
-			global::com.weldelia.ee.bytecode.converter.ExpressionCompiler.visitAnnotation(compiler, "IntegerToDoubleConverter-Primitive");
+			global::com.weldelia.ee.bytecode.ExpressionCompiler.visitAnnotation(compiler, "IntegerToDoubleConverter-Primitive");
 			// If the cast can yield an empty sequence, the caller must pass an UnwindAndJump so
 			// the generated code has a place to branch to; any other empty-handling strategy is
 			// rejected here.
@@ -71,7 +71,7 @@ namespace com.weldelia.ee.bytecode.converter
 			global::net.sf.saxon.type.TypeHierarchy typeHierarchy = compiler.getConfiguration().getTypeHierarchy();
 			global::net.sf.saxon.type.AtomicType sourceType = ((global::net.sf.saxon.type.AtomicType)argument.getItemType());
 			bool allowsEmpty = global::net.sf.saxon.value.Cardinality.allowsZero(castExpr.getCardinality());
-			global::com.weldelia.ee.bytecode.converter.ExpressionCompiler.visitAnnotation(compiler, "IntegerToDoubleConverter-Item");
+			global::com.weldelia.ee.bytecode.ExpressionCompiler.visitAnnotation(compiler, "IntegerToDoubleConverter-Item");
 			// The new DoubleValue reference and its duplicate sit beneath the computed double, so
 			// the constructor call uses one copy and leaves the other as the result.
 			generator.newInstance(global::org.objectweb.asm.Type.getType(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.DoubleValue>.Value));

@@ -28,7 +28,7 @@ namespace com.weldelia.ee.bytecode.converter
 			global::net.sf.saxon.type.TypeHierarchy typeHierarchy = compiler.getConfiguration().getTypeHierarchy();
 			global::net.sf.saxon.type.AtomicType sourceType = ((global::net.sf.saxon.type.AtomicType)argument.getItemType());
 			bool allowsEmpty = global::net.sf.saxon.value.Cardinality.allowsZero(castExpr.getCardinality());
-			global::com.weldelia.ee.bytecode.converter.ExpressionCompiler.visitAnnotation(compiler, "IntegerToFloatConverter-Primitive");
+			global::com.weldelia.ee.bytecode.ExpressionCompiler.visitAnnotation(compiler, "IntegerToFloatConverter-Primitive");
 			// If the cast can yield an empty sequence, only an UnwindAndJump strategy is accepted,
 			// because the empty path needs a label to jump to.
 			if (allowsEmpty && !(onEmpty is global::com.weldelia.ee.bytecode.util.OnEmpty.UnwindAndJump))
@@ -74,7 +74,7 @@ namespace com.weldelia.ee.bytecode.converter
 			global::net.sf.saxon.type.TypeHierarchy typeHierarchy = compiler.getConfiguration().getTypeHierarchy();
 			global::net.sf.saxon.type.AtomicType sourceType = ((global::net.sf.saxon.type.AtomicType)argument.getItemType());
 			bool allowsEmpty = global::net.sf.saxon.value.Cardinality.allowsZero(castExpr.getCardinality());
-			global::com.weldelia.ee.bytecode.converter.ExpressionCompiler.visitAnnotation(compiler, "IntegerToFloatConverter-Item");
+			global::com.weldelia.ee.bytecode.ExpressionCompiler.visitAnnotation(compiler, "IntegerToFloatConverter-Item");
 			// The new FloatValue reference and its duplicate stay beneath the computed float until
 			// the constructor uses one copy.
 			generator.newInstance(global::org.objectweb.asm.Type.getType(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.FloatValue>.Value));

@@ -1,12 +1,12 @@
 namespace com.weldelia.ee.bytecode.converter;
 
-using static com.weldelia.ee.bytecode.util.ExpressionCompiler;
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 
 /// <summary>
 /// Compiles a cast from text to a single-precision float. The result is either a raw float left on
 /// the generated operand stack or a float item.
 /// </summary>
-public class StringToFloatCompiler : com.weldelia.ee.bytecode.util.ConverterCompiler
+public class StringToFloatCompiler : com.weldelia.ee.bytecode.converter.ConverterCompiler
 {
     internal static IKVM.Runtime.MHV<object, java.lang.Class, string, java.lang.Class[]> invokeStaticMethodHandle;
     [System.Runtime.CompilerServices.SpecialName]

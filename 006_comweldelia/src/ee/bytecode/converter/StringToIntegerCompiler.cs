@@ -1,12 +1,12 @@
 namespace com.weldelia.ee.bytecode.converter;
 
-using static com.weldelia.ee.bytecode.util.ExpressionCompiler;
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 
 /// <summary>
 /// Compiles a cast from text to an integer item. Only the item form is overridden here, and no
 /// try/catch is emitted. Invalid text is left to the conversion result.
 /// </summary>
-public class StringToIntegerCompiler : com.weldelia.ee.bytecode.util.ConverterCompiler.GenericConverterCompiler
+public class StringToIntegerCompiler : com.weldelia.ee.bytecode.converter.ConverterCompiler.GenericConverterCompiler
 {
     internal static IKVM.Runtime.MHV<object, java.lang.Class, string, java.lang.Class[]> invokeStaticMethodHandle;
     [System.Runtime.CompilerServices.SpecialName]

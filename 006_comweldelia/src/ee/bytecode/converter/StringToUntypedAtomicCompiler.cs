@@ -1,12 +1,12 @@
 namespace com.weldelia.ee.bytecode.converter;
 
-using static com.weldelia.ee.bytecode.util.ExpressionCompiler;
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 
 /// <summary>
 /// Compiles a cast from text to untypedAtomic. The text itself is the value, so no parse step or
 /// error path is emitted.
 /// </summary>
-public class StringToUntypedAtomicCompiler : com.weldelia.ee.bytecode.util.ConverterCompiler
+public class StringToUntypedAtomicCompiler : com.weldelia.ee.bytecode.converter.ConverterCompiler
 {
     internal static IKVM.Runtime.MH<java.lang.Class, object> getTypeHandle;
     [System.Runtime.CompilerServices.SpecialName]

@@ -3,5 +3,9 @@ namespace net.sf.saxon
 {
 	public class Configuration : java.lang.Object
 	{
+		public virtual global::net.sf.saxon.type.TypeHierarchy getTypeHierarchy() { return default; }
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon
 {
 	public class Controller : java.lang.Object
 	{
-		public virtual object allocateSequenceOutputter(int p0) { return default; }
+		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 	}
 }

@@ -18,5 +18,9 @@ namespace org.objectweb.asm
 		{
 			return new Type(clazz);
 		}
+
+		public static readonly Type BOOLEAN_TYPE = new Type(java.lang.Boolean.TYPE);
+		public static readonly Type BYTE_TYPE = new Type(java.lang.Byte.TYPE);
+		public static readonly Type SHORT_TYPE = new Type(java.lang.Short.TYPE);
 	}
 }

@@ -52,11 +52,12 @@ namespace com.weldelia.ee.bytecode
 		{
 		}
 
+		public ExpressionCompiler()
+		{
+		}
+
 		public static void handleEmptyStringResult(com.weldelia.ee.bytecode.util.OnEmpty onEmpty, object generator, com.weldelia.ee.bytecode.util.GeneratedMethodInfo methodInfo, com.weldelia.ee.bytecode.util.LabelInfo label)
 		{
 		}
-		public ExpressionCompiler() { }
-		public ExpressionCompiler() { }
-		public ExpressionCompiler() { }
 	}
 }

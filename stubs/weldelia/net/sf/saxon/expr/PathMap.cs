@@ -3,5 +3,8 @@ namespace net.sf.saxon.expr
 {
 	public class PathMap : java.lang.Object
 	{
+		public class PathMapNodeSet : java.lang.Object
+		{
+		}
 	}
 }

@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr
 {
 	public class RoleDiagnostic : java.lang.Object
 	{
-		public virtual string composeRequiredMessage(global::net.sf.saxon.expr.ItemType p0) { return default; }
+		public virtual string composeRequiredMessage(global::net.sf.saxon.type.ItemType p0) { return default; }
 		public virtual string getErrorCode() { return default; }
 	}
 }

@@ -4,6 +4,6 @@ namespace net.sf.saxon.expr
 	public class SimpleNodeConstructor : global::net.sf.saxon.expr.Expression
 	{
 		public virtual global::net.sf.saxon.expr.Expression getSelect() { return default; }
-		public virtual global::net.sf.saxon.expr.ItemType getItemType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
 	}
 }

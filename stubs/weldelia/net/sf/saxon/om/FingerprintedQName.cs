@@ -28,5 +28,7 @@ namespace net.sf.saxon.om
 		{
 			return localName;
 		}
+		public virtual int getFingerprint() { return default; }
+		public virtual object getDisplayName() { return default; }
 	}
 }

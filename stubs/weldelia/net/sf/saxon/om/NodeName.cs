@@ -8,5 +8,6 @@ namespace net.sf.saxon.om
 		string getURI();
 
 		string getLocalPart();
+		public int getFingerprint() { return default; }
 	}
 }

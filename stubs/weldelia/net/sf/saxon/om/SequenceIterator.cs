@@ -6,5 +6,6 @@ namespace net.sf.saxon.om
 		Item next();
 
 		void close();
+		public void forEachOrFail(object p0) { }
 	}
 }

@@ -3,5 +3,6 @@ namespace net.sf.saxon.type
 {
 	public interface AtomicType : SimpleType
 	{
+		public int getFingerprint() { return default; }
 	}
 }

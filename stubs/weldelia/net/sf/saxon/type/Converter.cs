@@ -5,5 +5,6 @@ namespace net.sf.saxon.type
 	{
 		public static object FloatToInteger;
 		public virtual bool isAlwaysSuccessful() { return default; }
+		public static object ToStringConverter;
 	}
 }

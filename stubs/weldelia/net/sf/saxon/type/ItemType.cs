@@ -1,7 +1,9 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.ItemType).
 namespace net.sf.saxon.type
 {
-	public class ItemType : java.lang.Object
+	public class ItemType : global::net.sf.saxon.type.BuiltInAtomicType
 	{
+		public virtual int getPrimitiveType() { return default; }
+		public virtual object getPrimitiveItemType() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.type
 {
 	public class PlainType : java.lang.Object
 	{
-		public virtual global::net.sf.saxon.expr.ItemType getPrimitiveItemType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
 	}
 }

@@ -3,5 +3,7 @@ namespace net.sf.saxon.type
 {
 	public interface SchemaType
 	{
+		public bool isSimpleType() { return default; }
+		public bool isNamespaceSensitive() { return default; }
 	}
 }

@@ -3,5 +3,6 @@ namespace net.sf.saxon.type
 {
 	public interface SimpleType : SchemaType
 	{
+		public bool isNamespaceSensitive() { return default; }
 	}
 }

@@ -5,16 +5,12 @@ namespace net.sf.saxon.type
 	{
 		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.expr.ItemType p0, object p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.expr.ItemType p0, global::net.sf.saxon.type.ItemType p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.pattern.NodeKindTest p1) { return default; }
 		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.pattern.NodeKindTest p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.expr.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.expr.ItemType p0, object p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.expr.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 	}
 }

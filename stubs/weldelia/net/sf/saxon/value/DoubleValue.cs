@@ -1,7 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.DoubleValue).
 namespace net.sf.saxon.value
 {
-	public class DoubleValue : global::net.sf.saxon.om.Item
+	public class DoubleValue : global::net.sf.saxon.value.AtomicValue
 	{
 		public virtual int getDoubleValue() { return default; }
 	}

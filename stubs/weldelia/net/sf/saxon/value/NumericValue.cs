@@ -1,7 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.NumericValue).
 namespace net.sf.saxon.value
 {
-	public class NumericValue : global::net.sf.saxon.om.GroundedValue
+	public class NumericValue : global::net.sf.saxon.value.AtomicValue
 	{
 		public virtual bool isWholeNumber() { return default; }
 		public virtual int longValue() { return default; }

@@ -1,7 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.StringValue).
 namespace net.sf.saxon.value
 {
-	public class StringValue : global::net.sf.saxon.om.GroundedValue
+	public class StringValue : global::net.sf.saxon.value.AtomicValue
 	{
 		public StringValue(global::java.lang.CharSequence p0) { }
 		public StringValue() { }

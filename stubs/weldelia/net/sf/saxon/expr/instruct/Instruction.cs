@@ -4,5 +4,6 @@ namespace net.sf.saxon.expr.instruct
 	public class Instruction : global::net.sf.saxon.expr.Expression
 	{
 		public virtual bool isXSLT() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}
 }

@@ -3,5 +3,7 @@ namespace net.sf.saxon.expr.parser
 {
 	public interface Location
 	{
+		public int getSystemId() { return default; }
+		public int getLineNumber() { return default; }
 	}
 }
