@@ -1,3 +1,4 @@
+using Type = org.objectweb.asm.Type;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;

@@ -1,7 +1,7 @@
+using Type = System.Type;
 using System;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;
-using com.weldelia.ee.validate;
 using net.sf.saxon;
 using net.sf.saxon.expr;
 using net.sf.saxon.expr.instruct;

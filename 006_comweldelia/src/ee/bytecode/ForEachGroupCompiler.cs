@@ -405,7 +405,7 @@ namespace com.weldelia.ee.bytecode
 			((com.weldelia.ee.bytecode.util.Generator)generator).pushNull();
 		}
 
-		private void ifNull(object generator, org.objectweb.asm.Label label)
+		private void ifNull(object generator, object label)
 		{
 			((com.weldelia.ee.bytecode.util.Generator)generator).ifNull(label);
 		}

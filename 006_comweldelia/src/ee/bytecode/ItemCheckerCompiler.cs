@@ -1,3 +1,4 @@
+using Method = org.objectweb.asm.commons.Method;
 using com.weldelia.ee.bytecode.iter;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;
@@ -156,7 +157,7 @@ namespace com.weldelia.ee.bytecode
 			}
 			catch (java.lang.Exception)
 			{
-				java.lang.System.err.println("**** endMethod failed");
+				global::System.Console.Error.WriteLine("**** endMethod failed");
 			}
 			compiler.popCurrentMethodInfo();
 

@@ -1,6 +1,5 @@
 using System;
 using com.weldelia.ee.bytecode.util;
-using ikvm.lang;
 using java.lang;
 using net.sf.saxon.@event;
 using net.sf.saxon.expr;

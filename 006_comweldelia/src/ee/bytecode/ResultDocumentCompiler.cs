@@ -5,7 +5,6 @@ using IKVM.Runtime;
 using java.io;
 using java.lang;
 using java.util;
-using java.util.regex;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;
 using org.objectweb.asm;

@@ -163,6 +163,17 @@ namespace com.weldelia.ee.bytecode
 			ToItemCompiler.invokeInstanceMethod(gene, ClassLiteral<net.sf.saxon.@event.Receiver>.Value, "append", types);
 		}
 
+		/// <summary>
+		/// Leaves the item form of an integer-valued expression on the stack: the expression's
+		/// long form wrapped by Int64Value.makeIntegerValue.
+		/// </summary>
+		protected internal static void compileItemFromInt(CompilerService compiler, Expression expression)
+		{
+			Generator currentGenerator = compiler.getCurrentGenerator();
+			compiler.compileToPrimitive(expression, Long.TYPE, OnEmpty.CANNOT_BE_EMPTY);
+			currentGenerator.invokeStaticMethod(ClassLiteral<Int64Value>.Value, "makeIntegerValue", new Class[] { Long.TYPE });
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			159, 108, 79, 112, 108, 102, 110, 105, 38, 166,

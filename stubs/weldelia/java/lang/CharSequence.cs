@@ -29,5 +29,6 @@ namespace java.lang
 		{
 			return value == null ? null : value.ToString();
 		}
+		public string toString() { return default; }
 	}
 }

@@ -83,9 +83,30 @@ namespace java.lang
 		{
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
-		public bool desiredAssertionStatus() { return default; }
-		public bool isPrimitive() { return default; }
-		public bool isAssignableFrom(object p0) { return default; }
-		public object newInstance(global::ikvm.@internal.CallerID p0) { return default; }
+		public bool desiredAssertionStatus()
+		{
+			return false;
+		}
+
+		public bool isPrimitive()
+		{
+			return type.IsPrimitive;
+		}
+
+		public bool isAssignableFrom(Class other)
+		{
+			return other != null && type.IsAssignableFrom(other.type);
+		}
+
+		public object newInstance(global::ikvm.@internal.CallerID callerId)
+		{
+			return System.Activator.CreateInstance(type);
+		}
+
+		/// <summary>C# code in com.weldelia passes typeof(T) where the Java code had a class literal.</summary>
+		public static implicit operator Class(System.Type type)
+		{
+			return type == null ? null : of(type);
+		}
 	}
 }

@@ -17,5 +17,7 @@ namespace java.util
 
 			object getValue();
 		}
+		public object values() { return default; }
+		public object keySet() { return default; }
 	}
 }

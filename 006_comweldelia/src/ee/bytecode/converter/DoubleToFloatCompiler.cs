@@ -1,8 +1,8 @@
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 using System;
 using com.weldelia.ee.bytecode.util;
 using net.sf.saxon.expr;
 using net.sf.saxon.type;
-using ikvm.extensions;
 
 namespace com.weldelia.ee.bytecode.converter
 {

@@ -1,3 +1,4 @@
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 using java.lang;
 using net.sf.saxon.expr;
 using BooleanValue = net.sf.saxon.value.BooleanValue;

@@ -1,3 +1,4 @@
+using static com.weldelia.ee.bytecode.ExpressionCompiler;
 using System.Runtime.CompilerServices;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;

@@ -7,6 +7,6 @@ namespace net.sf.saxon.expr
 		public virtual sbyte getAxis() { return default; }
 		public virtual global::net.sf.saxon.pattern.NodeTest getNodeTest() { return default; }
 		public virtual bool isContextPossiblyUndefined() { return default; }
-		public virtual object getContextItemType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getContextItemType() { return default; }
 	}
 }

@@ -5,8 +5,8 @@ namespace net.sf.saxon.expr
 	{
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
 		public virtual global::net.sf.saxon.type.AtomicType getTargetType() { return default; }
-		public virtual object getConverter() { return default; }
-		public virtual object getCardinality() { return default; }
+		public virtual global::net.sf.saxon.type.Converter getConverter() { return default; }
+		public virtual int getCardinality() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 		public virtual global::net.sf.saxon.om.NamespaceResolver getNamespaceResolver() { return default; }
 	}

@@ -3,5 +3,8 @@ namespace net.sf.saxon.expr
 {
 	public class Component : java.lang.Object
 	{
+		public class M : global::java.lang.Object
+		{
+		}
 	}
 }

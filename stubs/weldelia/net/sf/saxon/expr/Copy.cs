@@ -8,9 +8,9 @@ namespace net.sf.saxon.expr
 		public virtual bool isInheritNamespacesToChildren() { return default; }
 		public virtual bool isInheritNamespacesFromParent() { return default; }
 		public virtual bool isPreservingTypes() { return default; }
-		public virtual object getValidationAction() { return default; }
+		public virtual int getValidationAction() { return default; }
 		public virtual global::net.sf.saxon.type.SchemaType getSchemaType() { return default; }
 		public virtual bool isCopyNamespaces() { return default; }
-		public virtual object getItemType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
 	}
 }

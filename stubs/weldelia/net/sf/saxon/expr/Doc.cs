@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr
 {
 	public class Doc : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getArguments() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression[] getArguments() { return default; }
 		public virtual string getStaticBaseURI() { return default; }
 	}
 }

@@ -3,10 +3,10 @@ namespace net.sf.saxon.expr
 {
 	public class ElementCreator : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getValidationAction() { return default; }
+		public virtual int getValidationAction() { return default; }
 		public virtual bool isPreservingTypes() { return default; }
 		public virtual object getValidationOptions() { return default; }
-		public virtual object getStaticBaseURIString() { return default; }
+		public virtual int getStaticBaseURIString() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getContentExpression() { return default; }
 		public virtual bool isInheritNamespacesToChildren() { return default; }
 		public virtual bool isInheritNamespacesFromParent() { return default; }

@@ -31,7 +31,7 @@ namespace net.sf.saxon.expr
 		public virtual global::net.sf.saxon.om.Item evaluateItem(global::net.sf.saxon.expr.XPathContext context) { return default; }
 		public virtual bool effectiveBooleanValue(global::net.sf.saxon.expr.XPathContext context) { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
-		public virtual object operands() { return default; }
+		public virtual global::java.lang.Iterable operands() { return default; }
 		public static void hrb() { }
 		public virtual int getSpecialProperties() { return default; }
 		public virtual bool isEqual(global::net.sf.saxon.expr.Expression p0) { return default; }
@@ -40,5 +40,14 @@ namespace net.sf.saxon.expr
 		public virtual object getRetainedStaticContext() { return default; }
 		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
 		public virtual bool hasSpecialProperty(int p0) { return default; }
+		public virtual global::net.sf.saxon.expr.Expression copy() { return default; }
+		public virtual void explain(global::net.sf.saxon.trace.ExpressionPresenter @out) { }
+		public virtual global::net.sf.saxon.type.ItemType getItemType(global::net.sf.saxon.type.TypeHierarchy th) { return default; }
+		public virtual global::java.util.Iterator iterateSubExpressions() { return default; }
+		public virtual bool replaceSubExpression(global::net.sf.saxon.expr.Expression original, global::net.sf.saxon.expr.Expression replacement) { return default; }
+		public Expression() { }
+		public virtual global::net.sf.saxon.expr.Expression promote(object p0, global::net.sf.saxon.expr.Expression p1) { return default; }
+		public virtual global::net.sf.saxon.expr.Expression typeCheck(global::net.sf.saxon.expr.ExpressionVisitor visitor, global::net.sf.saxon.type.ItemType contextItemType) { return default; }
+		public virtual global::net.sf.saxon.expr.Expression promote(global::net.sf.saxon.expr.PromotionOffer offer, global::net.sf.saxon.expr.Expression parent) { return default; }
 	}
 }

@@ -5,7 +5,7 @@ namespace net.sf.saxon.expr
 	{
 		public virtual global::net.sf.saxon.expr.Expression getLhsExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getRhsExpression() { return default; }
-		public virtual object getAtomicComparer() { return default; }
+		public virtual global::net.sf.saxon.expr.sort.AtomicComparer getAtomicComparer() { return default; }
 		public virtual int getSingletonOperator() { return default; }
 		public virtual bool needsRuntimeCheck() { return default; }
 		public virtual int getComparisonCardinality() { return default; }

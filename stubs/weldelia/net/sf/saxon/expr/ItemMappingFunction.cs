@@ -3,5 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public interface ItemMappingFunction
 	{
+		net.sf.saxon.om.Item mapItem(net.sf.saxon.om.Item item);
 	}
 }

@@ -5,6 +5,6 @@ namespace net.sf.saxon.expr
 	{
 		public static bool hasEffectiveBooleanValue(global::net.sf.saxon.expr.Expression p0, bool p1) { return default; }
 		public static bool isEmptySequence(global::net.sf.saxon.expr.Expression p0) { return default; }
-		public virtual object getValue() { return default; }
+		public virtual global::net.sf.saxon.om.GroundedValue getValue() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class LocalParamBlock : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object operands() { return default; }
+		public virtual global::java.lang.Iterable operands() { return default; }
 	}
 }

@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr
 {
 	public class NextMatch : java.lang.Object
 	{
-		public virtual object getActualParams() { return default; }
+		public virtual global::net.sf.saxon.expr.instruct.WithParam[] getActualParams() { return default; }
 		public virtual global::net.sf.saxon.expr.instruct.WithParam[] getTunnelParams() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}

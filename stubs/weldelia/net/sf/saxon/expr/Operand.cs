@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class Operand : java.lang.Object
 	{
-		public virtual object getChildExpression() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getChildExpression() { return default; }
 	}
 }

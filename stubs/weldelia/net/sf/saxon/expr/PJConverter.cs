@@ -4,5 +4,8 @@ namespace net.sf.saxon.expr
 	public class PJConverter : java.lang.Object
 	{
 		public virtual object convert(object p0, global::java.lang.Class p1, object p2) { return default; }
+		public class Identity : global::java.lang.Object
+		{
+		}
 	}
 }

@@ -3,5 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class PackageData : java.lang.Object
 	{
+		public virtual int getHostLanguage() { return default; }
 	}
 }

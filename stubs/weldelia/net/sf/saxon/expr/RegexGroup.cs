@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class RegexGroup : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getArguments() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression[] getArguments() { return default; }
 	}
 }

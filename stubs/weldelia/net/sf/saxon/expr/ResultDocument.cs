@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class ResultDocument : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getContentExpression() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getContentExpression() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class SquareArrayConstructor : global::net.sf.saxon.expr.Expression
 	{
-		public virtual global::net.sf.saxon.expr.OperandArray getOperanda() { return default; }
+		public virtual global::net.sf.saxon.expr.oper.OperandArray getOperanda() { return default; }
 	}
 }

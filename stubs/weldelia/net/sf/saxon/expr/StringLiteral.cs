@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class StringLiteral : global::net.sf.saxon.expr.Expression
 	{
-		public virtual int getStringValue() { return default; }
+		public virtual string getStringValue() { return default; }
 	}
 }

@@ -5,7 +5,7 @@ namespace net.sf.saxon.expr
 	{
 		public virtual global::net.sf.saxon.expr.UserFunction getFunction() { return default; }
 		public virtual int getArity() { return default; }
-		public virtual object getArgumentEvaluators() { return default; }
+		public virtual global::net.sf.saxon.expr.Evaluator[] getArgumentEvaluators() { return default; }
 		public virtual void allocateArgumentEvaluators() { }
 		public virtual global::net.sf.saxon.expr.Expression getArg(int p0) { return default; }
 		public virtual bool isRecursiveTailCall() { return default; }

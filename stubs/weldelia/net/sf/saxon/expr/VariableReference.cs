@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr
 {
 	public class VariableReference : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getBinding() { return default; }
+		public virtual global::net.sf.saxon.expr.Binding getBinding() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}
 }

@@ -3,5 +3,13 @@ namespace net.sf.saxon.functions
 {
 	public class PositionAndLast : java.lang.Object
 	{
+		public class Position : global::net.sf.saxon.expr.SystemFunction
+		{
+			public virtual bool isContextPossiblyUndefined() { return default; }
+		}
+		public class Last : global::net.sf.saxon.expr.SystemFunction
+		{
+			public virtual bool isContextPossiblyUndefined() { return default; }
+		}
 	}
 }

@@ -3,5 +3,8 @@ namespace net.sf.saxon.om
 {
 	public class MemoSequence : java.lang.Object
 	{
+		public class ProgressiveIterator : global::java.lang.Object
+		{
+		}
 	}
 }

@@ -9,5 +9,6 @@ namespace net.sf.saxon.om
 
 		string getLocalPart();
 		public int getFingerprint() { return default; }
+		public string getDisplayName() { return default; }
 	}
 }

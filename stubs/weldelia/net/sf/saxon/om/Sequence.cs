@@ -1,7 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.Sequence).
 namespace net.sf.saxon.om
 {
-	public class Sequence : java.lang.Object
+	public interface Sequence
 	{
 	}
 }

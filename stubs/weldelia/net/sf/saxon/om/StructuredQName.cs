@@ -3,5 +3,6 @@ namespace net.sf.saxon.om
 {
 	public class StructuredQName : java.lang.Object
 	{
+		public virtual string getDisplayName() { return default; }
 	}
 }

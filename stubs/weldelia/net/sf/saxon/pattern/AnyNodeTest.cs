@@ -3,6 +3,6 @@ namespace net.sf.saxon.pattern
 {
 	public class AnyNodeTest : java.lang.Object
 	{
-		public static object getInstance() { return default; }
+		public static global::net.sf.saxon.type.BuiltInAtomicType getInstance() { return default; }
 	}
 }

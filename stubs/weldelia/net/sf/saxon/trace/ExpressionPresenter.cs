@@ -3,5 +3,10 @@ namespace net.sf.saxon.trace
 {
 	public class ExpressionPresenter : java.lang.Object
 	{
+		public virtual void startElement(string p0) { }
+		public virtual void startSubsidiaryElement(string p0) { }
+		public virtual void endSubsidiaryElement() { }
+		public virtual void emitAttribute(string p0, string p1) { }
+		public virtual void endElement() { }
 	}
 }

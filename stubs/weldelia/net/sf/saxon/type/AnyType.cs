@@ -3,6 +3,6 @@ namespace net.sf.saxon.type
 {
 	public class AnyType : java.lang.Object
 	{
-		public static object getInstance() { return default; }
+		public static global::net.sf.saxon.type.SchemaType getInstance() { return default; }
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.BuiltInAtomicType).
 namespace net.sf.saxon.type
 {
-	public class BuiltInAtomicType : global::net.sf.saxon.type.PlainType
+	public class BuiltInAtomicType : java.lang.Object, global::net.sf.saxon.type.AtomicType, global::net.sf.saxon.type.PlainType
 	{
 		public virtual int getFingerprint() { return default; }
 		public static object stringType;

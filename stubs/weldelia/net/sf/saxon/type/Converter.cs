@@ -3,8 +3,15 @@ namespace net.sf.saxon.type
 {
 	public class Converter : java.lang.Object
 	{
-		public static object FloatToInteger;
 		public virtual bool isAlwaysSuccessful() { return default; }
-		public static object ToStringConverter;
+		public class FloatToInteger : global::net.sf.saxon.type.Converter
+		{
+			public static global::net.sf.saxon.type.Converter.FloatToInteger kxy;
+		}
+
+		public class ToStringConverter : global::net.sf.saxon.type.Converter
+		{
+			public static global::net.sf.saxon.type.Converter.ToStringConverter INSTANCE;
+		}
 	}
 }

@@ -1,8 +1,7 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.PlainType).
 namespace net.sf.saxon.type
 {
-	public class PlainType : java.lang.Object
+	public interface PlainType : global::net.sf.saxon.type.ItemType
 	{
-		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
 	}
 }

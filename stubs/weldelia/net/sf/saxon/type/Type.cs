@@ -5,5 +5,6 @@ namespace net.sf.saxon.type
 	{
 		public const int ELEMENT = 9000;
 		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public static global::net.sf.saxon.type.ItemType getCommonSuperType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1, global::net.sf.saxon.type.TypeHierarchy p2) { return default; }
 	}
 }

@@ -12,5 +12,6 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+		public virtual object getXPathComparable(bool p0, global::net.sf.saxon.sort.StringCollator p1, global::net.sf.saxon.expr.XPathContext p2) { return default; }
 	}
 }

@@ -7,5 +7,6 @@ namespace net.sf.saxon.value
 		public static bool allowsZero(object p0) { return default; }
 		public static bool allowsMany(int p0) { return default; }
 		public static bool subsumes(int p0, int p1) { return default; }
+		public static int union(int p0, int p1) { return default; }
 	}
 }

@@ -5,6 +5,6 @@ namespace net.sf.saxon.value
 	{
 		public virtual int longValue() { return default; }
 		public virtual int compareTo(long p0) { return default; }
-		public virtual object abs() { return default; }
+		public virtual global::net.sf.saxon.value.IntegerValue abs() { return default; }
 	}
 }

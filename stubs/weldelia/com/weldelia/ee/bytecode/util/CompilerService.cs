@@ -109,11 +109,11 @@ namespace com.weldelia.ee.bytecode.util
 		{
 		}
 
-		public virtual void generateDynamicError(string message, string errorCode, net.sf.saxon.expr.parser.Location location, bool isTypeError)
+		public virtual void generateDynamicError(string message, string errorCode, javax.xml.transform.SourceLocator location, bool isTypeError)
 		{
 		}
 
-		public virtual void generateParameterizedDynamicError(MessageBuilder message, string errorCode, net.sf.saxon.expr.parser.Location location, bool isTypeError)
+		public virtual void generateParameterizedDynamicError(MessageBuilder message, string errorCode, javax.xml.transform.SourceLocator location, bool isTypeError)
 		{
 		}
 
@@ -166,5 +166,6 @@ namespace com.weldelia.ee.bytecode.util
 			java.lang.Class c;
 			return compiledClasses.TryGetValue(expression, out c) ? c : null;
 		}
+		public virtual global::com.weldelia.ee.bytecode.CompiledExpression compileToByteCode(object p0, string p1, int p2) { return default; }
 	}
 }

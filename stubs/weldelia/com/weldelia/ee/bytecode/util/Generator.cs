@@ -119,5 +119,60 @@ namespace com.weldelia.ee.bytecode.util
 		public virtual void checkCast(global::org.objectweb.asm.Type p0) { }
 		public virtual void loadArgOrLocal(int p0) { }
 		public virtual void storeArgOrLocal(int p0) { }
+
+		public virtual void invokeInstanceMethod(java.lang.Class c, string name, System.Type[] argTypes)
+		{
+			invokeInstanceMethod(c, name, classes(argTypes));
+		}
+
+		public virtual void invokeStaticMethod(java.lang.Class c, string name, System.Type[] argTypes)
+		{
+			invokeStaticMethod(c, name, classes(argTypes));
+		}
+
+		public virtual void invokeConstructor(java.lang.Class c, System.Type[] argTypes)
+		{
+			invokeConstructor(c, classes(argTypes));
+		}
+
+		private static java.lang.Class[] classes(System.Type[] types)
+		{
+			java.lang.Class[] result = new java.lang.Class[types.Length];
+			for (int i = 0; i < types.Length; i++)
+			{
+				result[i] = types[i];
+			}
+			return result;
+		}
+
+		public static void dup(object generator)
+		{
+			((Generator)generator).dup();
+		}
+
+		public static void pop(object generator)
+		{
+			((Generator)generator).pop();
+		}
+
+		public static void push(object generator, bool value)
+		{
+			((Generator)generator).push(value);
+		}
+
+		public static void goTo(object generator, LabelInfo label)
+		{
+			((Generator)generator).goTo(label);
+		}
+
+		public static void ifNull(object generator, object label)
+		{
+			((Generator)generator).ifNull(label);
+		}
+
+		public static void invokeInstanceMethod(object generator, java.lang.Class c, string name, java.lang.Class[] argTypes)
+		{
+			((Generator)generator).invokeInstanceMethod(c, name, argTypes);
+		}
 	}
 }

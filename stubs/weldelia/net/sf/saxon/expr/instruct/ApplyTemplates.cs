@@ -6,7 +6,7 @@ namespace net.sf.saxon.expr.instruct
 		public virtual bool usesCurrentMode() { return default; }
 		public virtual int getBindingSlot() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
-		public virtual object getActualParams() { return default; }
+		public virtual global::net.sf.saxon.expr.instruct.WithParam[] getActualParams() { return default; }
 		public virtual global::net.sf.saxon.expr.instruct.WithParam[] getTunnelParams() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}

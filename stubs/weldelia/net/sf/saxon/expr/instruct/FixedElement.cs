@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr.instruct
 {
 	public class FixedElement : global::net.sf.saxon.expr.Expression
 	{
-		public virtual object getElementName() { return default; }
+		public virtual global::net.sf.saxon.om.NodeName getElementName() { return default; }
 		public virtual global::net.sf.saxon.om.NamespaceBinding[] getActiveNamespaces() { return default; }
 	}
 }

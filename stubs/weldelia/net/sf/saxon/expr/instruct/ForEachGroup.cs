@@ -5,13 +5,13 @@ namespace net.sf.saxon.expr.instruct
 	{
 		public virtual global::net.sf.saxon.expr.Expression getActionExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getCollationNameExpression() { return default; }
-		public virtual object getBaseURI() { return default; }
+		public virtual global::java.lang.Object getBaseURI() { return default; }
 		public virtual int getAlgorithm() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
 		public virtual object getGroupingKey() { return default; }
 		public virtual object getCollation() { return default; }
 		public virtual bool isComposite() { return default; }
-		public virtual object getSortKeyDefinitions() { return default; }
+		public virtual global::net.sf.saxon.expr.SortKeyDefinitionList getSortKeyDefinitions() { return default; }
 		public virtual object getSortKeyComparators() { return default; }
 	}
 }

@@ -5,7 +5,7 @@ namespace net.sf.saxon.expr.instruct
 	{
 		public virtual global::net.sf.saxon.type.SchemaType getSchemaType() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
-		public virtual object getPackageData() { return default; }
+		public virtual global::net.sf.saxon.expr.PackageData getPackageData() { return default; }
 		public virtual int getValidationAction() { return default; }
 	}
 }

@@ -3,7 +3,7 @@ namespace net.sf.saxon.expr.instruct
 {
 	public class WithParam : java.lang.Object
 	{
-		public virtual object getVariableQName() { return default; }
+		public virtual global::net.sf.saxon.om.StructuredQName getVariableQName() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
 		public virtual int getEvaluationMode() { return default; }
 		public virtual int isTypeChecked() { return default; }

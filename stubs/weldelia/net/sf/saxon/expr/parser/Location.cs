@@ -1,9 +1,9 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Location).
 namespace net.sf.saxon.expr.parser
 {
-	public interface Location
+	public interface Location : javax.xml.transform.SourceLocator
 	{
-		public int getSystemId() { return default; }
+		public string getSystemId() { return default; }
 		public int getLineNumber() { return default; }
 	}
 }

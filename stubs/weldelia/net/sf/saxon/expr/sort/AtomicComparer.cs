@@ -3,5 +3,6 @@ namespace net.sf.saxon.expr.sort
 {
 	public class AtomicComparer : java.lang.Object
 	{
+		public virtual object getCollator() { return default; }
 	}
 }

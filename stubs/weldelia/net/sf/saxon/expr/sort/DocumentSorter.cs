@@ -4,6 +4,6 @@ namespace net.sf.saxon.expr.sort
 	public class DocumentSorter : global::net.sf.saxon.expr.Expression
 	{
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
-		public virtual object getComparer() { return default; }
+		public virtual global::net.sf.saxon.expr.sort.ItemOrderComparer getComparer() { return default; }
 	}
 }

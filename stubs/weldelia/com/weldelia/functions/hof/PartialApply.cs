@@ -1,5 +1,5 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.PartialApply).
-namespace net.sf.saxon.expr
+// Stand-in: missing com.weldelia core (plain, written from its callers): com.weldelia.functions.hof.PartialApply.
+namespace com.weldelia.functions.hof
 {
 	public class PartialApply : global::net.sf.saxon.expr.Expression
 	{

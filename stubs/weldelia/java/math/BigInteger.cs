@@ -1,0 +1,7 @@
+// Stand-in: the Java class library as used through IKVM (java.math.BigInteger).
+namespace java.math
+{
+	public class BigInteger : java.lang.Object
+	{
+	}
+}
