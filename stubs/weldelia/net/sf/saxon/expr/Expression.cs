@@ -3,5 +3,9 @@ namespace net.sf.saxon.expr
 {
 	public abstract class Expression : java.lang.Object
 	{
+		public virtual Expression copy(RebindingMap rebindings)
+		{
+			return this;
+		}
 	}
 }
