@@ -5,6 +5,8 @@ namespace com.weldelia.pull
 	{
 		public abstract java.lang.CharSequence getStringValueCS();
 
+		public abstract string getStringValue();
+
 		public abstract net.sf.saxon.pull.PullProvider getPuller();
 	}
 }

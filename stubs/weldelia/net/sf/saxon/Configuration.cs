@@ -3,5 +3,15 @@ namespace net.sf.saxon
 {
 	public class Configuration : java.lang.Object
 	{
+		/// <summary>No licence is held by this stand-in, so every licensed feature is refused.</summary>
+		public virtual void checkLicensedFeature(int feature, string name, int localLicenseId)
+		{
+			throw new net.sf.saxon.trans.XPathException("Requested feature (" + name + ") requires a license");
+		}
+
+		public virtual bool isLicensed()
+		{
+			return false;
+		}
 	}
 }

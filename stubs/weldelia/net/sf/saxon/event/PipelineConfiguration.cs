@@ -5,6 +5,11 @@ namespace net.sf.saxon.@event
 	{
 		private net.sf.saxon.Configuration config;
 
+		public virtual LocationProvider getLocationProvider()
+		{
+			return null;
+		}
+
 		public virtual net.sf.saxon.Configuration getConfiguration()
 		{
 			return config;

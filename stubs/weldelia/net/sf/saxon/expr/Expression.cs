@@ -3,9 +3,37 @@ namespace net.sf.saxon.expr
 {
 	public abstract class Expression : java.lang.Object
 	{
+		public const int ITERATE_METHOD = 2;
+
+		protected Expression()
+		{
+		}
+
+		protected Expression(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		{
+		}
+
 		public virtual Expression copy(RebindingMap rebindings)
 		{
 			return this;
+		}
+
+		public virtual Expression copy()
+		{
+			return this;
+		}
+
+		public virtual Expression simplify(net.sf.saxon.expr.parser.ExpressionVisitor visitor)
+		{
+			return this;
+		}
+
+		public virtual void explain(net.sf.saxon.trace.ExpressionPresenter presenter)
+		{
+		}
+
+		public virtual void setLocation(net.sf.saxon.expr.parser.Location location)
+		{
 		}
 	}
 }

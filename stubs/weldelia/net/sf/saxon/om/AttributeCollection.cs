@@ -14,5 +14,7 @@ namespace net.sf.saxon.om
 		net.sf.saxon.expr.parser.Location getLocation(int index);
 
 		int getProperties(int index);
+
+		string getQName(int index);
 	}
 }

@@ -4,5 +4,7 @@ namespace net.sf.saxon.om
 	public interface Item
 	{
 		java.lang.CharSequence getStringValueCS();
+
+		string getStringValue();
 	}
 }

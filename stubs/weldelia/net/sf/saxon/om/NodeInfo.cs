@@ -6,5 +6,9 @@ namespace net.sf.saxon.om
 		int getNodeKind();
 
 		net.sf.saxon.type.SchemaType getSchemaType();
+
+		net.sf.saxon.tree.iter.AxisIterator iterateAxis(byte axisNumber);
+
+		void copy(net.sf.saxon.@event.SequenceReceiver @out, int copyOptions, int locationId);
 	}
 }

@@ -8,6 +8,11 @@ namespace net.sf.saxon.value
 			return java.lang.CharSequence.Cast(null);
 		}
 
+		public virtual string getStringValue()
+		{
+			return null;
+		}
+
 		public virtual net.sf.saxon.type.AtomicType getItemType()
 		{
 			return null;

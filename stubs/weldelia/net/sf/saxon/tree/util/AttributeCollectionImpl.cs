@@ -44,6 +44,12 @@ namespace net.sf.saxon.tree.util
 			return (net.sf.saxon.expr.parser.Location)attributes[index][3];
 		}
 
+		public virtual string getQName(int index)
+		{
+			net.sf.saxon.om.NodeName name = getNodeName(index);
+			return name.getPrefix().Length == 0 ? name.getLocalPart() : name.getPrefix() + ":" + name.getLocalPart();
+		}
+
 		public virtual int getProperties(int index)
 		{
 			return (int)attributes[index][4];

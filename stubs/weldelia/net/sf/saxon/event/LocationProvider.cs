@@ -1,0 +1,8 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (LocationProvider).
+namespace net.sf.saxon.@event
+{
+	public interface LocationProvider
+	{
+
+	}
+}

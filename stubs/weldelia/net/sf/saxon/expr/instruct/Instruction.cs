@@ -1,0 +1,24 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Instruction).
+namespace net.sf.saxon.expr.instruct
+{
+	public abstract class Instruction : net.sf.saxon.expr.Expression
+	{
+		protected Instruction()
+		{
+		}
+
+		protected Instruction(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
+		public virtual bool createsNewNodes()
+		{
+			return false;
+		}
+
+		public virtual TailCall processLeavingTail(net.sf.saxon.expr.XPathContext context)
+		{
+			return null;
+		}
+	}
+}

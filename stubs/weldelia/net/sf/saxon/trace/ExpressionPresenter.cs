@@ -1,0 +1,16 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionPresenter).
+namespace net.sf.saxon.trace
+{
+	public class ExpressionPresenter : java.lang.Object
+	{
+		public virtual int startElement(string name)
+		{
+			return 0;
+		}
+
+		public virtual int endElement()
+		{
+			return 0;
+		}
+	}
+}

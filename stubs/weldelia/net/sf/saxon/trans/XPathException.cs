@@ -1,0 +1,22 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathException).
+namespace net.sf.saxon.trans
+{
+	public class XPathException : java.lang.Exception
+	{
+		public XPathException(string message) : base(message)
+		{
+		}
+
+		public XPathException(string message, string errorCode) : base(message)
+		{
+		}
+
+		public virtual void setLocator(object locator)
+		{
+		}
+
+		public virtual void setXPathContext(net.sf.saxon.expr.XPathContext context)
+		{
+		}
+	}
+}

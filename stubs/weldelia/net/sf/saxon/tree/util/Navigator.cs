@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Navigator).
+namespace net.sf.saxon.tree.util
+{
+	public class Navigator : java.lang.Object
+	{
+		public static string getPath(net.sf.saxon.om.NodeInfo node)
+		{
+			return null;
+		}
+	}
+}
