@@ -13,5 +13,15 @@ namespace net.sf.saxon
 		{
 			return false;
 		}
+
+		public virtual bool isLicensedFeature(int feature)
+		{
+			return false;
+		}
+
+		public virtual net.sf.saxon.type.TypeHierarchy getTypeHierarchy()
+		{
+			return null;
+		}
 	}
 }

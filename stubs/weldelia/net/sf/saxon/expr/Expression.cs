@@ -35,5 +35,10 @@ namespace net.sf.saxon.expr
 		public virtual void setLocation(net.sf.saxon.expr.parser.Location location)
 		{
 		}
+
+		public virtual Expression typeCheck(ExpressionVisitor visitor, net.sf.saxon.type.ItemType contextItemType)
+		{
+			return this;
+		}
 	}
 }

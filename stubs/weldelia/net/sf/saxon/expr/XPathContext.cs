@@ -10,5 +10,7 @@ namespace net.sf.saxon.expr
 		net.sf.saxon.om.Item getContextItem();
 
 		int getLast();
+
+		XPathContextMajor newCleanContext();
 	}
 }

@@ -40,5 +40,27 @@ namespace net.sf.saxon.expr
 		public virtual void requestTailCall(net.sf.saxon.expr.instruct.UserFunction fn, object[] variables)
 		{
 		}
+
+		public virtual XPathContextMajor newCleanContext()
+		{
+			return new XPathContextMajor();
+		}
+
+		public virtual void setOrigin(object container)
+		{
+		}
+
+		public virtual void setCaller(XPathContext caller)
+		{
+		}
+
+		public virtual void openStackFrame(int numberOfVariables)
+		{
+		}
+
+		/// <summary>value is a ValueRepresentation (declared in com.weldelia itself).</summary>
+		public virtual void setLocalVariable(int slotnumber, object value)
+		{
+		}
 	}
 }

@@ -13,5 +13,10 @@ namespace net.sf.saxon.om
 			this.uri = uri;
 			this.localName = localName;
 		}
+
+		public string getDisplayName()
+		{
+			return prefix.Length == 0 ? localName : prefix + ":" + localName;
+		}
 	}
 }

@@ -18,5 +18,9 @@ namespace net.sf.saxon.trans
 		public virtual void setXPathContext(net.sf.saxon.expr.XPathContext context)
 		{
 		}
+
+		public virtual void setErrorCode(string code)
+		{
+		}
 	}
 }

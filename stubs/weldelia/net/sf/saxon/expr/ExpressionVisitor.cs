@@ -1,0 +1,8 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionVisitor).
+namespace net.sf.saxon.expr
+{
+	public class ExpressionVisitor : java.lang.Object
+	{
+
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (TypeHierarchy).
+namespace net.sf.saxon.type
+{
+	public class TypeHierarchy : java.lang.Object
+	{
+		public const int SAME_TYPE = 0;
+		public const int SUBSUMES = 1;
+		public const int SUBSUMED_BY = 2;
+		public const int DISJOINT = 3;
+		public const int OVERLAPS = 4;
+
+		public virtual int relationship(ItemType t1, ItemType t2)
+		{
+			return DISJOINT;
+		}
+	}
+}

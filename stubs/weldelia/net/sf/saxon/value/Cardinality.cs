@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Cardinality).
+namespace net.sf.saxon.value
+{
+	public sealed class Cardinality : java.lang.Object
+	{
+		public static bool subsumes(int c1, int c2)
+		{
+			return (c1 | c2) == c1;
+		}
+	}
+}
