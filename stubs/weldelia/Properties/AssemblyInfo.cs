@@ -1,2 +1,2 @@
 // Stand-in project setting: com.weldelia overrides the engine's protected internal members as under IKVM, which needs the stand-ins' internals visible to it.
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("com.weldelia")]
+[assembly: global::System.Runtime.CompilerServices.InternalsVisibleTo("com.weldelia")]

@@ -1,7 +1,7 @@
 // Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
 namespace IKVM.Attributes
 {
-	[System.Flags]
+	[global::System.Flags]
 	public enum HideFromJavaFlags
 	{
 		Reflection = 1,

@@ -1,8 +1,8 @@
 // Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
 namespace IKVM.Attributes
 {
-	[System.AttributeUsage(System.AttributeTargets.All)]
-	public sealed class InnerClassAttribute : System.Attribute
+	[global::System.AttributeUsage(global::System.AttributeTargets.All)]
+	public sealed class InnerClassAttribute : global::System.Attribute
 	{
 		public InnerClassAttribute(string innerClassName, Modifiers modifiers) { }
 	}

@@ -1,8 +1,8 @@
 // Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
 namespace IKVM.Attributes
 {
-	[System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true)]
-	public sealed class NonNestedInnerClassAttribute : System.Attribute
+	[global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
+	public sealed class NonNestedInnerClassAttribute : global::System.Attribute
 	{
 		public NonNestedInnerClassAttribute(string innerClassName) { }
 	}

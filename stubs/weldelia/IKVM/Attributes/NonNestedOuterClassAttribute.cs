@@ -1,8 +1,8 @@
 // Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
 namespace IKVM.Attributes
 {
-	[System.AttributeUsage(System.AttributeTargets.All)]
-	public sealed class NonNestedOuterClassAttribute : System.Attribute
+	[global::System.AttributeUsage(global::System.AttributeTargets.All)]
+	public sealed class NonNestedOuterClassAttribute : global::System.Attribute
 	{
 		public NonNestedOuterClassAttribute(string outerClassName) { }
 	}

@@ -1,10 +1,10 @@
 // Stand-in: IKVM metadata attribute as used by the IKVM-compiled Java code of com.weldelia.
 namespace IKVM.Attributes
 {
-	[System.AttributeUsage(System.AttributeTargets.All)]
-	public sealed class ThrowsAttribute : System.Attribute
+	[global::System.AttributeUsage(global::System.AttributeTargets.All)]
+	public sealed class ThrowsAttribute : global::System.Attribute
 	{
 		public ThrowsAttribute(params string[] classes) { }
-		public ThrowsAttribute(params System.Type[] types) { }
+		public ThrowsAttribute(params global::System.Type[] types) { }
 	}
 }

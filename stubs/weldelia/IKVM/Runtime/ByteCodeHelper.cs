@@ -1,8 +1,8 @@
 // Stand-in: IKVM runtime helper as used by the IKVM-compiled Java code of com.weldelia: late binding by class name and descriptor, done here with .NET reflection.
 namespace IKVM.Runtime
 {
-	using System.Linq.Expressions;
-	using System.Reflection;
+	using global::System.Linq.Expressions;
+	using global::System.Reflection;
 
 	public static class ByteCodeHelper
 	{
@@ -17,7 +17,7 @@ namespace IKVM.Runtime
 
 		public static java.lang.Class DynamicClassLiteral(string clazz, ikvm.@internal.CallerID callerId)
 		{
-			System.Type type = java.lang.Class.findType(clazz);
+			global::System.Type type = java.lang.Class.findType(clazz);
 			if (type == null)
 			{
 				throw new java.lang.NoClassDefFoundError(clazz);
@@ -27,7 +27,7 @@ namespace IKVM.Runtime
 
 		public static void DynamicNewCheckOnly(java.lang.Class clazz)
 		{
-			System.Type type = clazz.getType();
+			global::System.Type type = clazz.getType();
 			if (type.IsAbstract || type.IsInterface)
 			{
 				throw new java.lang.InstantiationError(clazz.getName());
@@ -43,14 +43,14 @@ namespace IKVM.Runtime
 			return obj;
 		}
 
-		public static T MapException<T>(System.Exception x, MapFlags mode) where T : System.Exception
+		public static T MapException<T>(global::System.Exception x, MapFlags mode) where T : global::System.Exception
 		{
 			return (T)x;
 		}
 
 		public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
 		{
-			System.Array.Copy((System.Array)src, srcPos, (System.Array)dest, destPos, length);
+			global::System.Array.Copy((global::System.Array)src, srcPos, (global::System.Array)dest, destPos, length);
 		}
 
 		/// <summary>
@@ -58,15 +58,15 @@ namespace IKVM.Runtime
 		/// JVM method handle kinds: 2 reads a static field, 5 (and 9) call an instance method with
 		/// the receiver as first argument, 6 calls a static method, 8 calls a constructor.
 		/// </summary>
-		public static T DynamicBinderMemberLookup<T>(int kind, string clazz, string name, string sig, ikvm.@internal.CallerID callerId) where T : System.Delegate
+		public static T DynamicBinderMemberLookup<T>(int kind, string clazz, string name, string sig, ikvm.@internal.CallerID callerId) where T : global::System.Delegate
 		{
-			System.Type type = java.lang.Class.findType(clazz);
+			global::System.Type type = java.lang.Class.findType(clazz);
 			if (type == null)
 			{
 				throw new java.lang.NoClassDefFoundError(clazz);
 			}
 			MethodInfo invoke = typeof(T).GetMethod("Invoke");
-			ParameterExpression[] args = System.Array.ConvertAll(invoke.GetParameters(), p => Expression.Parameter(p.ParameterType, p.Name));
+			ParameterExpression[] args = global::System.Array.ConvertAll(invoke.GetParameters(), p => Expression.Parameter(p.ParameterType, p.Name));
 			Expression body;
 			if (kind == 2)
 			{
@@ -79,7 +79,7 @@ namespace IKVM.Runtime
 			}
 			else
 			{
-				System.Type[] paramTypes = ParseDescriptor(sig);
+				global::System.Type[] paramTypes = ParseDescriptor(sig);
 				bool instance = kind == 5 || kind == 7 || kind == 9;
 				int argOffset = instance ? 1 : 0;
 				MethodBase target = FindMethod(type, kind == 8 ? ".ctor" : name, paramTypes, instance);
@@ -120,17 +120,17 @@ namespace IKVM.Runtime
 			return Expression.Lambda<T>(body, args).Compile();
 		}
 
-		private static Expression Convert(Expression e, System.Type to)
+		private static Expression Convert(Expression e, global::System.Type to)
 		{
 			return e.Type == to ? e : Expression.Convert(e, to);
 		}
 
-		private static MethodBase FindMethod(System.Type type, string name, System.Type[] paramTypes, bool instance)
+		private static MethodBase FindMethod(global::System.Type type, string name, global::System.Type[] paramTypes, bool instance)
 		{
 			MethodBase byCount = null;
 			int countMatches = 0;
-			System.Collections.Generic.IEnumerable<MethodBase> candidates = name == ".ctor"
-				? (System.Collections.Generic.IEnumerable<MethodBase>)type.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+			global::System.Collections.Generic.IEnumerable<MethodBase> candidates = name == ".ctor"
+				? (global::System.Collections.Generic.IEnumerable<MethodBase>)type.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
 				: type.GetMethods(AnyMember);
 			foreach (MethodBase m in candidates)
 			{
@@ -162,9 +162,9 @@ namespace IKVM.Runtime
 		}
 
 		/// <summary>Parameter types of a descriptor such as "(ILjava.lang.String;[Ljava.lang.Class;)V"; null where a class is not loaded.</summary>
-		private static System.Type[] ParseDescriptor(string sig)
+		private static global::System.Type[] ParseDescriptor(string sig)
 		{
-			System.Collections.Generic.List<System.Type> types = new System.Collections.Generic.List<System.Type>();
+			global::System.Collections.Generic.List<global::System.Type> types = new global::System.Collections.Generic.List<global::System.Type>();
 			int pos = 1;
 			while (sig[pos] != ')')
 			{
@@ -173,7 +173,7 @@ namespace IKVM.Runtime
 			return types.ToArray();
 		}
 
-		private static System.Type ParseType(string sig, ref int pos)
+		private static global::System.Type ParseType(string sig, ref int pos)
 		{
 			char c = sig[pos++];
 			switch (c)
@@ -189,7 +189,7 @@ namespace IKVM.Runtime
 				case 'V': return typeof(void);
 				case '[':
 				{
-					System.Type element = ParseType(sig, ref pos);
+					global::System.Type element = ParseType(sig, ref pos);
 					return element == null ? null : element.MakeArrayType();
 				}
 				case 'L':
@@ -200,7 +200,7 @@ namespace IKVM.Runtime
 					return java.lang.Class.findType(name);
 				}
 			}
-			throw new System.ArgumentException(sig);
+			throw new global::System.ArgumentException(sig);
 		}
 	}
 }

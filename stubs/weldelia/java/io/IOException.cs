@@ -11,7 +11,7 @@ namespace java.io
 		{
 		}
 
-		public IOException(string message, System.Exception cause) : base(message, cause)
+		public IOException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public ArrayIndexOutOfBoundsException(string message, System.Exception cause) : base(message, cause)
+		public ArrayIndexOutOfBoundsException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

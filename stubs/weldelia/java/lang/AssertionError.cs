@@ -7,7 +7,7 @@ namespace java.lang
 		{
 		}
 
-		public AssertionError(object detail) : base(detail == null ? "null" : detail.ToString(), detail as System.Exception)
+		public AssertionError(object detail) : base(detail == null ? "null" : detail.ToString(), detail as global::System.Exception)
 		{
 		}
 	}

@@ -3,16 +3,16 @@ namespace java.lang
 {
 	public sealed class Class : Object
 	{
-		private static readonly System.Collections.Concurrent.ConcurrentDictionary<System.Type, Class> classes = new System.Collections.Concurrent.ConcurrentDictionary<System.Type, Class>();
-		private readonly System.Type type;
+		private static readonly global::System.Collections.Concurrent.ConcurrentDictionary<global::System.Type, Class> classes = new global::System.Collections.Concurrent.ConcurrentDictionary<global::System.Type, Class>();
+		private readonly global::System.Type type;
 
-		private Class(System.Type type)
+		private Class(global::System.Type type)
 		{
 			this.type = type;
 		}
 
-		/// <summary>The one Class object of a .NET type; java.lang.String and java.lang.Object stand for System.String and System.Object as under IKVM.</summary>
-		public static Class of(System.Type type)
+		/// <summary>The one Class object of a .NET type; java.lang.String and java.lang.Object stand for global::System.String and global::System.Object as under IKVM.</summary>
+		public static Class of(global::System.Type type)
 		{
 			if (type == typeof(String))
 			{
@@ -26,18 +26,18 @@ namespace java.lang
 		}
 
 		/// <summary>Finds a loaded type by its Java binary name (nested classes joined by '$').</summary>
-		public static System.Type findType(string name)
+		public static global::System.Type findType(string name)
 		{
 			switch (name)
 			{
 				case "java.lang.String": return typeof(string);
 				case "java.lang.Object": return typeof(object);
-				case "java.lang.Throwable": return typeof(System.Exception);
+				case "java.lang.Throwable": return typeof(global::System.Exception);
 			}
 			string netName = name.Replace('$', '+');
-			foreach (System.Reflection.Assembly assembly in System.AppDomain.CurrentDomain.GetAssemblies())
+			foreach (global::System.Reflection.Assembly assembly in global::System.AppDomain.CurrentDomain.GetAssemblies())
 			{
-				System.Type t = assembly.GetType(netName, false);
+				global::System.Type t = assembly.GetType(netName, false);
 				if (t != null)
 				{
 					return t;
@@ -48,7 +48,7 @@ namespace java.lang
 
 		public static Class forName(string name)
 		{
-			System.Type t = findType(name);
+			global::System.Type t = findType(name);
 			if (t == null)
 			{
 				throw new ClassNotFoundException(name);
@@ -56,7 +56,7 @@ namespace java.lang
 			return of(t);
 		}
 
-		public System.Type getType()
+		public global::System.Type getType()
 		{
 			return type;
 		}

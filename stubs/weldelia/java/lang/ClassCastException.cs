@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public ClassCastException(string message, System.Exception cause) : base(message, cause)
+		public ClassCastException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

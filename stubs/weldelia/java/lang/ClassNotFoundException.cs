@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public ClassNotFoundException(string message, System.Exception cause) : base(message, cause)
+		public ClassNotFoundException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public Error(string message, System.Exception cause) : base(message, cause)
+		public Error(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

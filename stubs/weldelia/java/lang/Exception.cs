@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public Exception(string message, System.Exception cause) : base(message, cause)
+		public Exception(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public IllegalAccessException(string message, System.Exception cause) : base(message, cause)
+		public IllegalAccessException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public IllegalArgumentException(string message, System.Exception cause) : base(message, cause)
+		public IllegalArgumentException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

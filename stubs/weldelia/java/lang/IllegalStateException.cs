@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public IllegalStateException(string message, System.Exception cause) : base(message, cause)
+		public IllegalStateException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public IncompatibleClassChangeError(string message, System.Exception cause) : base(message, cause)
+		public IncompatibleClassChangeError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public IndexOutOfBoundsException(string message, System.Exception cause) : base(message, cause)
+		public IndexOutOfBoundsException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

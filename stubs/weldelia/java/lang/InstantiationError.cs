@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public InstantiationError(string message, System.Exception cause) : base(message, cause)
+		public InstantiationError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

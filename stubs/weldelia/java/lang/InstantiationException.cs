@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public InstantiationException(string message, System.Exception cause) : base(message, cause)
+		public InstantiationException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -26,7 +26,7 @@ namespace java.lang
 		public static int parseInt(string s)
 		{
 			int result;
-			if (s == null || !int.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out result))
+			if (s == null || !int.TryParse(s, global::System.Globalization.NumberStyles.AllowLeadingSign, global::System.Globalization.CultureInfo.InvariantCulture, out result))
 			{
 				throw new NumberFormatException("For input string: \"" + s + "\"");
 			}
@@ -35,7 +35,7 @@ namespace java.lang
 
 		public static string toString(int i)
 		{
-			return i.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return i.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string toHexString(int i)

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public InterruptedException(string message, System.Exception cause) : base(message, cause)
+		public InterruptedException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

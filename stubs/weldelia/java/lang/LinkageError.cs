@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public LinkageError(string message, System.Exception cause) : base(message, cause)
+		public LinkageError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

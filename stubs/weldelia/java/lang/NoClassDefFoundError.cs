@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public NoClassDefFoundError(string message, System.Exception cause) : base(message, cause)
+		public NoClassDefFoundError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public NoSuchFieldError(string message, System.Exception cause) : base(message, cause)
+		public NoSuchFieldError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public NoSuchMethodError(string message, System.Exception cause) : base(message, cause)
+		public NoSuchMethodError(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public NullPointerException(string message, System.Exception cause) : base(message, cause)
+		public NullPointerException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -15,7 +15,7 @@ namespace java.lang
 
 		public virtual int hashCode()
 		{
-			return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+			return global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 		}
 
 		public override string ToString()

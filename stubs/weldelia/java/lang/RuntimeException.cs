@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public RuntimeException(string message, System.Exception cause) : base(message, cause)
+		public RuntimeException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

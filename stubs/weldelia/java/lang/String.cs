@@ -1,4 +1,4 @@
-// Stand-in: the Java class library as used through IKVM (java.lang.String; the strings themselves are System.String, this holds the helpers).
+// Stand-in: the Java class library as used through IKVM (java.lang.String; the strings themselves are global::System.String, this holds the helpers).
 namespace java.lang
 {
 	public sealed class String
@@ -9,7 +9,7 @@ namespace java.lang
 
 		public static bool instancehelper_equals(string s, object other)
 		{
-			return string.Equals(s, other as string, System.StringComparison.Ordinal);
+			return string.Equals(s, other as string, global::System.StringComparison.Ordinal);
 		}
 
 		public static int instancehelper_hashCode(string s)
@@ -39,7 +39,7 @@ namespace java.lang
 
 		public static int instancehelper_indexOf(string s, string str)
 		{
-			return s.IndexOf(str, System.StringComparison.Ordinal);
+			return s.IndexOf(str, global::System.StringComparison.Ordinal);
 		}
 
 		public static int instancehelper_indexOf(string s, int ch)

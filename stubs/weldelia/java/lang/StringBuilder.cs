@@ -1,18 +1,18 @@
-// Stand-in: the Java class library as used through IKVM (java.lang.StringBuilder over System.Text.StringBuilder).
+// Stand-in: the Java class library as used through IKVM (java.lang.StringBuilder over global::System.Text.StringBuilder).
 namespace java.lang
 {
 	public sealed class StringBuilder : Object
 	{
-		private readonly System.Text.StringBuilder sb;
+		private readonly global::System.Text.StringBuilder sb;
 
 		public StringBuilder()
 		{
-			sb = new System.Text.StringBuilder();
+			sb = new global::System.Text.StringBuilder();
 		}
 
 		public StringBuilder(string str)
 		{
-			sb = new System.Text.StringBuilder(str);
+			sb = new global::System.Text.StringBuilder(str);
 		}
 
 		public StringBuilder append(string str)

@@ -1,7 +1,7 @@
-// Stand-in: the Java class library as used through IKVM (java.lang.Throwable; under IKVM every throwable is a System.Exception).
+// Stand-in: the Java class library as used through IKVM (java.lang.Throwable; under IKVM every throwable is a global::System.Exception).
 namespace java.lang
 {
-	public class Throwable : System.Exception
+	public class Throwable : global::System.Exception
 	{
 		public Throwable()
 		{
@@ -11,11 +11,11 @@ namespace java.lang
 		{
 		}
 
-		public Throwable(string message, System.Exception cause) : base(message, cause)
+		public Throwable(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 
-		public Throwable(System.Exception cause) : base(cause == null ? null : cause.Message, cause)
+		public Throwable(global::System.Exception cause) : base(cause == null ? null : cause.Message, cause)
 		{
 		}
 
@@ -24,19 +24,19 @@ namespace java.lang
 			return Message;
 		}
 
-		public virtual System.Exception getCause()
+		public virtual global::System.Exception getCause()
 		{
 			return InnerException;
 		}
 
-		public static string instancehelper_getMessage(System.Exception e)
+		public static string instancehelper_getMessage(global::System.Exception e)
 		{
 			return e.Message;
 		}
 
-		public static void instancehelper_printStackTrace(System.Exception e)
+		public static void instancehelper_printStackTrace(global::System.Exception e)
 		{
-			System.Console.Error.WriteLine(e);
+			global::System.Console.Error.WriteLine(e);
 		}
 
 		/// <summary>Called by the compiled code before it throws an error it built itself; nothing to do here.</summary>

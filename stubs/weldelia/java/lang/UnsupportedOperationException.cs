@@ -11,7 +11,7 @@ namespace java.lang
 		{
 		}
 
-		public UnsupportedOperationException(string message, System.Exception cause) : base(message, cause)
+		public UnsupportedOperationException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -3,11 +3,11 @@ namespace java.util
 {
 	public abstract class AbstractList : java.lang.Object, List
 	{
-		internal readonly System.Collections.Generic.List<object> items;
+		internal readonly global::System.Collections.Generic.List<object> items;
 
 		protected AbstractList(int capacity)
 		{
-			items = new System.Collections.Generic.List<object>(capacity);
+			items = new global::System.Collections.Generic.List<object>(capacity);
 		}
 
 		protected AbstractList(Collection c) : this(c.size())

@@ -11,7 +11,7 @@ namespace java.util
 		{
 		}
 
-		public EmptyStackException(string message, System.Exception cause) : base(message, cause)
+		public EmptyStackException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

@@ -3,12 +3,12 @@ namespace java.util
 {
 	internal sealed class EnumeratorIterator : java.lang.Object, Iterator
 	{
-		private readonly System.Collections.Generic.IList<object> items;
-		private readonly System.Action<object> remover;
+		private readonly global::System.Collections.Generic.IList<object> items;
+		private readonly global::System.Action<object> remover;
 		private int position;
 
 		/// <summary>Walks a snapshot of items; remove() hands the last returned item to remover.</summary>
-		internal EnumeratorIterator(System.Collections.Generic.IList<object> items, System.Action<object> remover)
+		internal EnumeratorIterator(global::System.Collections.Generic.IList<object> items, global::System.Action<object> remover)
 		{
 			this.items = items;
 			this.remover = remover;

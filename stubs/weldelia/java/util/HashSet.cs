@@ -3,7 +3,7 @@ namespace java.util
 {
 	public class HashSet : java.lang.Object, Set
 	{
-		private readonly System.Collections.Generic.HashSet<object> items = new System.Collections.Generic.HashSet<object>();
+		private readonly global::System.Collections.Generic.HashSet<object> items = new global::System.Collections.Generic.HashSet<object>();
 
 		public HashSet()
 		{

@@ -11,7 +11,7 @@ namespace java.util
 		{
 		}
 
-		public NoSuchElementException(string message, System.Exception cause) : base(message, cause)
+		public NoSuchElementException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

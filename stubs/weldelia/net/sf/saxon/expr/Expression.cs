@@ -9,7 +9,7 @@ namespace net.sf.saxon.expr
 		{
 		}
 
-		protected Expression(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		protected Expression(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 		{
 		}
 

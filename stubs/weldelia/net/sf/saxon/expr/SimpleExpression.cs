@@ -7,7 +7,7 @@ namespace net.sf.saxon.expr
 		{
 		}
 
-		protected SimpleExpression(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		protected SimpleExpression(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExtensionFunctionCall).
 namespace net.sf.saxon.functions
 {
-	[System.Serializable]
+	[global::System.Serializable]
 	public abstract class ExtensionFunctionCall : java.lang.Object
 	{
 		public virtual void supplyStaticContext(net.sf.saxon.expr.StaticContext context, int locationId, net.sf.saxon.expr.Expression[] arguments)

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExtensionFunctionDefinition).
 namespace net.sf.saxon.functions
 {
-	[System.Serializable]
+	[global::System.Serializable]
 	public abstract class ExtensionFunctionDefinition : java.lang.Object
 	{
 		public abstract net.sf.saxon.om.StructuredQName getFunctionQName();

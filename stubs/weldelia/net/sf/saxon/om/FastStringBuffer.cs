@@ -3,11 +3,11 @@ namespace net.sf.saxon.om
 {
 	public sealed class FastStringBuffer : java.lang.Object
 	{
-		private readonly System.Text.StringBuilder buffer;
+		private readonly global::System.Text.StringBuilder buffer;
 
 		public FastStringBuffer(int initialSize)
 		{
-			buffer = new System.Text.StringBuilder(initialSize);
+			buffer = new global::System.Text.StringBuilder(initialSize);
 		}
 
 		public void append(string s)

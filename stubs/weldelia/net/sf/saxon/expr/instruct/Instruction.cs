@@ -7,7 +7,7 @@ namespace net.sf.saxon.expr.instruct
 		{
 		}
 
-		protected Instruction(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		protected Instruction(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 

@@ -3,7 +3,7 @@ namespace net.sf.saxon.tree.util
 {
 	public class AttributeCollectionImpl : java.lang.Object, net.sf.saxon.om.AttributeCollection
 	{
-		private readonly System.Collections.Generic.List<object[]> attributes = new System.Collections.Generic.List<object[]>();
+		private readonly global::System.Collections.Generic.List<object[]> attributes = new global::System.Collections.Generic.List<object[]>();
 
 		public AttributeCollectionImpl(net.sf.saxon.Configuration config)
 		{

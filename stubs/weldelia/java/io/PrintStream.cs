@@ -1,0 +1,18 @@
+// Stand-in: the Java class library as used through IKVM (PrintStream).
+namespace java.io
+{
+	public class PrintStream : java.lang.Object
+	{
+		private readonly global::System.IO.TextWriter writer;
+
+		public PrintStream(global::System.IO.TextWriter writer)
+		{
+			this.writer = writer;
+		}
+
+		public virtual void println(string s)
+		{
+			writer.WriteLine(s);
+		}
+	}
+}
