@@ -7,6 +7,8 @@ using net.sf.saxon.trans;
 using net.sf.saxon.type;
 using net.sf.saxon.value;
 
+using ExpressionVisitor = net.sf.saxon.expr.parser.ExpressionVisitor;
+
 namespace com.weldelia.functions.hof
 {
 	/// <summary>

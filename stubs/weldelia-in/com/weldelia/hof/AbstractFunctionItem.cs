@@ -38,5 +38,15 @@ namespace com.weldelia.hof
 		{
 			return java.lang.CharSequence.Cast(null);
 		}
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

@@ -8,5 +8,9 @@ namespace com.weldelia.pull
 		public abstract string getStringValue();
 
 		public abstract net.sf.saxon.pull.PullProvider getPuller();
+
+		public abstract net.sf.saxon.om.Item head();
+
+		public abstract net.sf.saxon.om.SequenceIterator iterate();
 	}
 }

@@ -40,5 +40,25 @@ namespace net.sf.saxon.expr
 		{
 			return this;
 		}
+
+		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ExpressionVisitor.ContextItemType contextItemType)
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate(XPathContext context)
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.Item evaluateItem(XPathContext context)
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.type.ItemType getItemType(net.sf.saxon.type.TypeHierarchy th)
+		{
+			return null;
+		}
 	}
 }

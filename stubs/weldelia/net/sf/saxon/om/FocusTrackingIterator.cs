@@ -26,5 +26,10 @@ namespace net.sf.saxon.om
 		{
 			@base.close();
 		}
+
+		public virtual SequenceIterator getAnother()
+		{
+			return new FocusTrackingIterator(@base.getAnother());
+		}
 	}
 }

@@ -6,5 +6,7 @@ namespace net.sf.saxon.om
 		Item next();
 
 		void close();
+
+		SequenceIterator getAnother();
 	}
 }

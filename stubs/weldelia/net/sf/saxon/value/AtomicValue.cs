@@ -17,5 +17,15 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

@@ -3,6 +3,9 @@ namespace net.sf.saxon.expr.parser
 {
 	public class ExpressionVisitor : java.lang.Object
 	{
+		public class ContextItemType : java.lang.Object
+		{
+		}
 
 	}
 }

@@ -24,5 +24,10 @@ namespace net.sf.saxon.tree.iter
 		{
 			return new ListIterator(list);
 		}
+
+		net.sf.saxon.om.SequenceIterator net.sf.saxon.om.SequenceIterator.getAnother()
+		{
+			return getAnother();
+		}
 	}
 }

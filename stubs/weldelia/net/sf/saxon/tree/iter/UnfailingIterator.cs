@@ -3,6 +3,6 @@ namespace net.sf.saxon.tree.iter
 {
 	public interface UnfailingIterator : net.sf.saxon.om.SequenceIterator
 	{
-		UnfailingIterator getAnother();
+		new UnfailingIterator getAnother();
 	}
 }

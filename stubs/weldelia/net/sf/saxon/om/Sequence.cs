@@ -1,0 +1,10 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Sequence).
+namespace net.sf.saxon.om
+{
+	public interface Sequence
+	{
+		Item head();
+
+		SequenceIterator iterate();
+	}
+}
