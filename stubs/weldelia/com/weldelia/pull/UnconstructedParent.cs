@@ -5,6 +5,12 @@ namespace com.weldelia.pull
 	{
 		public abstract java.lang.CharSequence getStringValueCS();
 
+		public abstract string getStringValue();
+
 		public abstract net.sf.saxon.pull.PullProvider getPuller();
+
+		public abstract net.sf.saxon.om.Item head();
+
+		public abstract net.sf.saxon.om.SequenceIterator iterate();
 	}
 }

@@ -49,5 +49,62 @@ namespace net.sf.saxon.expr
 		public virtual global::net.sf.saxon.expr.Expression promote(object p0, global::net.sf.saxon.expr.Expression p1) { return default; }
 		public virtual global::net.sf.saxon.expr.Expression typeCheck(global::net.sf.saxon.expr.ExpressionVisitor visitor, global::net.sf.saxon.type.ItemType contextItemType) { return default; }
 		public virtual global::net.sf.saxon.expr.Expression promote(global::net.sf.saxon.expr.PromotionOffer offer, global::net.sf.saxon.expr.Expression parent) { return default; }
+		public const int ITERATE_METHOD = 2;
+
+		protected Expression()
+		{
+		}
+
+		protected Expression(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+		}
+
+		public virtual Expression copy(RebindingMap rebindings)
+		{
+			return this;
+		}
+
+		public virtual Expression copy()
+		{
+			return this;
+		}
+
+		public virtual Expression simplify(net.sf.saxon.expr.parser.ExpressionVisitor visitor)
+		{
+			return this;
+		}
+
+		public virtual void explain(net.sf.saxon.trace.ExpressionPresenter presenter)
+		{
+		}
+
+		public virtual void setLocation(net.sf.saxon.expr.parser.Location location)
+		{
+		}
+
+		public virtual Expression typeCheck(ExpressionVisitor visitor, net.sf.saxon.type.ItemType contextItemType)
+		{
+			return this;
+		}
+
+		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ExpressionVisitor.ContextItemType contextItemType)
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate(XPathContext context)
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.Item evaluateItem(XPathContext context)
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.type.ItemType getItemType(net.sf.saxon.type.TypeHierarchy th)
+		{
+			return null;
+		}
 	}
 }

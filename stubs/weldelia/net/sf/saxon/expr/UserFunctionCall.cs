@@ -11,5 +11,24 @@ namespace net.sf.saxon.expr
 		public virtual bool isRecursiveTailCall() { return default; }
 		public virtual int getBindingSlot() { return default; }
 		public virtual object getDisplayName() { return default; }
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (UserFunctionCall).
+namespace net.sf.saxon.expr
+{
+	public class UserFunctionCall : Expression
+	{
+		public virtual net.sf.saxon.instruct.UserFunction getFunction()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.StructuredQName getFunctionName()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate(XPathContext context)
+		{
+			return null;
+		}
 	}
 }

@@ -7,5 +7,7 @@ namespace net.sf.saxon.om
 
 		void close();
 		public void forEachOrFail(object p0) { }
+
+		SequenceIterator getAnother();
 	}
 }

@@ -4,5 +4,10 @@ namespace net.sf.saxon.pattern
 	public class NodeTest : java.lang.Object
 	{
 		public virtual int getPrimitiveType() { return default; }
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeTest).
+namespace net.sf.saxon.pattern
+{
+	public abstract class NodeTest : java.lang.Object
+	{
 	}
 }

@@ -1,4 +1,5 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.trace.ExpressionPresenter).
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionPresenter).
 namespace net.sf.saxon.trace
 {
 	public class ExpressionPresenter : java.lang.Object
@@ -8,5 +9,14 @@ namespace net.sf.saxon.trace
 		public virtual void endSubsidiaryElement() { }
 		public virtual void emitAttribute(string p0, string p1) { }
 		public virtual void endElement() { }
+		public virtual int startElement(string name)
+		{
+			return 0;
+		}
+
+		public virtual int endElement()
+		{
+			return 0;
+		}
 	}
 }

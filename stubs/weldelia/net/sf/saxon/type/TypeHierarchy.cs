@@ -1,4 +1,5 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.TypeHierarchy).
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (TypeHierarchy).
 namespace net.sf.saxon.type
 {
 	public class TypeHierarchy : java.lang.Object
@@ -12,5 +13,15 @@ namespace net.sf.saxon.type
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
+		public const int SAME_TYPE = 0;
+		public const int SUBSUMES = 1;
+		public const int SUBSUMED_BY = 2;
+		public const int DISJOINT = 3;
+		public const int OVERLAPS = 4;
+
+		public virtual int relationship(ItemType t1, ItemType t2)
+		{
+			return DISJOINT;
+		}
 	}
 }

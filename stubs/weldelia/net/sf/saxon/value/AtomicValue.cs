@@ -8,10 +8,25 @@ namespace net.sf.saxon.value
 			return java.lang.CharSequence.Cast(null);
 		}
 
+		public virtual string getStringValue()
+		{
+			return null;
+		}
+
 		public virtual net.sf.saxon.type.AtomicType getItemType()
 		{
 			return null;
 		}
 		public virtual object getXPathComparable(bool p0, global::net.sf.saxon.sort.StringCollator p1, global::net.sf.saxon.expr.XPathContext p2) { return default; }
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

@@ -8,5 +8,14 @@ namespace net.sf.saxon.value
 		public static bool allowsMany(int p0) { return default; }
 		public static bool subsumes(int p0, int p1) { return default; }
 		public static int union(int p0, int p1) { return default; }
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Cardinality).
+namespace net.sf.saxon.value
+{
+	public sealed class Cardinality : java.lang.Object
+	{
+		public static bool subsumes(int c1, int c2)
+		{
+			return (c1 | c2) == c1;
+		}
 	}
 }

@@ -3,7 +3,7 @@ namespace net.sf.saxon.tree.util
 {
 	public class AttributeCollectionImpl : java.lang.Object, net.sf.saxon.om.AttributeCollection
 	{
-		private readonly System.Collections.Generic.List<object[]> attributes = new System.Collections.Generic.List<object[]>();
+		private readonly global::System.Collections.Generic.List<object[]> attributes = new global::System.Collections.Generic.List<object[]>();
 
 		public AttributeCollectionImpl(net.sf.saxon.Configuration config)
 		{
@@ -42,6 +42,12 @@ namespace net.sf.saxon.tree.util
 		public virtual net.sf.saxon.expr.parser.Location getLocation(int index)
 		{
 			return (net.sf.saxon.expr.parser.Location)attributes[index][3];
+		}
+
+		public virtual string getQName(int index)
+		{
+			net.sf.saxon.om.NodeName name = getNodeName(index);
+			return name.getPrefix().Length == 0 ? name.getLocalPart() : name.getPrefix() + ":" + name.getLocalPart();
 		}
 
 		public virtual int getProperties(int index)
