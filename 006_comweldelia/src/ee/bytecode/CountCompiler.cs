@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using Type = org.objectweb.asm.Type;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;

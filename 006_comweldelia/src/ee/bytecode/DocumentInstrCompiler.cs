@@ -1,3 +1,4 @@
+using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;
 using IKVM.Attributes;

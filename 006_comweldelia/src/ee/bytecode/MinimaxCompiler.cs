@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using com.weldelia.ee.bytecode.util;
 using com.weldelia.ee.bytecode;
 

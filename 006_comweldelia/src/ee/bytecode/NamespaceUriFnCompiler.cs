@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using java.lang;
 using com.weldelia.ee.bytecode.util;
 using net.sf.saxon.expr;

@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using System;
 using IKVM.Attributes;
 using com.weldelia.ee.bytecode.util;

@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using System;

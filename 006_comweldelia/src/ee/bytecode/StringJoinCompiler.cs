@@ -1,3 +1,5 @@
+using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;
 using java.lang;

@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using ikvm.@internal;
 using IKVM.Attributes;
 using IKVM.Runtime;

@@ -1,3 +1,4 @@
+using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 using System;
 using System.Runtime.CompilerServices;
 using net.sf.saxon;

@@ -83,6 +83,7 @@ namespace java.lang
 		{
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
+
 		public bool desiredAssertionStatus()
 		{
 			return false;
@@ -100,11 +101,11 @@ namespace java.lang
 
 		public object newInstance(global::ikvm.@internal.CallerID callerId)
 		{
-			return System.Activator.CreateInstance(type);
+			return global::System.Activator.CreateInstance(type);
 		}
 
 		/// <summary>C# code in com.weldelia passes typeof(T) where the Java code had a class literal.</summary>
-		public static implicit operator Class(System.Type type)
+		public static implicit operator Class(global::System.Type type)
 		{
 			return type == null ? null : of(type);
 		}

@@ -1,18 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (java.util.HashMap over a .NET dictionary).
-namespace java.util
-{
-	public class HashMap : java.lang.Object, Map
-	{
-		private readonly System.Collections.Generic.Dictionary<object, object> entries;
-
-		public HashMap()
-		{
-			entries = new System.Collections.Generic.Dictionary<object, object>();
-		}
-
-		public HashMap(int initialCapacity)
-		{
-			entries = new System.Collections.Generic.Dictionary<object, object>(initialCapacity);
 // Stand-in: the Java class library as used through IKVM (HashMap).
 namespace java.util
 {
@@ -38,7 +23,6 @@ namespace java.util
 
 		public virtual int size()
 		{
-			return entries.Count;
 			return map.Count + (hasNullKey ? 1 : 0);
 		}
 
@@ -49,8 +33,6 @@ namespace java.util
 
 		public virtual object get(object key)
 		{
-			object value;
-			return key != null && entries.TryGetValue(key, out value) ? value : null;
 			if (key == null)
 			{
 				return nullKeyValue;
@@ -62,18 +44,6 @@ namespace java.util
 		public virtual object put(object key, object value)
 		{
 			object old = get(key);
-			entries[key] = value;
-			return old;
-		}
-
-		public virtual Set entrySet()
-		{
-			HashSet set = new HashSet();
-			foreach (System.Collections.Generic.KeyValuePair<object, object> e in entries)
-			{
-				set.add(new SimpleEntry(e.Key, e.Value));
-			}
-			return set;
 			if (key == null)
 			{
 				hasNullKey = true;

@@ -1,4 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (java.util.Map, with its Entry).
 // Stand-in: the Java class library as used through IKVM (Map).
 namespace java.util
 {
@@ -30,7 +29,5 @@ namespace java.util
 
 			object getValue();
 		}
-		public object values() { return default; }
-		public object keySet() { return default; }
 	}
 }

@@ -51,7 +51,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Emits the float operand widened to a double primitive. requiredClass is not consulted,
 		/// so the value left on the stack is always a double.
 		/// </summary>
-		[LineNumberTable(new byte[] { 10, 103, 103, 103, 103, 103, 103, 108, 108, 108, 107, 108, 139, 110, 152 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 10, 103, 103, 103, 103, 103, 103, 108, 108, 108, 107, 108, 139, 110, 152 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToPrimitive(CompilerService compiler, Expression expression, java.lang.Class requiredClass, OnEmpty onEmpty)
 		{
@@ -83,7 +83,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Builds a DoubleValue item, or a null reference when the operand is empty and the cast
 		/// allows that.
 		/// </summary>
-		[LineNumberTable(new byte[] { 159, 165, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 111, 102, 103, 109, 103, 109, 109, 107, 109, 148, 127, 2, 109, 109, 108, 104, 102, 104, 98, 146, 159, 2 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 159, 165, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 111, 102, 103, 109, 103, 109, 109, 107, 109, 148, 127, 2, 109, 109, 108, 104, 102, 104, 98, 146, 159, 2 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToItem(CompilerService compiler, Expression expression)
 		{

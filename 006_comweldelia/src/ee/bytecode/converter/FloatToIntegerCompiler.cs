@@ -56,7 +56,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Builds an IntegerValue item from a float operand, or a null reference when the operand
 		/// is empty and the cast allows that.
 		/// </summary>
-		[LineNumberTable(new byte[] { 159, 163, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 103, 109, 109, 115, 120, 127, 11, 127, 3, 108, 104, 102, 104, 101, 113, 120, 127, 11, 159, 3 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 159, 163, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 103, 109, 109, 115, 120, 127, 11, 127, 3, 108, 104, 102, 104, 101, 113, 120, 127, 11, 159, 3 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToItem(CompilerService compiler, Expression expression)
 		{
@@ -104,7 +104,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Emits the integer form as a primitive through a callback on the widened value, rather
 		/// than building an IntegerValue item.
 		/// </summary>
-		[LineNumberTable(new byte[] { 2, 103, 103, 103, 108, 107, 108, 139, 110, 120, 159, 11 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 2, 103, 103, 103, 108, 107, 108, 139, 110, 120, 159, 11 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToPrimitive(CompilerService compiler, Expression expression, java.lang.Class requiredClass, OnEmpty onEmpty)
 		{

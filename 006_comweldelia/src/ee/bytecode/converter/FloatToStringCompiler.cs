@@ -52,7 +52,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Emits the string form of a float operand: a CharSequence, or a String when requiredClass
 		/// is String.
 		/// </summary>
-		[LineNumberTable(new byte[] { 159, 189, 103, 103, 103, 103, 103, 103, 108, 108, 108, 107, 108, 139, 110, 127, 11, 104, 159, 3 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 159, 189, 103, 103, 103, 103, 103, 103, 108, 108, 108, 107, 108, 139, 110, 127, 11, 104, 159, 3 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToPrimitive(CompilerService compiler, Expression expression, java.lang.Class requiredClass, OnEmpty onEmpty)
 		{
@@ -86,7 +86,7 @@ namespace com.weldelia.ee.bytecode.converter {
 		/// Builds a StringValue item, or a null reference when the operand is empty and the cast
 		/// allows that.
 		/// </summary>
-		[LineNumberTable(new byte[] { 159, 162, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 103, 109, 109, 116, 127, 11, 108, 104, 102, 104, 98, 114, 159, 11 }), ThrowsAttribute(new System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
+		[LineNumberTable(new byte[] { 159, 162, 103, 103, 103, 103, 103, 103, 108, 108, 109, 107, 103, 109, 109, 116, 127, 11, 108, 104, 102, 104, 98, 114, 159, 11 }), ThrowsAttribute(new global::System.String[] { "com.weldelia.ee.bytecode.util.CannotCompileException" })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void  compileToItem(CompilerService compiler, Expression expression)
 		{

@@ -3,10 +3,6 @@ namespace net.sf.saxon
 {
 	public class Configuration : java.lang.Object
 	{
-		public virtual global::net.sf.saxon.type.TypeHierarchy getTypeHierarchy() { return default; }
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
-		public virtual object getValidCharacterChecker() { return default; }
-		public virtual int getXsdVersion() { return default; }
 		/// <summary>No licence is held by this stand-in, so every licensed feature is refused.</summary>
 		public virtual void checkLicensedFeature(int feature, string name, int localLicenseId)
 		{
@@ -27,5 +23,8 @@ namespace net.sf.saxon
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 	}
 }

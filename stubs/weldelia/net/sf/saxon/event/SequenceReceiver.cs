@@ -1,12 +1,7 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.event.SequenceReceiver).
-namespace net.sf.saxon.@event
-{
-	public class SequenceReceiver : java.lang.Object
-	{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (SequenceReceiver).
 namespace net.sf.saxon.@event
 {
-	public abstract class SequenceReceiver : java.lang.Object
+	public abstract class SequenceReceiver : java.lang.Object, Receiver
 	{
 		public virtual PipelineConfiguration getPipelineConfiguration()
 		{

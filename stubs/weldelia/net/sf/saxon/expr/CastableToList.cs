@@ -4,6 +4,6 @@ namespace net.sf.saxon.expr
 	public class CastableToList : global::net.sf.saxon.expr.Expression
 	{
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
-		public virtual global::net.sf.saxon.expr.SequenceType getTargetType() { return default; }
+		public virtual global::net.sf.saxon.value.SequenceType getTargetType() { return default; }
 	}
 }

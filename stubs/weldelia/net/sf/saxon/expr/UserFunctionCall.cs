@@ -1,16 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.UserFunctionCall).
-namespace net.sf.saxon.expr
-{
-	public class UserFunctionCall : global::net.sf.saxon.expr.Expression
-	{
-		public virtual global::net.sf.saxon.expr.UserFunction getFunction() { return default; }
-		public virtual int getArity() { return default; }
-		public virtual global::net.sf.saxon.expr.Evaluator[] getArgumentEvaluators() { return default; }
-		public virtual void allocateArgumentEvaluators() { }
-		public virtual global::net.sf.saxon.expr.Expression getArg(int p0) { return default; }
-		public virtual bool isRecursiveTailCall() { return default; }
-		public virtual int getBindingSlot() { return default; }
-		public virtual object getDisplayName() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (UserFunctionCall).
 namespace net.sf.saxon.expr
 {
@@ -30,5 +17,12 @@ namespace net.sf.saxon.expr
 		{
 			return null;
 		}
+		public virtual int getArity() { return default; }
+		public virtual global::net.sf.saxon.expr.Evaluator[] getArgumentEvaluators() { return default; }
+		public virtual void allocateArgumentEvaluators() { }
+		public virtual global::net.sf.saxon.expr.Expression getArg(int p0) { return default; }
+		public virtual bool isRecursiveTailCall() { return default; }
+		public virtual int getBindingSlot() { return default; }
+		public virtual object getDisplayName() { return default; }
 	}
 }

@@ -1,12 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.XPathContext).
-namespace net.sf.saxon.expr
-{
-	public class XPathContext : java.lang.Object
-	{
-		public virtual global::net.sf.saxon.@event.Receiver getReceiver() { return default; }
-		public virtual global::net.sf.saxon.Controller getController() { return default; }
-		public virtual void setReceiver(object p0) { }
-		public virtual void setReceiver(global::net.sf.saxon.@event.Receiver p0) { }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathContext).
 namespace net.sf.saxon.expr
 {
@@ -21,5 +12,8 @@ namespace net.sf.saxon.expr
 		int getLast();
 
 		XPathContextMajor newCleanContext();
+		public virtual global::net.sf.saxon.Controller getController() { return default; }
+		public virtual void setReceiver(object p0) { }
+		public virtual void setReceiver(global::net.sf.saxon.@event.Receiver p0) { }
 	}
 }

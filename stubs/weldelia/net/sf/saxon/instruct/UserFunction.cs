@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (UserFunction).
 namespace net.sf.saxon.instruct
 {
-	public class UserFunction : java.lang.Object
+	public class UserFunction : net.sf.saxon.expr.instruct.UserFunction
 	{
 		public virtual int getNumberOfArguments()
 		{

@@ -4,7 +4,6 @@ namespace net.sf.saxon.om
 	public interface Item : Sequence
 	{
 		java.lang.CharSequence getStringValueCS();
-		public global::net.sf.saxon.value.StringValue getStringValue() { return default; }
 
 		string getStringValue();
 	}

@@ -6,8 +6,8 @@ namespace net.sf.saxon.om
 		Item next();
 
 		void close();
-		public void forEachOrFail(object p0) { }
 
 		SequenceIterator getAnother();
+		public void forEachOrFail(object p0) { }
 	}
 }

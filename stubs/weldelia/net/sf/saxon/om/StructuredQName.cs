@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.StructuredQName).
-namespace net.sf.saxon.om
-{
-	public class StructuredQName : java.lang.Object
-	{
-		public virtual string getDisplayName() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StructuredQName).
 namespace net.sf.saxon.om
 {

@@ -1,14 +1,8 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.trace.ExpressionPresenter).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionPresenter).
 namespace net.sf.saxon.trace
 {
 	public class ExpressionPresenter : java.lang.Object
 	{
-		public virtual void startElement(string p0) { }
-		public virtual void startSubsidiaryElement(string p0) { }
-		public virtual void endSubsidiaryElement() { }
-		public virtual void emitAttribute(string p0, string p1) { }
-		public virtual void endElement() { }
 		public virtual int startElement(string name)
 		{
 			return 0;
@@ -18,5 +12,8 @@ namespace net.sf.saxon.trace
 		{
 			return 0;
 		}
+		public virtual void startSubsidiaryElement(string p0) { }
+		public virtual void endSubsidiaryElement() { }
+		public virtual void emitAttribute(string p0, string p1) { }
 	}
 }

@@ -1,8 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.trans.Mode).
-namespace net.sf.saxon.trans
-{
-	public class Mode : java.lang.Object
-	{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Mode).
 namespace net.sf.saxon.trans
 {

@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.AnyFunctionType).
-namespace net.sf.saxon.type
-{
-	public class AnyFunctionType : java.lang.Object
-	{
-		public static object getInstance() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AnyFunctionType).
 namespace net.sf.saxon.type
 {

@@ -1,4 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.ItemType).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ItemType).
 namespace net.sf.saxon.type
 {
@@ -6,6 +5,5 @@ namespace net.sf.saxon.type
 	{
 		public virtual int getPrimitiveType() { return default; }
 		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
-
 	}
 }

@@ -1,11 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Type).
-namespace net.sf.saxon.type
-{
-	public class Type : java.lang.Object
-	{
-		public const int ELEMENT = 9000;
-		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public static global::net.sf.saxon.type.ItemType getCommonSuperType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1, global::net.sf.saxon.type.TypeHierarchy p2) { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Type).
 namespace net.sf.saxon.type
 {
@@ -18,5 +10,7 @@ namespace net.sf.saxon.type
 		public const int COMMENT = 8;
 		public const int DOCUMENT = 9;
 		public const int NAMESPACE = 13;
+		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public static global::net.sf.saxon.type.ItemType getCommonSuperType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1, global::net.sf.saxon.type.TypeHierarchy p2) { return default; }
 	}
 }

@@ -1,18 +1,8 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.TypeHierarchy).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (TypeHierarchy).
 namespace net.sf.saxon.type
 {
 	public class TypeHierarchy : java.lang.Object
 	{
-		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1) { return default; }
-		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.pattern.NodeKindTest p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
 		public const int SAME_TYPE = 0;
 		public const int SUBSUMES = 1;
 		public const int SUBSUMED_BY = 2;
@@ -23,5 +13,14 @@ namespace net.sf.saxon.type
 		{
 			return DISJOINT;
 		}
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1) { return default; }
+		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.pattern.NodeKindTest p1) { return default; }
+		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
+		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
 	}
 }

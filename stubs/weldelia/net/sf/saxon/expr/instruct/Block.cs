@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.Block).
-namespace net.sf.saxon.expr.instruct
-{
-	public class Block : global::net.sf.saxon.expr.Expression
-	{
-		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Block).
 namespace net.sf.saxon.expr.instruct
 {
@@ -12,5 +6,6 @@ namespace net.sf.saxon.expr.instruct
 		public Block(net.sf.saxon.expr.Expression[] children)
 		{
 		}
+		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
 	}
 }

@@ -1,10 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.Instruction).
-namespace net.sf.saxon.expr.instruct
-{
-	public class Instruction : global::net.sf.saxon.expr.Expression
-	{
-		public virtual bool isXSLT() { return default; }
-		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Instruction).
 namespace net.sf.saxon.expr.instruct
 {
@@ -27,5 +20,7 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual bool isXSLT() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}
 }
