@@ -199,7 +199,7 @@ namespace com.weldelia.ee.bytecode {
 					throw;
 				}
 				java.lang.Throwable.instancehelper_printStackTrace(mapped);
-				global::System.Console.Error.WriteLine("*** end method failed");
+				java.lang.System.err.println("*** end method failed");
 			}
 			// This pairs with pushNewMethodInfo above. It runs on both the normal path and the
 			// caught path.

@@ -157,7 +157,7 @@ namespace com.weldelia.ee.bytecode
 			}
 			catch (java.lang.Exception)
 			{
-				global::System.Console.Error.WriteLine("**** endMethod failed");
+				java.lang.System.err.println("**** endMethod failed");
 			}
 			compiler.popCurrentMethodInfo();
 
