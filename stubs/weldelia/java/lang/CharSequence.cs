@@ -29,6 +29,5 @@ namespace java.lang
 		{
 			return value == null ? null : value.ToString();
 		}
-		public string toString() { return default; }
 	}
 }

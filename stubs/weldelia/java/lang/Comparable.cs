@@ -1,7 +1,8 @@
 // Stand-in: the Java class library as used through IKVM (java.lang.Comparable).
 namespace java.lang
 {
-	public class Comparable : java.lang.Object
+	public interface Comparable
 	{
+		int compareTo(object o);
 	}
 }

@@ -1,8 +1,11 @@
 // Stand-in: the Java class library as used through IKVM (java.lang.Math).
 namespace java.lang
 {
-	public class Math : java.lang.Object
+	public sealed class Math : java.lang.Object
 	{
-		public static int abs(long p0) { return default; }
+		public static long abs(long a)
+		{
+			return a < 0 ? -a : a;
+		}
 	}
 }

@@ -1,10 +1,28 @@
-// Stand-in: the Java class library as used through IKVM (java.lang.reflect.Field).
+// Stand-in: the Java class library as used through IKVM (java.lang.reflect.Field over a .NET field).
 namespace java.lang.reflect
 {
-	public class Field : global::java.lang.reflect.AccessibleObject
+	public class Field : AccessibleObject
 	{
-		public virtual global::IKVM.Attributes.Modifiers getModifiers() { return default; }
-		public virtual string getName() { return default; }
-		public virtual global::java.lang.Class getType() { return default; }
+		private readonly global::System.Reflection.FieldInfo field;
+
+		public Field(global::System.Reflection.FieldInfo field)
+		{
+			this.field = field;
+		}
+
+		public virtual int getModifiers()
+		{
+			return modifiersOf(field.IsStatic);
+		}
+
+		public virtual string getName()
+		{
+			return field.Name;
+		}
+
+		public virtual java.lang.Class getType()
+		{
+			return java.lang.Class.of(field.FieldType);
+		}
 	}
 }

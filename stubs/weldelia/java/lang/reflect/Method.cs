@@ -1,10 +1,28 @@
-// Stand-in: the Java class library as used through IKVM (java.lang.reflect.Method).
+// Stand-in: the Java class library as used through IKVM (java.lang.reflect.Method over a .NET method).
 namespace java.lang.reflect
 {
-	public class Method : global::java.lang.reflect.AccessibleObject
+	public class Method : AccessibleObject
 	{
-		public virtual global::IKVM.Attributes.Modifiers getModifiers() { return default; }
-		public virtual object getReturnType() { return default; }
-		public virtual string getName() { return default; }
+		private readonly global::System.Reflection.MethodInfo method;
+
+		public Method(global::System.Reflection.MethodInfo method)
+		{
+			this.method = method;
+		}
+
+		public virtual int getModifiers()
+		{
+			return modifiersOf(method.IsStatic);
+		}
+
+		public virtual java.lang.Class getReturnType()
+		{
+			return method.ReturnType == typeof(void) ? java.lang.Void.TYPE : java.lang.Class.of(method.ReturnType);
+		}
+
+		public virtual string getName()
+		{
+			return method.Name;
+		}
 	}
 }
