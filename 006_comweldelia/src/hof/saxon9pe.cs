@@ -239,7 +239,7 @@ namespace com.weldelia.extfn
 				// Grouping keys come from calling the key function on each item and atomizing the
 				// result; string keys are compared with the default collation captured at compile
 				// time.
-				net.sf.saxon.sort.GroupByIterator groups = new net.sf.saxon.sort.GroupByIterator(population, new net.sf.saxon.expr.Atomizer(new com.weldelia.extra.ContextCall(key)), context, context.getCollation(defaultCollation));
+				net.sf.saxon.sort.GroupByIterator groups = new net.sf.saxon.sort.GroupByIterator(population, new net.sf.saxon.expr.Atomizer(new com.weldelia.expr.ContextCall(key)), context, context.getCollation(defaultCollation));
 				ForEachGroupMappingFunction mapper = new ForEachGroupMappingFunction();
 				mapper.grouper = groups;
 				mapper.action = action;
@@ -271,6 +271,19 @@ namespace com.weldelia.extfn
 	[System.Serializable]
 	public abstract class GeneralFilterFunction : net.sf.saxon.functions.ExtensionFunctionDefinition
 	{
+		public static void ti()
+		{
+		}
+
+		protected GeneralFilterFunction()
+		{
+		}
+
+		[IKVM.Attributes.HideFromJava]
+		protected GeneralFilterFunction(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		/// <summary>
 		/// The shared array is returned directly by getArgumentTypes, so callers must not modify
 		/// it.
@@ -302,6 +315,15 @@ namespace com.weldelia.extfn
 		[System.Serializable]
 		public abstract class GeneralFilterFunctionCall : net.sf.saxon.functions.ExtensionFunctionCall
 		{
+			protected GeneralFilterFunctionCall()
+			{
+			}
+
+			[IKVM.Attributes.HideFromJava]
+			protected GeneralFilterFunctionCall(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+			{
+			}
+
 			protected internal string defaultCollation;
 			protected internal net.sf.saxon.om.FunctionItem atomizer;
 

@@ -1,7 +1,7 @@
 // Stand-in: the Java class library as used through IKVM (PrintStream).
 namespace java.io
 {
-	public class PrintStream : java.lang.Object
+	public class PrintStream : OutputStream
 	{
 		private readonly global::System.IO.TextWriter writer;
 

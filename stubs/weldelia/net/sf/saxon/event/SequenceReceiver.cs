@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (SequenceReceiver).
 namespace net.sf.saxon.@event
 {
-	public abstract class SequenceReceiver : java.lang.Object
+	public abstract class SequenceReceiver : java.lang.Object, Receiver
 	{
 		public virtual PipelineConfiguration getPipelineConfiguration()
 		{
@@ -13,6 +13,18 @@ namespace net.sf.saxon.@event
 		}
 
 		public virtual void append(net.sf.saxon.om.Item item, int locationId, int copyNamespaces)
+		{
+		}
+
+		public virtual void open()
+		{
+		}
+
+		public virtual void close()
+		{
+		}
+
+		public virtual void setPipelineConfiguration(PipelineConfiguration pipe)
 		{
 		}
 	}

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Expression).
 namespace net.sf.saxon.expr
 {
-	public abstract class Expression : java.lang.Object
+	public abstract class Expression : java.lang.Object, SequenceIterable
 	{
 		public const int ITERATE_METHOD = 2;
 

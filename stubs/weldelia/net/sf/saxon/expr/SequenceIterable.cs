@@ -3,5 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public interface SequenceIterable
 	{
+		net.sf.saxon.om.SequenceIterator iterate(XPathContext context);
 	}
 }

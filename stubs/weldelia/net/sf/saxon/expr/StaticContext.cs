@@ -6,5 +6,9 @@ namespace net.sf.saxon.expr
 		net.sf.saxon.Configuration getConfiguration();
 
 		string getDefaultCollationName();
+
+		string getBaseURI();
+
+		net.sf.saxon.sort.StringCollator getCollation(string name);
 	}
 }

@@ -12,5 +12,19 @@ namespace net.sf.saxon.expr
 		int getLast();
 
 		XPathContextMajor newCleanContext();
+
+		net.sf.saxon.Controller getController();
+
+		net.sf.saxon.sort.StringCollator getCollation(string name);
+
+		XPathContextMinor newMinorContext();
+
+		void setCurrentIterator(net.sf.saxon.om.SequenceIterator iter);
+
+		net.sf.saxon.Configuration getConfiguration();
+
+		void setOriginatingConstructType(int loc);
+
+		void changeOutputDestination(net.sf.saxon.@event.Receiver receiver, bool isFinal, int validation, net.sf.saxon.type.SchemaType schemaType);
 	}
 }

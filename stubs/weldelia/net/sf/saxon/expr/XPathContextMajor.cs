@@ -1,36 +1,8 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathContextMajor).
 namespace net.sf.saxon.expr
 {
-	public class XPathContextMajor : java.lang.Object, XPathContext
+	public class XPathContextMajor : XPathContextMinor
 	{
-		public virtual net.sf.saxon.@event.SequenceReceiver getReceiver()
-		{
-			return null;
-		}
-
-		public virtual XPathContextMajor newContext()
-		{
-			return new XPathContextMajor();
-		}
-
-		public virtual net.sf.saxon.om.Item getContextItem()
-		{
-			return null;
-		}
-
-		public virtual int getLast()
-		{
-			return 0;
-		}
-
-		public virtual void setOriginatingConstructType(int loc)
-		{
-		}
-
-		public virtual void setCurrentIterator(net.sf.saxon.om.SequenceIterator iter)
-		{
-		}
-
 		public virtual net.sf.saxon.trans.Mode getCurrentMode()
 		{
 			return null;
@@ -41,10 +13,6 @@ namespace net.sf.saxon.expr
 		{
 		}
 
-		public virtual XPathContextMajor newCleanContext()
-		{
-			return new XPathContextMajor();
-		}
 
 		public virtual void setOrigin(object container)
 		{

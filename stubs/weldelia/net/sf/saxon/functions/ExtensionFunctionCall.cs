@@ -23,5 +23,13 @@ namespace net.sf.saxon.functions
 		}
 
 		public abstract net.sf.saxon.om.SequenceIterator call(net.sf.saxon.om.SequenceIterator[] arguments, net.sf.saxon.expr.XPathContext context);
+
+		protected ExtensionFunctionCall()
+		{
+		}
+
+		protected ExtensionFunctionCall(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+		}
 	}
 }

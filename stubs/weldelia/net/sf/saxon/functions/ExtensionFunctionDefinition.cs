@@ -21,5 +21,13 @@ namespace net.sf.saxon.functions
 		public abstract net.sf.saxon.value.SequenceType getResultType(net.sf.saxon.value.SequenceType[] suppliedArgumentTypes);
 
 		public abstract ExtensionFunctionCall makeCallExpression();
+
+		protected ExtensionFunctionDefinition()
+		{
+		}
+
+		protected ExtensionFunctionDefinition(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+		}
 	}
 }

@@ -3,6 +3,9 @@ namespace net.sf.saxon.om
 {
 	public class NamePool : java.lang.Object
 	{
-
+		public virtual string getClarkName(int nameCode)
+		{
+			return null;
+		}
 	}
 }

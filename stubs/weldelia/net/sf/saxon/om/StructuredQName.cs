@@ -18,5 +18,9 @@ namespace net.sf.saxon.om
 		{
 			return prefix.Length == 0 ? localName : prefix + ":" + localName;
 		}
+
+		public StructuredQName(NamePool pool, int nameCode)
+		{
+		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeTest).
 namespace net.sf.saxon.pattern
 {
-	public abstract class NodeTest : java.lang.Object
+	public abstract class NodeTest : java.lang.Object, net.sf.saxon.type.ItemType
 	{
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StringCollator).
 namespace net.sf.saxon.sort
 {
-	public interface StringCollator
+	public interface StringCollator : net.sf.saxon.lib.StringCollator
 	{
 	}
 }

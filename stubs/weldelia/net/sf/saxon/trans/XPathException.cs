@@ -22,5 +22,22 @@ namespace net.sf.saxon.trans
 		public virtual void setErrorCode(string code)
 		{
 		}
+
+		public XPathException(global::System.Exception err) : base(err == null ? null : err.Message, err)
+		{
+		}
+
+		public XPathException(string message, global::System.Exception err) : base(message, err)
+		{
+		}
+
+		public virtual void setIsStaticError(bool isStatic)
+		{
+		}
+
+		public static XPathException makeXPathException(global::System.Exception err)
+		{
+			return err as XPathException ?? new XPathException(err);
+		}
 	}
 }

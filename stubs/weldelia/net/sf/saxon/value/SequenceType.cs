@@ -25,5 +25,10 @@ namespace net.sf.saxon.value
 		{
 			return 0;
 		}
+
+		public static SequenceType makeSequenceType(net.sf.saxon.type.ItemType primaryType, int cardinality)
+		{
+			return null;
+		}
 	}
 }

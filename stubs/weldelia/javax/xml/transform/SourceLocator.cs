@@ -1,0 +1,8 @@
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
+namespace javax.xml.transform
+{
+	public interface SourceLocator
+	{
+
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (TransformerException).
+namespace javax.xml.transform
+{
+	public class TransformerException : java.lang.Exception
+	{
+		public TransformerException(string message) : base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,46 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Controller).
+namespace net.sf.saxon
+{
+	public class Controller : javax.xml.transform.Transformer
+	{
+		public virtual net.sf.saxon.Configuration getConfiguration()
+		{
+			return null;
+		}
+
+		public virtual javax.xml.transform.ErrorListener getErrorListener()
+		{
+			return null;
+		}
+
+		public virtual javax.xml.transform.URIResolver getURIResolver()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.NamePool getNamePool()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.@event.PipelineConfiguration makePipelineConfiguration()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.@event.Builder makeBuilder()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.instruct.Executable getExecutable()
+		{
+			return null;
+		}
+
+		/// <summary>value is a ValueRepresentation (declared in com.weldelia itself).</summary>
+		public virtual void setParameter(net.sf.saxon.om.StructuredQName qName, object value)
+		{
+		}
+	}
+}

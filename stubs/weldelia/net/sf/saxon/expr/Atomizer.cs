@@ -1,0 +1,15 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Atomizer).
+namespace net.sf.saxon.expr
+{
+	public class Atomizer : Expression
+	{
+		public Atomizer(Expression sequence)
+		{
+		}
+
+		/// <summary>Called before the class is used; nothing to do here.</summary>
+		public static void zn()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Literal).
+namespace net.sf.saxon.expr
+{
+	public class Literal : Expression
+	{
+		public virtual net.sf.saxon.om.Item getValue()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StaticProperty).
+namespace net.sf.saxon.expr
+{
+	public abstract class StaticProperty : java.lang.Object
+	{
+		public const int ALLOWS_ZERO_OR_ONE = 0x6000;
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeKindTest).
+namespace net.sf.saxon.pattern
+{
+	public class NodeKindTest : NodeTest
+	{
+		public static readonly NodeKindTest ELEMENT = new NodeKindTest();
+		public static readonly NodeKindTest DOCUMENT = new NodeKindTest();
+	}
+}

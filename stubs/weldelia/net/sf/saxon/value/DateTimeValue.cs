@@ -1,0 +1,10 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (DateTimeValue).
+namespace net.sf.saxon.value
+{
+	public class DateTimeValue : AtomicValue
+	{
+		public DateTimeValue(java.util.Calendar calendar, bool tzSpecified)
+		{
+		}
+	}
+}
