@@ -42,5 +42,33 @@ namespace net.sf.saxon
 		public virtual void setParameter(net.sf.saxon.om.StructuredQName qName, object value)
 		{
 		}
+
+		public virtual net.sf.saxon.expr.instruct.Bindery getBindery()
+		{
+			return null;
+		}
+
+		public virtual object getUserData(object key, string name)
+		{
+			return null;
+		}
+
+		public virtual void setUserData(object key, string name, object data)
+		{
+		}
+
+		public virtual bool isTracing()
+		{
+			return false;
+		}
+
+		public virtual net.sf.saxon.lib.TraceListener getTraceListener()
+		{
+			return null;
+		}
+
+		public virtual void setErrorListener(javax.xml.transform.ErrorListener listener)
+		{
+		}
 	}
 }

@@ -22,5 +22,15 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+
+		public static net.sf.saxon.om.Item asItem(object value)
+		{
+			return null;
+		}
+
+		public static net.sf.saxon.om.SequenceIterator asIterator(object value)
+		{
+			return null;
+		}
 	}
 }

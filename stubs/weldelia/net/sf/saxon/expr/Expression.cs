@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Expression).
 namespace net.sf.saxon.expr
 {
-	public abstract class Expression : java.lang.Object, SequenceIterable
+	public abstract class Expression : java.lang.Object, SequenceIterable, javax.xml.transform.SourceLocator
 	{
 		public const int ITERATE_METHOD = 2;
 
@@ -59,6 +59,130 @@ namespace net.sf.saxon.expr
 		public virtual net.sf.saxon.type.ItemType getItemType(net.sf.saxon.type.TypeHierarchy th)
 		{
 			return null;
+		}
+
+		public virtual int getImplementationMethod()
+		{
+			return 0;
+		}
+
+		public virtual bool createsNewNodes()
+		{
+			return false;
+		}
+
+		protected internal virtual int computeCardinality()
+		{
+			return 0;
+		}
+
+		public virtual int computeDependencies()
+		{
+			return 0;
+		}
+
+		public virtual int getIntrinsicDependencies()
+		{
+			return 0;
+		}
+
+		public virtual java.util.Iterator iterateSubExpressions()
+		{
+			return new java.util.ArrayList().iterator();
+		}
+
+		public virtual java.util.Iterator iterateSameFocusSubExpressions()
+		{
+			return iterateSubExpressions();
+		}
+
+		public virtual bool hasLoopingSubexpression(Expression child)
+		{
+			return false;
+		}
+
+		public virtual bool replaceSubExpression(Expression original, Expression replacement)
+		{
+			return false;
+		}
+
+		public virtual void process(XPathContext context)
+		{
+		}
+
+		public virtual Expression optimize(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ExpressionVisitor.ContextItemType contextItemType)
+		{
+			return this;
+		}
+
+		public virtual Expression promote(net.sf.saxon.expr.parser.PromotionOffer offer, Expression parent)
+		{
+			return this;
+		}
+
+		public virtual Expression promote(PromotionOffer offer, Expression parent)
+		{
+			return this;
+		}
+
+		public virtual net.sf.saxon.expr.parser.PathMap.PathMapNodeSet addToPathMap(net.sf.saxon.expr.parser.PathMap pathMap, net.sf.saxon.expr.parser.PathMap.PathMapNodeSet pathMapNodeSet)
+		{
+			return pathMapNodeSet;
+		}
+
+		public virtual void checkPermittedContents(net.sf.saxon.type.SchemaType parentType, StaticContext env, bool whole)
+		{
+		}
+
+		public const int PROCESS_METHOD = 4;
+
+		/// <summary>Called before the class is used; nothing to do here.</summary>
+		public static void pd()
+		{
+		}
+
+		protected internal virtual Expression doPromotion(Expression subexpression, net.sf.saxon.expr.parser.PromotionOffer offer)
+		{
+			return subexpression;
+		}
+
+		protected internal virtual Expression doPromotion(Expression subexpression, PromotionOffer offer)
+		{
+			return subexpression;
+		}
+
+		public virtual void adoptChildExpression(Expression child)
+		{
+		}
+
+		public virtual int getDependencies()
+		{
+			return 0;
+		}
+
+		public virtual int getCardinality()
+		{
+			return 0;
+		}
+
+		public virtual int getSpecialProperties()
+		{
+			return 0;
+		}
+
+		public virtual java.lang.CharSequence evaluateAsString(XPathContext context)
+		{
+			return java.lang.CharSequence.Cast(null);
+		}
+
+		public virtual net.sf.saxon.expr.instruct.Executable getExecutable()
+		{
+			return null;
+		}
+
+		protected internal virtual Expression doPromotion(Expression parent, Expression subexpression, PromotionOffer offer)
+		{
+			return subexpression;
 		}
 	}
 }

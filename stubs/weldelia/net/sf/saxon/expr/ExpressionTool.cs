@@ -7,5 +7,15 @@ namespace net.sf.saxon.expr
 		{
 			return false;
 		}
+
+		public static void copyLocationInfo(Expression from, Expression to)
+		{
+		}
+
+		/// <summary>Gives a ValueRepresentation (declared in com.weldelia itself), hence dynamic.</summary>
+		public static dynamic eagerEvaluate(Expression exp, XPathContext context)
+		{
+			return null;
+		}
 	}
 }

@@ -3,6 +3,9 @@ namespace net.sf.saxon.expr
 {
 	public class ExpressionVisitor : java.lang.Object
 	{
-
+		public virtual Expression typeCheck(Expression exp, net.sf.saxon.type.ItemType contextItemType)
+		{
+			return exp;
+		}
 	}
 }

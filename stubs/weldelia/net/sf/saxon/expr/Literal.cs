@@ -7,5 +7,18 @@ namespace net.sf.saxon.expr
 		{
 			return null;
 		}
+
+		public Literal(object value)
+		{
+		}
+
+		protected Literal()
+		{
+		}
+
+		public static bool isEmptySequence(Expression exp)
+		{
+			return false;
+		}
 	}
 }

@@ -11,11 +11,6 @@ namespace net.sf.saxon.expr
 		{
 		}
 
-		public virtual int getImplementationMethod()
-		{
-			return 0;
-		}
-
 		public virtual net.sf.saxon.om.SequenceIterator call(net.sf.saxon.om.SequenceIterator[] arguments, XPathContext context)
 		{
 			return null;

@@ -10,5 +10,13 @@ namespace net.sf.saxon.expr
 		string getBaseURI();
 
 		net.sf.saxon.sort.StringCollator getCollation(string name);
+
+		net.sf.saxon.om.NamespaceResolver getNamespaceResolver();
+
+		string getDefaultElementNamespace();
+
+		java.util.Set getImportedSchemaNamespaces();
+
+		net.sf.saxon.trans.DecimalFormatManager getDecimalFormatManager();
 	}
 }

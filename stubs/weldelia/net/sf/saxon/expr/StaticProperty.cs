@@ -4,5 +4,7 @@ namespace net.sf.saxon.expr
 	public abstract class StaticProperty : java.lang.Object
 	{
 		public const int ALLOWS_ZERO_OR_ONE = 0x6000;
+
+		public const int ALLOWS_ZERO_OR_MORE = 0xe000;
 	}
 }

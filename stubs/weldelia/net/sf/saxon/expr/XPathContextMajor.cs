@@ -30,5 +30,18 @@ namespace net.sf.saxon.expr
 		public virtual void setLocalVariable(int slotnumber, object value)
 		{
 		}
+
+		public virtual void setCurrentTemplateRule(object rule)
+		{
+		}
+
+		public virtual net.sf.saxon.expr.instruct.UserFunction getTailCallFunction()
+		{
+			return null;
+		}
+
+		public virtual void openStackFrame(net.sf.saxon.expr.instruct.SlotManager map)
+		{
+		}
 	}
 }

@@ -59,5 +59,9 @@ namespace net.sf.saxon.expr
 		public virtual void changeOutputDestination(net.sf.saxon.@event.Receiver receiver, bool isFinal, int validation, net.sf.saxon.type.SchemaType schemaType)
 		{
 		}
+
+		public virtual void setCurrentException(net.sf.saxon.trans.XPathException exception)
+		{
+		}
 	}
 }

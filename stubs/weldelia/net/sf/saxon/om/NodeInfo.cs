@@ -23,5 +23,7 @@ namespace net.sf.saxon.om
 		dynamic atomize();
 
 		void copy(net.sf.saxon.@event.Receiver @out, int whichNamespaces, bool copyAnnotations, int locationId);
+
+		void generateId(net.sf.saxon.tree.util.FastStringBuffer buffer);
 	}
 }

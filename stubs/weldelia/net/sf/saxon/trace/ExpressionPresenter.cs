@@ -12,5 +12,18 @@ namespace net.sf.saxon.trace
 		{
 			return 0;
 		}
+
+		public virtual void emitAttribute(string name, string value)
+		{
+		}
+
+		public virtual int startSubsidiaryElement(string name)
+		{
+			return 0;
+		}
+
+		public virtual void endSubsidiaryElement()
+		{
+		}
 	}
 }

@@ -39,5 +39,27 @@ namespace net.sf.saxon.trans
 		{
 			return err as XPathException ?? new XPathException(err);
 		}
+
+		public virtual void setErrorCodeQName(net.sf.saxon.om.StructuredQName code)
+		{
+		}
+
+		public virtual net.sf.saxon.om.StructuredQName getErrorCodeQName()
+		{
+			return null;
+		}
+
+		public virtual bool isGlobalError()
+		{
+			return false;
+		}
+
+		public virtual void setIsGlobalError(bool isGlobal)
+		{
+		}
+
+		public virtual void setHasBeenReported(bool reported)
+		{
+		}
 	}
 }

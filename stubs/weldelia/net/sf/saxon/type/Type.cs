@@ -10,5 +10,12 @@ namespace net.sf.saxon.type
 		public const int COMMENT = 8;
 		public const int DOCUMENT = 9;
 		public const int NAMESPACE = 13;
+
+		public static readonly ItemType ITEM_TYPE = AnyItemType.getInstance();
+
+		public static ItemType getCommonSuperType(ItemType t1, ItemType t2, TypeHierarchy th)
+		{
+			return null;
+		}
 	}
 }

@@ -27,5 +27,10 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+
+		public virtual object getXPathComparable(bool ordered, net.sf.saxon.sort.StringCollator collator, net.sf.saxon.expr.XPathContext context)
+		{
+			return null;
+		}
 	}
 }

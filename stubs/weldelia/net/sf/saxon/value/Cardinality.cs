@@ -7,5 +7,10 @@ namespace net.sf.saxon.value
 		{
 			return (c1 | c2) == c1;
 		}
+
+		public static int union(int c1, int c2)
+		{
+			return c1 | c2;
+		}
 	}
 }

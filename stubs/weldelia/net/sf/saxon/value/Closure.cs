@@ -7,5 +7,10 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

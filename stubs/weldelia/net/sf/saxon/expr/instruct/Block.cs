@@ -6,5 +6,10 @@ namespace net.sf.saxon.expr.instruct
 		public Block(net.sf.saxon.expr.Expression[] children)
 		{
 		}
+
+		public virtual net.sf.saxon.expr.Expression[] getChildren()
+		{
+			return null;
+		}
 	}
 }

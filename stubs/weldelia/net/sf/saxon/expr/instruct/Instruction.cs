@@ -11,14 +11,28 @@ namespace net.sf.saxon.expr.instruct
 		{
 		}
 
-		public virtual bool createsNewNodes()
-		{
-			return false;
-		}
 
 		public virtual TailCall processLeavingTail(net.sf.saxon.expr.XPathContext context)
 		{
 			return null;
+		}
+
+		public virtual int getInstructionNameCode()
+		{
+			return -1;
+		}
+
+		protected internal virtual void promoteInst(net.sf.saxon.expr.parser.PromotionOffer offer)
+		{
+		}
+
+		protected internal virtual void promoteInst(net.sf.saxon.expr.PromotionOffer offer)
+		{
+		}
+
+		/// <summary>Called before the class is used; nothing to do here.</summary>
+		public static void qf()
+		{
 		}
 	}
 }

@@ -6,5 +6,10 @@ namespace net.sf.saxon.expr.instruct
 		public virtual void setFunctionName(net.sf.saxon.om.StructuredQName name)
 		{
 		}
+
+		public virtual net.sf.saxon.om.StructuredQName getFunctionName()
+		{
+			return null;
+		}
 	}
 }

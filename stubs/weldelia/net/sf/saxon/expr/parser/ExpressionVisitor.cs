@@ -5,7 +5,44 @@ namespace net.sf.saxon.expr.parser
 	{
 		public class ContextItemType : java.lang.Object
 		{
+			public ContextItemType(net.sf.saxon.type.ItemType itemType, bool maybeUndefined)
+			{
+			}
 		}
 
+		public static ExpressionVisitor make(net.sf.saxon.expr.StaticContext env, net.sf.saxon.expr.instruct.Executable exec)
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.expr.Expression simplify(net.sf.saxon.expr.Expression exp)
+		{
+			return exp;
+		}
+
+		public virtual net.sf.saxon.expr.Expression typeCheck(net.sf.saxon.expr.Expression exp, ContextItemType contextItemType)
+		{
+			return exp;
+		}
+
+		public virtual net.sf.saxon.expr.Expression optimize(net.sf.saxon.expr.Expression exp, ContextItemType contextItemType)
+		{
+			return exp;
+		}
+
+		public virtual net.sf.saxon.expr.instruct.Executable getExecutable()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.expr.StaticContext getStaticContext()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.Configuration getConfiguration()
+		{
+			return null;
+		}
 	}
 }

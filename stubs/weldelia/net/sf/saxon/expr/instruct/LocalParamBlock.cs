@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (LocalParamBlock).
+namespace net.sf.saxon.expr.instruct
+{
+	public class LocalParamBlock : Instruction
+	{
+		public virtual LocalParamSetter[] getChildren()
+		{
+			return null;
+		}
+	}
+}
