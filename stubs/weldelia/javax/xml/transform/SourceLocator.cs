@@ -1,7 +1,9 @@
 // Stand-in: the Java class library as used through IKVM (javax.xml.transform.SourceLocator).
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
 namespace javax.xml.transform
 {
 	public interface SourceLocator
 	{
+
 	}
 }

@@ -15,5 +15,17 @@ namespace net.sf.saxon.@event
 		public virtual void append(net.sf.saxon.om.Item item, int locationId, int copyNamespaces)
 		{
 		}
+
+		public virtual void open()
+		{
+		}
+
+		public virtual void close()
+		{
+		}
+
+		public virtual void setPipelineConfiguration(PipelineConfiguration pipe)
+		{
+		}
 	}
 }

@@ -6,5 +6,17 @@ namespace net.sf.saxon.expr
 		net.sf.saxon.Configuration getConfiguration();
 
 		string getDefaultCollationName();
+
+		string getBaseURI();
+
+		net.sf.saxon.sort.StringCollator getCollation(string name);
+
+		net.sf.saxon.om.NamespaceResolver getNamespaceResolver();
+
+		string getDefaultElementNamespace();
+
+		java.util.Set getImportedSchemaNamespaces();
+
+		net.sf.saxon.trans.DecimalFormatManager getDecimalFormatManager();
 	}
 }

@@ -15,5 +15,19 @@ namespace net.sf.saxon.expr
 		public virtual global::net.sf.saxon.Controller getController() { return default; }
 		public virtual void setReceiver(object p0) { }
 		public virtual void setReceiver(global::net.sf.saxon.@event.Receiver p0) { }
+
+		net.sf.saxon.Controller getController();
+
+		net.sf.saxon.sort.StringCollator getCollation(string name);
+
+		XPathContextMinor newMinorContext();
+
+		void setCurrentIterator(net.sf.saxon.om.SequenceIterator iter);
+
+		net.sf.saxon.Configuration getConfiguration();
+
+		void setOriginatingConstructType(int loc);
+
+		void changeOutputDestination(net.sf.saxon.@event.Receiver receiver, bool isFinal, int validation, net.sf.saxon.type.SchemaType schemaType);
 	}
 }

@@ -10,5 +10,12 @@ namespace net.sf.saxon.pattern
 		public static global::net.sf.saxon.pattern.NodeKindTest COMMENT;
 		public static global::net.sf.saxon.pattern.NodeKindTest PROCESSING_INSTRUCTION;
 		public static global::net.sf.saxon.pattern.NodeKindTest NAMESPACE;
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeKindTest).
+namespace net.sf.saxon.pattern
+{
+	public class NodeKindTest : NodeTest
+	{
+		public static readonly NodeKindTest ELEMENT = new NodeKindTest();
+		public static readonly NodeKindTest DOCUMENT = new NodeKindTest();
 	}
 }

@@ -15,5 +15,18 @@ namespace net.sf.saxon.trace
 		public virtual void startSubsidiaryElement(string p0) { }
 		public virtual void endSubsidiaryElement() { }
 		public virtual void emitAttribute(string p0, string p1) { }
+
+		public virtual void emitAttribute(string name, string value)
+		{
+		}
+
+		public virtual int startSubsidiaryElement(string name)
+		{
+			return 0;
+		}
+
+		public virtual void endSubsidiaryElement()
+		{
+		}
 	}
 }

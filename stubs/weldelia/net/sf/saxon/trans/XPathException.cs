@@ -25,5 +25,44 @@ namespace net.sf.saxon.trans
 		public virtual void maybeSetContext(global::net.sf.saxon.expr.XPathContext p0) { }
 		public virtual void maybeSetLocation(object p0) { }
 		public XPathException() { }
+
+		public XPathException(global::System.Exception err) : base(err == null ? null : err.Message, err)
+		{
+		}
+
+		public XPathException(string message, global::System.Exception err) : base(message, err)
+		{
+		}
+
+		public virtual void setIsStaticError(bool isStatic)
+		{
+		}
+
+		public static XPathException makeXPathException(global::System.Exception err)
+		{
+			return err as XPathException ?? new XPathException(err);
+		}
+
+		public virtual void setErrorCodeQName(net.sf.saxon.om.StructuredQName code)
+		{
+		}
+
+		public virtual net.sf.saxon.om.StructuredQName getErrorCodeQName()
+		{
+			return null;
+		}
+
+		public virtual bool isGlobalError()
+		{
+			return false;
+		}
+
+		public virtual void setIsGlobalError(bool isGlobal)
+		{
+		}
+
+		public virtual void setHasBeenReported(bool reported)
+		{
+		}
 	}
 }

@@ -22,5 +22,11 @@ namespace net.sf.saxon.type
 		public static object kvh;
 		public static object kvd;
 		public virtual global::net.sf.saxon.om.StringConverter getStringConverter(object p0) { return default; }
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BuiltInAtomicType).
+namespace net.sf.saxon.type
+{
+	public class BuiltInAtomicType : java.lang.Object, AtomicType
+	{
+		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
 	}
 }

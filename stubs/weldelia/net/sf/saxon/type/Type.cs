@@ -12,5 +12,12 @@ namespace net.sf.saxon.type
 		public const int NAMESPACE = 13;
 		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public static global::net.sf.saxon.type.ItemType getCommonSuperType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1, global::net.sf.saxon.type.TypeHierarchy p2) { return default; }
+
+		public static readonly ItemType ITEM_TYPE = AnyItemType.getInstance();
+
+		public static ItemType getCommonSuperType(ItemType t1, ItemType t2, TypeHierarchy th)
+		{
+			return null;
+		}
 	}
 }

@@ -7,5 +7,10 @@ namespace net.sf.saxon.expr.instruct
 		{
 		}
 		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
+
+		public virtual net.sf.saxon.expr.Expression[] getChildren()
+		{
+			return null;
+		}
 	}
 }

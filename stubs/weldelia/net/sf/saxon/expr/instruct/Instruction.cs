@@ -11,10 +11,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 		}
 
-		public virtual bool createsNewNodes()
-		{
-			return false;
-		}
 
 		public virtual TailCall processLeavingTail(net.sf.saxon.expr.XPathContext context)
 		{
@@ -22,5 +18,23 @@ namespace net.sf.saxon.expr.instruct
 		}
 		public virtual bool isXSLT() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+
+		public virtual int getInstructionNameCode()
+		{
+			return -1;
+		}
+
+		protected internal virtual void promoteInst(net.sf.saxon.expr.parser.PromotionOffer offer)
+		{
+		}
+
+		protected internal virtual void promoteInst(net.sf.saxon.expr.PromotionOffer offer)
+		{
+		}
+
+		/// <summary>Called before the class is used; nothing to do here.</summary>
+		public static void qf()
+		{
+		}
 	}
 }

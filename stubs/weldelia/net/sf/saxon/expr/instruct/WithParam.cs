@@ -1,4 +1,5 @@
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.WithParam).
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (WithParam).
 namespace net.sf.saxon.expr.instruct
 {
 	public class WithParam : java.lang.Object
@@ -8,5 +9,35 @@ namespace net.sf.saxon.expr.instruct
 		public virtual int getEvaluationMode() { return default; }
 		public virtual int isTypeChecked() { return default; }
 		public virtual int getSlotNumber() { return default; }
+		public static void promoteParams(net.sf.saxon.expr.Expression parent, WithParam[] @params, net.sf.saxon.expr.parser.PromotionOffer offer)
+		{
+		}
+
+		public static void gatherXPathExpressions(WithParam[] @params, java.util.List list)
+		{
+		}
+
+		public static WithParam[] copy(WithParam[] @params)
+		{
+			return @params;
+		}
+
+		public static void typeCheck(WithParam[] @params, net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ExpressionVisitor.ContextItemType contextItemType)
+		{
+		}
+
+		public static void optimize(net.sf.saxon.expr.parser.ExpressionVisitor visitor, WithParam[] @params, net.sf.saxon.expr.parser.ExpressionVisitor.ContextItemType contextItemType)
+		{
+		}
+
+		public virtual net.sf.saxon.om.StructuredQName getVariableQName()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.Sequence getSelectValue(net.sf.saxon.expr.XPathContext context)
+		{
+			return null;
+		}
 	}
 }
