@@ -1,3 +1,4 @@
+using ParseOptions = net.sf.saxon.lib.ParseOptions;
 using System.Runtime.CompilerServices;
 using com.weldelia.ee.bytecode;
 using IKVM.Attributes;

@@ -1,3 +1,6 @@
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
+using ParseOptions = net.sf.saxon.lib.ParseOptions;
 using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;

@@ -1,3 +1,4 @@
+using ParseOptions = net.sf.saxon.lib.ParseOptions;
 using Type = System.Type;
 using System;
 using com.weldelia.ee.bytecode;

@@ -1,3 +1,4 @@
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;

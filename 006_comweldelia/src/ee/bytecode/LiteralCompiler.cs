@@ -1,3 +1,6 @@
+using ExpressionTool = net.sf.saxon.expr.parser.ExpressionTool;
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using com.weldelia.ee.bytecode.util;
 using java.lang;

@@ -1,3 +1,4 @@
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using ikvm.@internal;
 using IKVM.Attributes;

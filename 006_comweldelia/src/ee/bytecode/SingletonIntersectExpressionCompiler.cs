@@ -1,3 +1,5 @@
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using IKVM.Attributes;
 using IKVM.Runtime;

@@ -1,3 +1,4 @@
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
 using System;
 using System.Runtime.CompilerServices;
 using ikvm.@internal;

@@ -1,4 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (javax.xml.transform.SourceLocator).
 // Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
 namespace javax.xml.transform
 {

@@ -23,9 +23,6 @@ namespace net.sf.saxon
 		{
 			return null;
 		}
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
-		public virtual object getValidCharacterChecker() { return default; }
-		public virtual int getXsdVersion() { return default; }
 
 		public virtual net.sf.saxon.query.StaticQueryContext newStaticQueryContext()
 		{
@@ -56,5 +53,8 @@ namespace net.sf.saxon
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 	}
 }

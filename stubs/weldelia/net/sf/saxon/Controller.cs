@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.Controller).
-namespace net.sf.saxon
-{
-	public class Controller : java.lang.Object
-	{
-		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Controller).
 namespace net.sf.saxon
 {
@@ -76,5 +70,6 @@ namespace net.sf.saxon
 		public virtual void setErrorListener(javax.xml.transform.ErrorListener listener)
 		{
 		}
+		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 	}
 }

@@ -1,11 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.Atomizer).
-namespace net.sf.saxon.expr
-{
-	public class Atomizer : global::net.sf.saxon.expr.Expression
-	{
-		public virtual object getCardinality() { return default; }
-		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
-		public virtual bool isUntyped() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Atomizer).
 namespace net.sf.saxon.expr
 {
@@ -19,5 +11,8 @@ namespace net.sf.saxon.expr
 		public static void zn()
 		{
 		}
+		public virtual object getCardinality() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
+		public virtual bool isUntyped() { return default; }
 	}
 }

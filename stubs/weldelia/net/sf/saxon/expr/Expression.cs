@@ -61,40 +61,6 @@ namespace net.sf.saxon.expr
 			return null;
 		}
 
-		public virtual global::net.sf.saxon.expr.Expression getInterpretedExpression() { return default; }
-		public virtual string getExpressionName() { return default; }
-		public virtual int getImplementationMethod() { return default; }
-		public virtual int getCardinality() { return default; }
-		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
-		public virtual int getDependencies() { return default; }
-		public virtual void process(global::net.sf.saxon.expr.XPathContext context) { }
-		public virtual void evaluatePendingUpdates(global::net.sf.saxon.expr.XPathContext context, global::net.sf.saxon.expr.PendingUpdateList pul) { }
-		public virtual void export(global::net.sf.saxon.trace.ExpressionPresenter @out) { }
-		public virtual void checkPermittedContents(global::net.sf.saxon.type.SchemaType parentType, bool whole) { }
-		protected internal virtual int computeCardinality() { return default; }
-		protected internal virtual int computeSpecialProperties() { return default; }
-		public virtual int computeDependencies() { return default; }
-		public virtual int getIntrinsicDependencies() { return default; }
-		public virtual void checkForUpdatingSubexpressions() { }
-		public virtual bool isUpdatingExpression() { return default; }
-		public virtual bool isVacuousExpression() { return default; }
-		public virtual int getConstructType() { return default; }
-		public virtual global::net.sf.saxon.om.StructuredQName getObjectName() { return default; }
-		protected internal virtual int computeHashCode() { return default; }
-		public virtual object getProperty(string name) { return default; }
-		public virtual global::java.util.Iterator getProperties() { return default; }
-		public virtual bool isSubtreeExpression() { return default; }
-		public virtual bool effectiveBooleanValue(global::net.sf.saxon.expr.XPathContext context) { return default; }
-		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
-		public virtual global::java.lang.Iterable operands() { return default; }
-		public static void hrb() { }
-		public virtual int getSpecialProperties() { return default; }
-		public virtual bool isEqual(global::net.sf.saxon.expr.Expression p0) { return default; }
-		public virtual global::net.sf.saxon.expr.PathMap.PathMapNodeSet addToPathMap(global::net.sf.saxon.expr.PathMap p0, global::net.sf.saxon.expr.PathMap.PathMapNodeSet p1) { return default; }
-		public virtual void setRetainedStaticContext(object p0) { }
-		public virtual object getRetainedStaticContext() { return default; }
-		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
-		public virtual bool hasSpecialProperty(int p0) { return default; }
 		public virtual int getImplementationMethod()
 		{
 			return 0;
@@ -218,5 +184,30 @@ namespace net.sf.saxon.expr
 		{
 			return subexpression;
 		}
+		public virtual global::net.sf.saxon.expr.Expression getInterpretedExpression() { return default; }
+		public virtual string getExpressionName() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
+		public virtual void evaluatePendingUpdates(global::net.sf.saxon.expr.XPathContext context, global::net.sf.saxon.expr.PendingUpdateList pul) { }
+		public virtual void export(global::net.sf.saxon.trace.ExpressionPresenter @out) { }
+		public virtual void checkPermittedContents(global::net.sf.saxon.type.SchemaType parentType, bool whole) { }
+		protected internal virtual int computeSpecialProperties() { return default; }
+		public virtual void checkForUpdatingSubexpressions() { }
+		public virtual bool isUpdatingExpression() { return default; }
+		public virtual bool isVacuousExpression() { return default; }
+		public virtual int getConstructType() { return default; }
+		public virtual global::net.sf.saxon.om.StructuredQName getObjectName() { return default; }
+		protected internal virtual int computeHashCode() { return default; }
+		public virtual object getProperty(string name) { return default; }
+		public virtual global::java.util.Iterator getProperties() { return default; }
+		public virtual bool isSubtreeExpression() { return default; }
+		public virtual bool effectiveBooleanValue(global::net.sf.saxon.expr.XPathContext context) { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+		public virtual global::java.lang.Iterable operands() { return default; }
+		public static void hrb() { }
+		public virtual bool isEqual(global::net.sf.saxon.expr.Expression p0) { return default; }
+		public virtual void setRetainedStaticContext(object p0) { }
+		public virtual object getRetainedStaticContext() { return default; }
+		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
+		public virtual bool hasSpecialProperty(int p0) { return default; }
 	}
 }

@@ -12,9 +12,6 @@ namespace net.sf.saxon.expr
 		int getLast();
 
 		XPathContextMajor newCleanContext();
-		public virtual global::net.sf.saxon.Controller getController() { return default; }
-		public virtual void setReceiver(object p0) { }
-		public virtual void setReceiver(global::net.sf.saxon.@event.Receiver p0) { }
 
 		net.sf.saxon.Controller getController();
 
@@ -29,5 +26,7 @@ namespace net.sf.saxon.expr
 		void setOriginatingConstructType(int loc);
 
 		void changeOutputDestination(net.sf.saxon.@event.Receiver receiver, bool isFinal, int validation, net.sf.saxon.type.SchemaType schemaType);
+		public virtual void setReceiver(object p0) { }
+		public virtual void setReceiver(global::net.sf.saxon.@event.Receiver p0) { }
 	}
 }

@@ -1,15 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.pattern.NodeKindTest).
-namespace net.sf.saxon.pattern
-{
-	public class NodeKindTest : java.lang.Object
-	{
-		public static global::net.sf.saxon.pattern.NodeKindTest DOCUMENT;
-		public static global::net.sf.saxon.pattern.NodeKindTest ELEMENT;
-		public static global::net.sf.saxon.pattern.NodeKindTest ATTRIBUTE;
-		public static global::net.sf.saxon.pattern.NodeKindTest TEXT;
-		public static global::net.sf.saxon.pattern.NodeKindTest COMMENT;
-		public static global::net.sf.saxon.pattern.NodeKindTest PROCESSING_INSTRUCTION;
-		public static global::net.sf.saxon.pattern.NodeKindTest NAMESPACE;
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeKindTest).
 namespace net.sf.saxon.pattern
 {
@@ -17,5 +5,10 @@ namespace net.sf.saxon.pattern
 	{
 		public static readonly NodeKindTest ELEMENT = new NodeKindTest();
 		public static readonly NodeKindTest DOCUMENT = new NodeKindTest();
+		public static global::net.sf.saxon.pattern.NodeKindTest ATTRIBUTE;
+		public static global::net.sf.saxon.pattern.NodeKindTest TEXT;
+		public static global::net.sf.saxon.pattern.NodeKindTest COMMENT;
+		public static global::net.sf.saxon.pattern.NodeKindTest PROCESSING_INSTRUCTION;
+		public static global::net.sf.saxon.pattern.NodeKindTest NAMESPACE;
 	}
 }

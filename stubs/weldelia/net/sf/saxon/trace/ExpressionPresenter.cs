@@ -12,9 +12,6 @@ namespace net.sf.saxon.trace
 		{
 			return 0;
 		}
-		public virtual void startSubsidiaryElement(string p0) { }
-		public virtual void endSubsidiaryElement() { }
-		public virtual void emitAttribute(string p0, string p1) { }
 
 		public virtual void emitAttribute(string name, string value)
 		{

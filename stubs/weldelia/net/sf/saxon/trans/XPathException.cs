@@ -22,9 +22,6 @@ namespace net.sf.saxon.trans
 		public virtual void setErrorCode(string code)
 		{
 		}
-		public virtual void maybeSetContext(global::net.sf.saxon.expr.XPathContext p0) { }
-		public virtual void maybeSetLocation(object p0) { }
-		public XPathException() { }
 
 		public XPathException(global::System.Exception err) : base(err == null ? null : err.Message, err)
 		{
@@ -64,5 +61,8 @@ namespace net.sf.saxon.trans
 		public virtual void setHasBeenReported(bool reported)
 		{
 		}
+		public virtual void maybeSetContext(global::net.sf.saxon.expr.XPathContext p0) { }
+		public virtual void maybeSetLocation(object p0) { }
+		public XPathException() { }
 	}
 }

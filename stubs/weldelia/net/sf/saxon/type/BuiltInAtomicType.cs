@@ -1,11 +1,11 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.BuiltInAtomicType).
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BuiltInAtomicType).
 namespace net.sf.saxon.type
 {
-	public class BuiltInAtomicType : java.lang.Object, global::net.sf.saxon.type.AtomicType, global::net.sf.saxon.type.PlainType
+	public class BuiltInAtomicType : java.lang.Object, AtomicType, PlainType
 	{
+		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
 		public virtual int getFingerprint() { return default; }
 		public static object stringType;
-		public static global::net.sf.saxon.type.BuiltInAtomicType ANY_ATOMIC;
 		public static object kuo;
 		public static global::net.sf.saxon.type.BuiltInAtomicType DOUBLE;
 		public static global::net.sf.saxon.type.BuiltInAtomicType FLOAT;
@@ -22,11 +22,5 @@ namespace net.sf.saxon.type
 		public static object kvh;
 		public static object kvd;
 		public virtual global::net.sf.saxon.om.StringConverter getStringConverter(object p0) { return default; }
-// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BuiltInAtomicType).
-namespace net.sf.saxon.type
-{
-	public class BuiltInAtomicType : java.lang.Object, AtomicType
-	{
-		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
 	}
 }

@@ -10,8 +10,6 @@ namespace net.sf.saxon.type
 		public const int COMMENT = 8;
 		public const int DOCUMENT = 9;
 		public const int NAMESPACE = 13;
-		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
-		public static global::net.sf.saxon.type.ItemType getCommonSuperType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.ItemType p1, global::net.sf.saxon.type.TypeHierarchy p2) { return default; }
 
 		public static readonly ItemType ITEM_TYPE = AnyItemType.getInstance();
 
@@ -19,5 +17,6 @@ namespace net.sf.saxon.type
 		{
 			return null;
 		}
+		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 	}
 }

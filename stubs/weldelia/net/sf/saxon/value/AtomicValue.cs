@@ -27,7 +27,6 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
-		public virtual object getXPathComparable(bool p0, global::net.sf.saxon.sort.StringCollator p1, global::net.sf.saxon.expr.XPathContext p2) { return default; }
 
 		public virtual object getXPathComparable(bool ordered, net.sf.saxon.sort.StringCollator collator, net.sf.saxon.expr.XPathContext context)
 		{

@@ -1,10 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.BooleanValue).
-namespace net.sf.saxon.value
-{
-	public class BooleanValue : global::net.sf.saxon.value.AtomicValue
-	{
-		public virtual bool getBooleanValue() { return default; }
-		public static global::net.sf.saxon.value.BooleanValue TRUE;
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BooleanValue).
 namespace net.sf.saxon.value
 {
@@ -14,5 +7,7 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+		public virtual bool getBooleanValue() { return default; }
+		public static global::net.sf.saxon.value.BooleanValue TRUE;
 	}
 }

@@ -7,14 +7,13 @@ namespace net.sf.saxon.value
 		{
 			return (c1 | c2) == c1;
 		}
-		public static bool allowsZero(int p0) { return default; }
-		public static bool allowsZero(object p0) { return default; }
-		public static bool allowsMany(int p0) { return default; }
-		public static int union(int p0, int p1) { return default; }
 
 		public static int union(int c1, int c2)
 		{
 			return c1 | c2;
 		}
+		public static bool allowsZero(int p0) { return default; }
+		public static bool allowsZero(object p0) { return default; }
+		public static bool allowsMany(int p0) { return default; }
 	}
 }

@@ -1,14 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.StringValue).
-namespace net.sf.saxon.value
-{
-	public class StringValue : global::net.sf.saxon.value.AtomicValue
-	{
-		public StringValue(global::java.lang.CharSequence p0) { }
-		public StringValue() { }
-		public static object lkk;
-		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
-		public int Length;
-		public virtual int getStringValue() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StringValue).
 namespace net.sf.saxon.value
 {
@@ -24,5 +13,10 @@ namespace net.sf.saxon.value
 		public static void ml()
 		{
 		}
+		public StringValue() { }
+		public static object lkk;
+		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
+		public int Length;
+		public virtual int getStringValue() { return default; }
 	}
 }

@@ -1,4 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.Bindery).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Bindery).
 namespace net.sf.saxon.expr.instruct
 {

@@ -6,11 +6,11 @@ namespace net.sf.saxon.expr.instruct
 		public Block(net.sf.saxon.expr.Expression[] children)
 		{
 		}
-		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
 
 		public virtual net.sf.saxon.expr.Expression[] getChildren()
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
 	}
 }

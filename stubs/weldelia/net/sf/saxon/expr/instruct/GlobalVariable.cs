@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.GlobalVariable).
-namespace net.sf.saxon.expr.instruct
-{
-	public class GlobalVariable : global::net.sf.saxon.expr.Binding
-	{
-		public virtual object getDeclaringComponent() { return default; }
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (GlobalVariable).
 namespace net.sf.saxon.expr.instruct
 {
@@ -13,5 +7,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual object getDeclaringComponent() { return default; }
 	}
 }

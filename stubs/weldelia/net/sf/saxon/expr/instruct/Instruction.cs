@@ -16,8 +16,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
-		public virtual bool isXSLT() { return default; }
-		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 
 		public virtual int getInstructionNameCode()
 		{
@@ -36,5 +34,7 @@ namespace net.sf.saxon.expr.instruct
 		public static void qf()
 		{
 		}
+		public virtual bool isXSLT() { return default; }
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}
 }

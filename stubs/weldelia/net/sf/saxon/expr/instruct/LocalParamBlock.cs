@@ -7,5 +7,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual global::java.lang.Iterable operands() { return default; }
 	}
 }

@@ -1,14 +1,8 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.instruct.WithParam).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (WithParam).
 namespace net.sf.saxon.expr.instruct
 {
 	public class WithParam : java.lang.Object
 	{
-		public virtual global::net.sf.saxon.om.StructuredQName getVariableQName() { return default; }
-		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
-		public virtual int getEvaluationMode() { return default; }
-		public virtual int isTypeChecked() { return default; }
-		public virtual int getSlotNumber() { return default; }
 		public static void promoteParams(net.sf.saxon.expr.Expression parent, WithParam[] @params, net.sf.saxon.expr.parser.PromotionOffer offer)
 		{
 		}
@@ -39,5 +33,9 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
+		public virtual int getEvaluationMode() { return default; }
+		public virtual int isTypeChecked() { return default; }
+		public virtual int getSlotNumber() { return default; }
 	}
 }

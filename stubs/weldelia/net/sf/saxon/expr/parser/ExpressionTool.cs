@@ -1,10 +1,8 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExpressionTool).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionTool).
 namespace net.sf.saxon.expr.parser
 {
 	public class ExpressionTool : java.lang.Object
 	{
-		public static bool effectiveBooleanValue(global::net.sf.saxon.om.SequenceIterator p0) { return default; }
 		public static net.sf.saxon.expr.Expression make(string expression, net.sf.saxon.expr.StaticContext env, object container, int start, int terminator, int lineNumber, object codeInjector)
 		{
 			return null;
@@ -19,5 +17,6 @@ namespace net.sf.saxon.expr.parser
 		{
 			return nextFree;
 		}
+		public static bool effectiveBooleanValue(global::net.sf.saxon.om.SequenceIterator p0) { return default; }
 	}
 }

@@ -1,8 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.tree.util.FastStringBuffer).
-namespace net.sf.saxon.tree.util
-{
-	public class FastStringBuffer : java.lang.Object
-	{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (FastStringBuffer).
 namespace net.sf.saxon.tree.util
 {
