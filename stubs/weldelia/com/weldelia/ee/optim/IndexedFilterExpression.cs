@@ -6,7 +6,7 @@ namespace com.weldelia.ee.optim
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getUseExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSearchExpression() { return default; }
-		public virtual int isConvertUntypedToOther() { return default; }
+		public virtual bool isConvertUntypedToOther() { return default; }
 		public virtual global::net.sf.saxon.expr.sort.AtomicComparer getComparer() { return default; }
 	}
 }

@@ -6,7 +6,7 @@ namespace net.sf.saxon.expr
 		public virtual int getValidationAction() { return default; }
 		public virtual bool isPreservingTypes() { return default; }
 		public virtual object getValidationOptions() { return default; }
-		public virtual int getStaticBaseURIString() { return default; }
+		public virtual string getStaticBaseURIString() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getContentExpression() { return default; }
 		public virtual bool isInheritNamespacesToChildren() { return default; }
 		public virtual bool isInheritNamespacesFromParent() { return default; }

@@ -6,7 +6,7 @@ namespace net.sf.saxon.expr
 		public virtual int getSlotNumber() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
 		public virtual global::net.sf.saxon.om.StructuredQName getVariableQName() { return default; }
-		public virtual int isTunnelParam() { return default; }
+		public virtual bool isTunnelParam() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getConversion() { return default; }
 		public virtual bool isImplicitlyRequiredParam() { return default; }
 		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }

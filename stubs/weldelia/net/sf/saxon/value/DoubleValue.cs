@@ -3,6 +3,6 @@ namespace net.sf.saxon.value
 {
 	public class DoubleValue : global::net.sf.saxon.value.AtomicValue
 	{
-		public virtual int getDoubleValue() { return default; }
+		public virtual double getDoubleValue() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.value
 {
 	public class FloatValue : global::net.sf.saxon.value.AtomicValue
 	{
-		public virtual int getFloatValue() { return default; }
+		public virtual float getFloatValue() { return default; }
 	}
 }

@@ -3,7 +3,7 @@ namespace net.sf.saxon.value
 {
 	public class IntegerValue : java.lang.Object
 	{
-		public virtual int longValue() { return default; }
+		public virtual long longValue() { return default; }
 		public virtual int compareTo(long p0) { return default; }
 		public virtual global::net.sf.saxon.value.IntegerValue abs() { return default; }
 	}

@@ -4,6 +4,6 @@ namespace net.sf.saxon.value
 	public class NumericValue : global::net.sf.saxon.value.AtomicValue
 	{
 		public virtual bool isWholeNumber() { return default; }
-		public virtual int longValue() { return default; }
+		public virtual long longValue() { return default; }
 	}
 }

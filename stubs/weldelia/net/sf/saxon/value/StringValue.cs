@@ -17,6 +17,5 @@ namespace net.sf.saxon.value
 		public static object lkk;
 		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
 		public int Length;
-		public virtual int getStringValue() { return default; }
 	}
 }

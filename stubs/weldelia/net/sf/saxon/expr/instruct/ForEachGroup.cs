@@ -5,7 +5,7 @@ namespace net.sf.saxon.expr.instruct
 	{
 		public virtual global::net.sf.saxon.expr.Expression getActionExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getCollationNameExpression() { return default; }
-		public virtual global::java.lang.Object getBaseURI() { return default; }
+		public virtual global::java.net.URI getBaseURI() { return default; }
 		public virtual int getAlgorithm() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
 		public virtual object getGroupingKey() { return default; }

@@ -35,7 +35,7 @@ namespace net.sf.saxon.expr.instruct
 		}
 		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
 		public virtual int getEvaluationMode() { return default; }
-		public virtual int isTypeChecked() { return default; }
+		public virtual bool isTypeChecked() { return default; }
 		public virtual int getSlotNumber() { return default; }
 	}
 }
