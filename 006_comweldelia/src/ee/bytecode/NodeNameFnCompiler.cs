@@ -1,7 +1,7 @@
 namespace com.weldelia.ee.bytecode
 {
-using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
-using ikvm.@internal;
+	using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
+	using ikvm.@internal;
 
 	using net.sf.saxon.expr;
 	using net.sf.saxon.functions;
