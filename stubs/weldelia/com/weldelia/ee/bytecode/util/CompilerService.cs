@@ -64,16 +64,17 @@ namespace com.weldelia.ee.bytecode.util
 			return null;
 		}
 
-		public virtual void pushNewMethodInfo(object generator, bool isInstance, int contextVariablePosition)
+		public virtual void pushNewMethodInfo(object generator, bool contextIsArgument, int contextVariablePosition)
 		{
 			GeneratedMethodInfo info = new GeneratedMethodInfo();
 			info.currentGenerator = generator;
+			info.pushContextVariableInfo(contextVariablePosition, contextIsArgument);
 			methods.Push(info);
 		}
 
+		/// <summary>Emits the start of the method pushed last (no code here); the method info stays as pushed.</summary>
 		public virtual void initNewMethod(object generator, bool isInstance)
 		{
-			pushNewMethodInfo(generator, isInstance, 0);
 		}
 
 		public virtual void popCurrentMethodInfo()
