@@ -19,7 +19,6 @@ using net.sf.saxon.pull;
 using net.sf.saxon.trans;
 using net.sf.saxon.value;
 using com.weldelia.expr;
-using net.sf.saxon.dom;
 using net.sf.saxon.style;
 
 [Serializable]

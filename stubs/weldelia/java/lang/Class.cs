@@ -83,5 +83,27 @@ namespace java.lang
 		{
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
+
+		public object newInstance(ikvm.@internal.CallerID callerId)
+		{
+			if (type.IsAbstract || type.IsInterface)
+			{
+				throw new InstantiationException(getName());
+			}
+			try
+			{
+				return global::System.Activator.CreateInstance(type, true);
+			}
+			catch (global::System.MissingMethodException)
+			{
+				throw new InstantiationException(getName());
+			}
+		}
+
+		/// <summary>Assertions are off, as in a JVM started without -ea.</summary>
+		public bool desiredAssertionStatus()
+		{
+			return false;
+		}
 	}
 }

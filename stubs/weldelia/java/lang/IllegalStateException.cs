@@ -14,5 +14,9 @@ namespace java.lang
 		public IllegalStateException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
+
+		public IllegalStateException(global::System.Exception cause) : base(cause == null ? null : cause.ToString(), cause)
+		{
+		}
 	}
 }

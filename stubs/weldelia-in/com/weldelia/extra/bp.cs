@@ -6,5 +6,9 @@ namespace com.weldelia.extra
 		internal bp(TryCatch tryCatch)
 		{
 		}
+
+		public void warning(javax.xml.transform.TransformerException exception)
+		{
+		}
 	}
 }

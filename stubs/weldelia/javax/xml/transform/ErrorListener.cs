@@ -3,6 +3,6 @@ namespace javax.xml.transform
 {
 	public interface ErrorListener
 	{
-
+		void warning(TransformerException exception);
 	}
 }

@@ -6,5 +6,9 @@ namespace javax.xml.transform
 		public TransformerException(string message) : base(message)
 		{
 		}
+
+		public TransformerException(string message, global::System.Exception cause) : base(message, cause)
+		{
+		}
 	}
 }

@@ -6,5 +6,9 @@ namespace javax.xml.transform
 		public TransformerFactoryConfigurationError(string message) : base(message)
 		{
 		}
+
+		public TransformerFactoryConfigurationError(global::System.Exception e, string message) : base(message, e)
+		{
+		}
 	}
 }

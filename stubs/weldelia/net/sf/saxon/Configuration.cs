@@ -53,5 +53,10 @@ namespace net.sf.saxon
 		{
 			return null;
 		}
+
+		public virtual bool isAllowExternalFunctions()
+		{
+			return false;
+		}
 	}
 }

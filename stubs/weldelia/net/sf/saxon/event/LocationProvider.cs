@@ -3,6 +3,10 @@ namespace net.sf.saxon.@event
 {
 	public interface LocationProvider
 	{
+		string getSystemId(long locationId);
 
+		int getLineNumber(long locationId);
+
+		int getColumnNumber(long locationId);
 	}
 }

@@ -14,5 +14,10 @@ namespace net.sf.saxon.@event
 		{
 			return config;
 		}
+
+		public virtual javax.xml.transform.ErrorListener getErrorListener()
+		{
+			return null;
+		}
 	}
 }

@@ -28,5 +28,10 @@ namespace net.sf.saxon.om
 		{
 			return localName;
 		}
+
+		public virtual bool isInNamespace(string ns)
+		{
+			return uri == ns;
+		}
 	}
 }

@@ -8,5 +8,7 @@ namespace net.sf.saxon.om
 		string getURI();
 
 		string getLocalPart();
+
+		bool isInNamespace(string ns);
 	}
 }

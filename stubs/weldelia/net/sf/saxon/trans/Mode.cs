@@ -7,5 +7,17 @@ namespace net.sf.saxon.trans
 		{
 			return null;
 		}
+
+		public virtual void setStreamable(bool streamable)
+		{
+		}
+
+		public virtual void setBuiltInRuleSet(BuiltInRuleSet defaultRules)
+		{
+		}
+
+		public virtual void setRecoveryPolicy(int policy)
+		{
+		}
 	}
 }

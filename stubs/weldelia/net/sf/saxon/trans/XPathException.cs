@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathException).
 namespace net.sf.saxon.trans
 {
-	public class XPathException : java.lang.Exception
+	public class XPathException : javax.xml.transform.TransformerException
 	{
 		public XPathException(string message) : base(message)
 		{

@@ -4,5 +4,10 @@ namespace net.sf.saxon.value
 	public class DecimalValue : AtomicValue
 	{
 		public static readonly DecimalValue THREE = new DecimalValue();
+
+		public virtual int compareTo(object other)
+		{
+			return 0;
+		}
 	}
 }

@@ -1,0 +1,8 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ElementImpl).
+namespace net.sf.saxon.tree.linked
+{
+	public abstract class ElementImpl : java.lang.Object
+	{
+
+	}
+}
