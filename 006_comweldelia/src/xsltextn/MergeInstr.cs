@@ -15,6 +15,9 @@ using net.sf.saxon.trans;
 using net.sf.saxon.tree.iter;
 using net.sf.saxon.type;
 using net.sf.saxon.value;
+using ExpressionVisitor = net.sf.saxon.expr.parser.ExpressionVisitor;
+using RoleLocator = net.sf.saxon.expr.parser.RoleLocator;
+
 namespace com.weldelia.xsltextn
 {
 	[System.Serializable]

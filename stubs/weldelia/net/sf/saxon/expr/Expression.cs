@@ -184,5 +184,7 @@ namespace net.sf.saxon.expr
 		{
 			return subexpression;
 		}
+
+		protected internal int locationId;
 	}
 }

@@ -43,5 +43,9 @@ namespace net.sf.saxon.expr
 		public virtual void openStackFrame(net.sf.saxon.expr.instruct.SlotManager map)
 		{
 		}
+
+		public virtual void setCurrentGroupIterator(net.sf.saxon.expr.sort.GroupIterator iterator)
+		{
+		}
 	}
 }

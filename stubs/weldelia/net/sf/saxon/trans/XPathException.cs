@@ -61,5 +61,13 @@ namespace net.sf.saxon.trans
 		public virtual void setHasBeenReported(bool reported)
 		{
 		}
+
+		public virtual void maybeSetLocation(javax.xml.transform.SourceLocator here)
+		{
+		}
+
+		public virtual void maybeSetContext(net.sf.saxon.expr.XPathContext context)
+		{
+		}
 	}
 }

@@ -6,5 +6,9 @@ namespace net.sf.saxon.expr.parser
 		public RoleLocator(int kind, object operation, int operand)
 		{
 		}
+
+		public virtual void setErrorCode(string code)
+		{
+		}
 	}
 }
