@@ -1,28 +1,10 @@
-// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (FastStringBuffer).
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (FastStringBuffer: the older engine's name for tree.util.FastStringBuffer).
 namespace net.sf.saxon.om
 {
-	public sealed class FastStringBuffer : java.lang.Object
+	public sealed class FastStringBuffer : net.sf.saxon.tree.util.FastStringBuffer
 	{
-		private readonly global::System.Text.StringBuilder buffer;
-
-		public FastStringBuffer(int initialSize)
+		public FastStringBuffer(int initialSize) : base(initialSize)
 		{
-			buffer = new global::System.Text.StringBuilder(initialSize);
-		}
-
-		public void append(string s)
-		{
-			buffer.Append(s);
-		}
-
-		public void append(char ch)
-		{
-			buffer.Append(ch);
-		}
-
-		public override string toString()
-		{
-			return buffer.ToString();
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (FastStringBuffer).
 namespace net.sf.saxon.tree.util
 {
-	public sealed class FastStringBuffer : java.lang.Object
+	public class FastStringBuffer : java.lang.Object
 	{
 		private readonly global::System.Text.StringBuilder buffer;
 
