@@ -56,5 +56,10 @@ namespace net.sf.saxon
 		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
 		public virtual object getValidCharacterChecker() { return default; }
 		public virtual int getXsdVersion() { return default; }
+
+		public virtual bool isAllowExternalFunctions()
+		{
+			return false;
+		}
 	}
 }

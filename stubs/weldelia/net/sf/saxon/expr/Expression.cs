@@ -209,5 +209,7 @@ namespace net.sf.saxon.expr
 		public virtual object getRetainedStaticContext() { return default; }
 		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
 		public virtual bool hasSpecialProperty(int p0) { return default; }
+
+		protected internal int locationId;
 	}
 }

@@ -30,5 +30,10 @@ namespace net.sf.saxon.om
 		}
 		public virtual int getFingerprint() { return default; }
 		public virtual object getDisplayName() { return default; }
+
+		public virtual bool isInNamespace(string ns)
+		{
+			return uri == ns;
+		}
 	}
 }

@@ -10,5 +10,7 @@ namespace net.sf.saxon.om
 		string getLocalPart();
 		public int getFingerprint() { return default; }
 		public string getDisplayName() { return default; }
+
+		bool isInNamespace(string ns);
 	}
 }

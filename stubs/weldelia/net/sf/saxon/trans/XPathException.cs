@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathException).
 namespace net.sf.saxon.trans
 {
-	public class XPathException : java.lang.Exception
+	public class XPathException : javax.xml.transform.TransformerException
 	{
 		public XPathException(string message) : base(message)
 		{
@@ -64,5 +64,13 @@ namespace net.sf.saxon.trans
 		public virtual void maybeSetContext(global::net.sf.saxon.expr.XPathContext p0) { }
 		public virtual void maybeSetLocation(object p0) { }
 		public XPathException() { }
+
+		public virtual void maybeSetLocation(javax.xml.transform.SourceLocator here)
+		{
+		}
+
+		public virtual void maybeSetContext(net.sf.saxon.expr.XPathContext context)
+		{
+		}
 	}
 }

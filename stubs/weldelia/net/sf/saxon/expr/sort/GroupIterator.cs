@@ -3,5 +3,11 @@ namespace net.sf.saxon.expr.sort
 {
 	public class GroupIterator : java.lang.Object
 	{
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (GroupIterator).
+namespace net.sf.saxon.expr.sort
+{
+	public interface GroupIterator : net.sf.saxon.om.SequenceIterator
+	{
+
 	}
 }
