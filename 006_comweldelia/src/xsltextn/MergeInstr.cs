@@ -17,6 +17,7 @@ using net.sf.saxon.type;
 using net.sf.saxon.value;
 using ExpressionVisitor = net.sf.saxon.expr.parser.ExpressionVisitor;
 using RoleLocator = net.sf.saxon.expr.parser.RoleLocator;
+using EmptyIterator = net.sf.saxon.om.EmptyIterator;
 
 namespace com.weldelia.xsltextn
 {

@@ -116,11 +116,6 @@ namespace java.lang
 			return other != null && type.IsAssignableFrom(other.type);
 		}
 
-		public object newInstance(global::ikvm.@internal.CallerID callerId)
-		{
-			return global::System.Activator.CreateInstance(type);
-		}
-
 		/// <summary>C# code in com.weldelia passes typeof(T) where the Java code had a class literal.</summary>
 		public static implicit operator Class(global::System.Type type)
 		{

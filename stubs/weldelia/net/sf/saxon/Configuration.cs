@@ -53,13 +53,13 @@ namespace net.sf.saxon
 		{
 			return null;
 		}
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
-		public virtual object getValidCharacterChecker() { return default; }
-		public virtual int getXsdVersion() { return default; }
 
 		public virtual bool isAllowExternalFunctions()
 		{
 			return false;
 		}
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 	}
 }

@@ -1,8 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.CardinalityChecker).
-namespace net.sf.saxon.expr
-{
-	public class CardinalityChecker : java.lang.Object
-	{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (CardinalityChecker).
 namespace net.sf.saxon.expr
 {

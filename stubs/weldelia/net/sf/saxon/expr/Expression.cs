@@ -184,6 +184,8 @@ namespace net.sf.saxon.expr
 		{
 			return subexpression;
 		}
+
+		protected internal int locationId;
 		public virtual global::net.sf.saxon.expr.Expression getInterpretedExpression() { return default; }
 		public virtual string getExpressionName() { return default; }
 		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
@@ -209,7 +211,5 @@ namespace net.sf.saxon.expr
 		public virtual object getRetainedStaticContext() { return default; }
 		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
 		public virtual bool hasSpecialProperty(int p0) { return default; }
-
-		protected internal int locationId;
 	}
 }

@@ -5,7 +5,7 @@ namespace net.sf.saxon.expr
 	{
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
 		public virtual global::net.sf.saxon.expr.sort.AtomicComparer[] getComparators() { return default; }
-		public virtual global::net.sf.saxon.expr.SortKeyDefinitionList getSortKeyDefinitionList() { return default; }
-		public virtual global::net.sf.saxon.expr.SortKeyDefinition getSortKeyDefinition(int p0) { return default; }
+		public virtual global::net.sf.saxon.expr.sort.SortKeyDefinitionList getSortKeyDefinitionList() { return default; }
+		public virtual global::net.sf.saxon.expr.sort.SortKeyDefinition getSortKeyDefinition(int p0) { return default; }
 	}
 }

@@ -28,12 +28,12 @@ namespace net.sf.saxon.om
 		{
 			return localName;
 		}
-		public virtual int getFingerprint() { return default; }
-		public virtual object getDisplayName() { return default; }
 
 		public virtual bool isInNamespace(string ns)
 		{
 			return uri == ns;
 		}
+		public virtual int getFingerprint() { return default; }
+		public virtual object getDisplayName() { return default; }
 	}
 }

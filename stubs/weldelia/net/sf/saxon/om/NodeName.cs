@@ -8,9 +8,9 @@ namespace net.sf.saxon.om
 		string getURI();
 
 		string getLocalPart();
-		public int getFingerprint() { return default; }
-		public string getDisplayName() { return default; }
 
 		bool isInNamespace(string ns);
+		public int getFingerprint() { return default; }
+		public string getDisplayName() { return default; }
 	}
 }

@@ -61,9 +61,6 @@ namespace net.sf.saxon.trans
 		public virtual void setHasBeenReported(bool reported)
 		{
 		}
-		public virtual void maybeSetContext(global::net.sf.saxon.expr.XPathContext p0) { }
-		public virtual void maybeSetLocation(object p0) { }
-		public XPathException() { }
 
 		public virtual void maybeSetLocation(javax.xml.transform.SourceLocator here)
 		{

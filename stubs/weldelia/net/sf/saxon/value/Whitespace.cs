@@ -1,4 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.Whitespace).
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Whitespace).
 namespace net.sf.saxon.value
 {

@@ -11,7 +11,7 @@ namespace net.sf.saxon.expr.instruct
 		public virtual object getGroupingKey() { return default; }
 		public virtual object getCollation() { return default; }
 		public virtual bool isComposite() { return default; }
-		public virtual global::net.sf.saxon.expr.SortKeyDefinitionList getSortKeyDefinitions() { return default; }
+		public virtual global::net.sf.saxon.expr.sort.SortKeyDefinitionList getSortKeyDefinitions() { return default; }
 		public virtual object getSortKeyComparators() { return default; }
 	}
 }

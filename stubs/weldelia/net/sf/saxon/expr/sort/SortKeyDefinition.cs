@@ -76,5 +76,6 @@ namespace net.sf.saxon.expr.sort
 		{
 			return this;
 		}
+		public virtual bool isSetContextForSortKey() { return default; }
 	}
 }

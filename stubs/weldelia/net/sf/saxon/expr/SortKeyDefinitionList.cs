@@ -1,9 +1,0 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.SortKeyDefinitionList).
-namespace net.sf.saxon.expr
-{
-	public class SortKeyDefinitionList : java.lang.Object
-	{
-		public virtual int size() { return default; }
-		public virtual global::net.sf.saxon.expr.SortKeyDefinition getSortKeyDefinition(int p0) { return default; }
-	}
-}
