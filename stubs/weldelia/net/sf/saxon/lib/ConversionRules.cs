@@ -3,7 +3,6 @@ namespace net.sf.saxon.lib
 {
 	public class ConversionRules : java.lang.Object
 	{
-		public virtual object getConverter(object p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual global::net.sf.saxon.type.Converter getConverter(object p0, global::net.sf.saxon.type.AtomicType p1) { return default; }
 		public virtual global::net.sf.saxon.type.StringToDouble getStringToDoubleConverter() { return default; }
 	}

@@ -4,8 +4,6 @@ namespace net.sf.saxon.type
 	public class BuiltInAtomicType : java.lang.Object, AtomicType, PlainType
 	{
 		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
-		public virtual int getFingerprint() { return default; }
-		public static object stringType;
 		public static object kuo;
 		public static global::net.sf.saxon.type.BuiltInAtomicType DOUBLE;
 		public static global::net.sf.saxon.type.BuiltInAtomicType FLOAT;

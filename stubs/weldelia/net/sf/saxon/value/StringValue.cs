@@ -16,6 +16,5 @@ namespace net.sf.saxon.value
 		public StringValue() { }
 		public static object lkk;
 		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
-		public int Length;
 	}
 }

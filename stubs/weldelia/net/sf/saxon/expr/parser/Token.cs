@@ -10,7 +10,6 @@ namespace net.sf.saxon.expr.parser
 		public const int FLT = 9006;
 		public const int FLE = 9007;
 		public static int inverse(object p0) { return default; }
-		public static bool isOrderedOperator(object p0) { return default; }
 		public static bool isOrderedOperator(int p0) { return default; }
 	}
 }
