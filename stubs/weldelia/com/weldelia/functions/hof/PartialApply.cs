@@ -6,6 +6,5 @@ namespace com.weldelia.functions.hof
 		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
 		public virtual int getNumberOfArguments() { return default; }
 		public virtual global::net.sf.saxon.expr.Expression getArgument(int p0) { return default; }
-		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
 	}
 }

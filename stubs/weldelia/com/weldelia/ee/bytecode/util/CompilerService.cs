@@ -167,6 +167,5 @@ namespace com.weldelia.ee.bytecode.util
 			java.lang.Class c;
 			return compiledClasses.TryGetValue(expression, out c) ? c : null;
 		}
-		public virtual global::com.weldelia.ee.bytecode.CompiledExpression compileToByteCode(object p0, string p1, int p2) { return default; }
 	}
 }

@@ -16,15 +16,5 @@ namespace com.weldelia.ee.bytecode.util
 		{
 			return new Method(owner, name);
 		}
-
-		public virtual java.lang.Class getOwner()
-		{
-			return owner;
-		}
-
-		public virtual string getName()
-		{
-			return name;
-		}
 	}
 }
