@@ -56,7 +56,7 @@ namespace com.weldelia.ee.schema
             }
             SimpleType attType = attributeDecl.getType();
 
-            net.sf.saxon.Configuration config = compiler.getConfiguration();
+            net.sf.saxon.Configuration config = (net.sf.saxon.Configuration) compiler.getConfiguration();
             // This check runs before the value constraint is typed, so such a value is rejected
             // rather than converted.
             if (compiler.getLanguageVersion() == 10) {

@@ -652,7 +652,7 @@ namespace com.weldelia.ee.schema
 				string value = attributes.getValue("", "ref");
 				string value2 = attributes.getValue("", "default");
 				this.attributeUse = new AttributeUse(this.me.config);
-				this.attributeUse.setInheritable(inheritable);
+				this.attributeUse.setInheritable(inheritable ? 1 : 0);
 				// The use is attached before its properties are set. On complex types it goes in
 				// as a non-inherited use.
 				if (this.container is UserComplexType) {

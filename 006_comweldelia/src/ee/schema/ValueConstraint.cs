@@ -62,7 +62,7 @@ namespace com.weldelia.ee.schema {
             int whitespaceAction = st.getWhitespaceAction();
             CharSequence normalization = Whitespace.applyWhitespaceNormalization(whitespaceAction, (CharSequence) this.lexicalForm);
             this.lexicalForm = normalization.toString();
-            ConversionRules conversionRules = sc.getConfiguration().getConversionRules();
+            ConversionRules conversionRules = ((net.sf.saxon.Configuration) sc.getConfiguration()).getConversionRules();
             ValidationFailure validationFailure = st.validateContent((CharSequence) this.lexicalForm, nsresolver, conversionRules);
             // On invalid text, report through the compiler and return false, leaving the untyped
             // value and null comparison key in place.

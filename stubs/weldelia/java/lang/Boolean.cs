@@ -4,5 +4,24 @@ namespace java.lang
 	public sealed class Boolean : Object
 	{
 		public static readonly Class TYPE = Class.of(typeof(bool));
+
+		public static readonly Boolean TRUE = new Boolean(true);
+		public static readonly Boolean FALSE = new Boolean(false);
+		private readonly bool value;
+
+		public Boolean(bool value)
+		{
+			this.value = value;
+		}
+
+		public bool booleanValue()
+		{
+			return value;
+		}
+
+		public static Boolean valueOf(bool b)
+		{
+			return b ? TRUE : FALSE;
+		}
 	}
 }

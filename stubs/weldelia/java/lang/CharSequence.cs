@@ -29,5 +29,10 @@ namespace java.lang
 		{
 			return value == null ? null : value.ToString();
 		}
+
+		public string toString()
+		{
+			return ToString();
+		}
 	}
 }

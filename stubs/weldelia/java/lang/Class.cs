@@ -83,5 +83,19 @@ namespace java.lang
 		{
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
+
+		public static Class forName(string name, ikvm.@internal.CallerID callerId)
+		{
+			return forName(name);
+		}
+
+		public object cast(object obj)
+		{
+			if (obj != null && !type.IsInstanceOfType(obj))
+			{
+				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
+			}
+			return obj;
+		}
 	}
 }

@@ -14,5 +14,9 @@ namespace java.lang
 		public Exception(string message, System.Exception cause) : base(message, cause)
 		{
 		}
+
+		public Exception(System.Exception cause) : base(cause)
+		{
+		}
 	}
 }

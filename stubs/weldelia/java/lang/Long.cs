@@ -4,5 +4,15 @@ namespace java.lang
 	public sealed class Long : Object
 	{
 		public static readonly Class TYPE = Class.of(typeof(long));
+
+		public static long parseLong(string s)
+		{
+			long result;
+			if (s == null || !long.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out result))
+			{
+				throw new NumberFormatException("For input string: \"" + s + "\"");
+			}
+			return result;
+		}
 	}
 }

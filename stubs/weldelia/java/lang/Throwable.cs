@@ -43,5 +43,10 @@ namespace java.lang
 		public static void __n350b49d78442d68bfb57f494()
 		{
 		}
+
+		public virtual void printStackTrace()
+		{
+			instancehelper_printStackTrace(this);
+		}
 	}
 }

@@ -66,5 +66,9 @@ namespace java.util
 		{
 			return new EnumeratorIterator(toArray(), o => items.Remove(o));
 		}
+
+		public HashSet(int initialCapacity)
+		{
+		}
 	}
 }

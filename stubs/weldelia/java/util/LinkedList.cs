@@ -6,5 +6,21 @@ namespace java.util
 		public LinkedList() : base(10)
 		{
 		}
+
+		public virtual object getFirst()
+		{
+			if (items.Count == 0)
+			{
+				throw new NoSuchElementException();
+			}
+			return items[0];
+		}
+
+		public virtual object removeFirst()
+		{
+			object first = getFirst();
+			items.RemoveAt(0);
+			return first;
+		}
 	}
 }

@@ -261,7 +261,7 @@ namespace com.weldelia.ee.schema.sdoc
                     this.element.setBlock(this.getXSDSchema().getBlockDefault());
                 string str6 = attributes.getValue(String.Empty, "default");
                 if (str6 != null)
-                    this.element.setValueConstraint(new ValueConstraint(ValueConstraint.Variety.ght, str6));
+                    this.element.setValueConstraint(new ValueConstraint(ValueConstraint.Variety.DEFAULT, str6));
                 string str7 = attributes.getValue(String.Empty, "final");
                 int num2;
                 if (str7 != null)
@@ -280,7 +280,7 @@ namespace com.weldelia.ee.schema.sdoc
                     if (attributes.getValue(String.Empty, "default") != null)
                         this.mutuallyExclusiveAttributes("default", "fixed");
                     else
-                        this.element.setValueConstraint(new ValueConstraint(ValueConstraint.Variety.ghu, str8));
+                        this.element.setValueConstraint(new ValueConstraint(ValueConstraint.Variety.FIXED, str8));
                 }
                 string str9 = attributes.getValue(String.Empty, "substitutionGroup");
                 if (str9 != null)

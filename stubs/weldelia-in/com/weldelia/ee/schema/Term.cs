@@ -1,0 +1,7 @@
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.Term), plain, with only what the com.weldelia code calls.
+namespace com.weldelia.ee.schema
+{
+	public partial interface Term
+	{
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.validate.InvalidityReportGeneratorEE), plain, with only what the com.weldelia code calls.
+namespace com.weldelia.ee.validate
+{
+	public partial class InvalidityReportGeneratorEE : net.sf.saxon.lib.InvalidityReportGenerator
+	{
+		public virtual void endReporting()
+		{
+		}
+
+		public virtual global::net.sf.saxon.s9api.Destination getDestination()
+		{
+			return default;
+		}
+
+		public virtual void setDestination(global::net.sf.saxon.s9api.Destination arg0)
+		{
+		}
+
+		public virtual void setXsdVersion(string arg0)
+		{
+		}
+
+		public virtual void startReporting(object arg0)
+		{
+		}
+	}
+}

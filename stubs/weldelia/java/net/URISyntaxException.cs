@@ -1,0 +1,10 @@
+// Stand-in: the Java class library as used through IKVM (java.net.URISyntaxException).
+namespace java.net
+{
+	public partial class URISyntaxException : java.lang.Exception
+	{
+		public URISyntaxException(string input, string reason) : base(reason + ": " + input)
+		{
+		}
+	}
+}

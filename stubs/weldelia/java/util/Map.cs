@@ -1,0 +1,33 @@
+// Stand-in: the Java class library as used through IKVM (java.util.Map).
+namespace java.util
+{
+	public partial interface Map
+	{
+		int size();
+
+		bool isEmpty();
+
+		object get(object key);
+
+		object put(object key, object value);
+
+		bool containsKey(object key);
+
+		object remove(object key);
+
+		void clear();
+
+		Set keySet();
+
+		Collection values();
+
+		Set entrySet();
+
+		public partial interface Entry
+		{
+			object getKey();
+
+			object getValue();
+		}
+	}
+}

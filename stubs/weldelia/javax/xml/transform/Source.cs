@@ -1,0 +1,11 @@
+// Stand-in: the Java class library as used through IKVM (javax.xml.transform.Source), plain, with only what the com.weldelia code calls.
+namespace javax.xml.transform
+{
+	public partial interface Source
+	{
+		string getSystemId()
+		{
+			return default;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the Java class library as used through IKVM (javax.xml.transform.URIResolver), plain, with only what the com.weldelia code calls.
+namespace javax.xml.transform
+{
+	public partial interface URIResolver
+	{
+		global::javax.xml.transform.Source resolve(string arg0, string baseURI)
+		{
+			return default;
+		}
+	}
+}

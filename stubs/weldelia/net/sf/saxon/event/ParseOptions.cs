@@ -1,0 +1,46 @@
+// Stand-in: the engine (net.sf.saxon.event.ParseOptions), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.@event
+{
+	public partial class ParseOptions : java.lang.Object
+	{
+		public virtual void setCheckEntityReferences(bool arg0)
+		{
+		}
+
+		public virtual void setExpandAttributeDefaults(bool arg0)
+		{
+		}
+
+		public virtual void setSchemaValidationMode(int arg0)
+		{
+		}
+
+		public virtual void setSpaceStrippingRule(object arg0)
+		{
+		}
+
+		public virtual void setTopLevelType(global::net.sf.saxon.type.SchemaType arg0)
+		{
+		}
+
+		public virtual void setInvalidityHandler(global::net.sf.saxon.lib.InvalidityHandler arg0)
+		{
+		}
+
+		public virtual void setTopLevelElement(global::net.sf.saxon.om.StructuredQName arg0)
+		{
+		}
+
+		public virtual void setValidationParams(global::net.sf.saxon.type.ValidationParams arg0)
+		{
+		}
+
+		public virtual void setValidationStatisticsRecipient(object arg0)
+		{
+		}
+		public virtual bool isUseXsiSchemaLocation()
+		{
+			return default;
+		}
+	}
+}

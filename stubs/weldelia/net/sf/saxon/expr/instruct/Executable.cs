@@ -1,0 +1,14 @@
+// Stand-in: the engine (net.sf.saxon.expr.instruct.Executable), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.expr.instruct
+{
+	public partial class Executable : java.lang.Object
+	{
+		public virtual void setTopLevelPackage(global::net.sf.saxon.expr.PackageData topLevelPackage)
+		{
+		}
+
+		public virtual void setSchemaAware(bool arg0)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon.functions.ResolveURI), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.functions
+{
+	public partial class ResolveURI : java.lang.Object
+	{
+		public static global::java.net.URI makeAbsolute(string arg0, object arg1)
+		{
+			return default;
+		}
+	}
+}

@@ -1,0 +1,19 @@
+// Stand-in: the engine (net.sf.saxon.lib.StandardErrorListener), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.lib
+{
+	public partial class StandardErrorListener : java.lang.Object, UnfailingErrorListener
+	{
+		public virtual int getRecoveryPolicy()
+		{
+			return default;
+		}
+
+		public virtual void setRecoveryPolicy(int arg0)
+		{
+		}
+
+		public virtual void setLogger(object arg0)
+		{
+		}
+	}
+}

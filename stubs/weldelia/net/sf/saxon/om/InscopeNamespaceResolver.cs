@@ -1,0 +1,10 @@
+// Stand-in: the engine (net.sf.saxon.om.InscopeNamespaceResolver), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.om
+{
+	public partial class InscopeNamespaceResolver : java.lang.Object, NamespaceResolver
+	{
+		public InscopeNamespaceResolver(global::net.sf.saxon.tree.linked.ElementImpl arg0)
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+// Stand-in: the engine (net.sf.saxon.om.NamePool), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.om
+{
+	public partial class NamePool : java.lang.Object
+	{
+		public virtual int allocateFingerprint(object arg0, object arg1)
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.om.StructuredQName getStructuredQName(int fingerprint)
+		{
+			return default;
+		}
+
+		public virtual int allocateClarkName(string text7)
+		{
+			return default;
+		}
+		public virtual int getFingerprint(string arg0, string arg1)
+		{
+			return default;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in: the engine (net.sf.saxon.om.StandardNames), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.om
+{
+	public partial class StandardNames : java.lang.Object
+	{
+		public static readonly global::net.sf.saxon.om.StructuredQName jia;
+
+		public static readonly int XS_ANY_TYPE;
+
+		public static global::net.sf.saxon.om.StructuredQName getStructuredQName(int arg0)
+		{
+			return default;
+		}
+
+		public static readonly global::net.sf.saxon.om.StructuredQName XSI_TYPE;
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon.tree.linked.ElementImpl), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.tree.linked
+{
+	public partial class ElementImpl : NodeImpl
+	{
+		public virtual string getBaseURI()
+		{
+			return default;
+		}
+	}
+}

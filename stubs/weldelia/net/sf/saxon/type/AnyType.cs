@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon.type.AnyType), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.type
+{
+	public partial class AnyType : java.lang.Object, ComplexType
+	{
+		public static global::net.sf.saxon.type.SchemaType getInstance()
+		{
+			return default;
+		}
+	}
+}

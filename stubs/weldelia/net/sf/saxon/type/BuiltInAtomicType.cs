@@ -1,0 +1,38 @@
+// Stand-in: the engine (net.sf.saxon.type.BuiltInAtomicType), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.type
+{
+	public partial class BuiltInAtomicType : java.lang.Object, AtomicType
+	{
+		public static readonly global::net.sf.saxon.type.SimpleType ANY_URI;
+
+		public static readonly global::net.sf.saxon.type.SimpleType QNAME;
+
+		public static readonly global::net.sf.saxon.type.SimpleType BOOLEAN;
+
+		public static readonly global::net.sf.saxon.type.AtomicType kwd;
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvq;
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvr;
+
+		public static readonly BuiltInAtomicType kuo;
+
+		public virtual string getName()
+		{
+			return default;
+		}
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType NCNAME;
+
+		public static readonly global::net.sf.saxon.type.SimpleType STRING;
+
+		public static readonly global::net.sf.saxon.type.SimpleType NORMALIZED_STRING;
+
+		public virtual global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver namespaceResolver, global::net.sf.saxon.lib.ConversionRules rules)
+		{
+			return default;
+		}
+
+		public static readonly BuiltInAtomicType NOTATION;
+	}
+}

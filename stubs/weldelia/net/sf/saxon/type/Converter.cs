@@ -1,0 +1,11 @@
+// Stand-in: the engine (net.sf.saxon.type.Converter), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.type
+{
+	public partial class Converter : java.lang.Object
+	{
+		public static global::net.sf.saxon.om.AtomicSequence convert(global::net.sf.saxon.value.AtomicValue arg0, global::net.sf.saxon.type.AtomicType arg1, global::net.sf.saxon.lib.ConversionRules conversionRules)
+		{
+			return default;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in: the engine (net.sf.saxon.type.SchemaDeclaration), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.type
+{
+	public partial interface SchemaDeclaration
+	{
+		SchemaType getType();
+	}
+}

@@ -1,0 +1,56 @@
+// Stand-in: the engine (net.sf.saxon.type.SimpleType), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.type
+{
+	public partial interface SimpleType : SchemaType
+	{
+		int getFingerprint()
+		{
+			return default;
+		}
+
+		global::net.sf.saxon.type.SchemaType getBuiltInBaseType()
+		{
+			return default;
+		}
+
+		bool isAtomicType()
+		{
+			return default;
+		}
+
+		string getDescription()
+		{
+			return default;
+		}
+
+		bool isListType()
+		{
+			return default;
+		}
+
+		int getWhitespaceAction()
+		{
+			return default;
+		}
+
+		global::net.sf.saxon.type.ValidationFailure validateContent(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver nsresolver, global::net.sf.saxon.lib.ConversionRules conversionRules)
+		{
+			return default;
+		}
+
+		bool isNamespaceSensitive()
+		{
+			return default;
+		}
+
+		global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver arg1, object arg2)
+		{
+			return default;
+		}
+
+		int getRedefinitionLevel()
+		{
+			return default;
+		}
+	}
+}
