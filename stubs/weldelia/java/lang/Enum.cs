@@ -29,8 +29,8 @@ namespace java.lang
 		/// <summary>The constant of the enum class with that name, looked up among its static fields.</summary>
 		public static object valueOf(Class enumType, string name)
 		{
-			System.Type type = Class.findType(enumType.getName());
-			foreach (System.Reflection.FieldInfo f in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			global::System.Type type = Class.findType(enumType.getName());
+			foreach (global::System.Reflection.FieldInfo f in type.GetFields(global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic))
 			{
 				Enum e = f.GetValue(null) as Enum;
 				if (e != null && e.enumName == name)

@@ -11,11 +11,11 @@ namespace java.lang
 		{
 		}
 
-		public Exception(string message, System.Exception cause) : base(message, cause)
+		public Exception(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 
-		public Exception(System.Exception cause) : base(cause)
+		public Exception(global::System.Exception cause) : base(cause)
 		{
 		}
 	}

@@ -8,7 +8,7 @@ namespace java.lang
 		public static long parseLong(string s)
 		{
 			long result;
-			if (s == null || !long.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out result))
+			if (s == null || !long.TryParse(s, global::System.Globalization.NumberStyles.AllowLeadingSign, global::System.Globalization.CultureInfo.InvariantCulture, out result))
 			{
 				throw new NumberFormatException("For input string: \"" + s + "\"");
 			}

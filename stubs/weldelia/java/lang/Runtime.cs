@@ -16,7 +16,7 @@ namespace java.lang
 
 		public int availableProcessors()
 		{
-			return System.Environment.ProcessorCount;
+			return global::System.Environment.ProcessorCount;
 		}
 	}
 }

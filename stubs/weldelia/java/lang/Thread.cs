@@ -3,7 +3,7 @@ namespace java.lang
 {
 	public sealed partial class Thread : Object
 	{
-		[System.ThreadStatic]
+		[global::System.ThreadStatic]
 		private static Thread current;
 		private volatile bool interrupted;
 

@@ -1,103 +1,136 @@
-// Stand-in: the Java class library as used through IKVM (java.util.HashMap over a .NET dictionary, Java equals/hashCode deciding sameness; null keys allowed).
+// Stand-in: the Java class library as used through IKVM (HashMap).
 namespace java.util
 {
-	public partial class HashMap : java.lang.Object, Map
+	/// <summary>Keys compare by Java equals/hashCode (folded into .NET Equals/GetHashCode); a null key has a slot of its own.</summary>
+	public class HashMap : java.lang.Object, Map
 	{
-		private static readonly object NullKey = new object();
-		private readonly System.Collections.Generic.Dictionary<object, object> entries;
+		private readonly global::System.Collections.Generic.Dictionary<object, object> map;
+		private bool hasNullKey;
+		private object nullKeyValue;
 
-		public HashMap()
+		public HashMap() : this(16)
 		{
-			entries = new System.Collections.Generic.Dictionary<object, object>();
 		}
 
-		public HashMap(int initialCapacity)
+		public HashMap(int initialCapacity) : this(initialCapacity, null)
 		{
-			entries = new System.Collections.Generic.Dictionary<object, object>(initialCapacity);
 		}
 
-		internal HashMap(System.Collections.Generic.IEqualityComparer<object> comparer)
+		protected HashMap(int initialCapacity, global::System.Collections.Generic.IEqualityComparer<object> comparer)
 		{
-			entries = new System.Collections.Generic.Dictionary<object, object>(comparer);
-		}
-
-		private static object wrap(object key)
-		{
-			return key ?? NullKey;
-		}
-
-		private static object unwrap(object key)
-		{
-			return key == NullKey ? null : key;
+			map = new global::System.Collections.Generic.Dictionary<object, object>(initialCapacity, comparer);
 		}
 
 		public virtual int size()
 		{
-			return entries.Count;
+			return map.Count + (hasNullKey ? 1 : 0);
 		}
 
 		public virtual bool isEmpty()
 		{
-			return entries.Count == 0;
+			return size() == 0;
 		}
 
 		public virtual object get(object key)
 		{
+			if (key == null)
+			{
+				return nullKeyValue;
+			}
 			object value;
-			return entries.TryGetValue(wrap(key), out value) ? value : null;
+			return map.TryGetValue(key, out value) ? value : null;
 		}
 
 		public virtual object put(object key, object value)
 		{
 			object old = get(key);
-			entries[wrap(key)] = value;
+			if (key == null)
+			{
+				hasNullKey = true;
+				nullKeyValue = value;
+			}
+			else
+			{
+				map[key] = value;
+			}
 			return old;
 		}
 
 		public virtual bool containsKey(object key)
 		{
-			return entries.ContainsKey(wrap(key));
+			return key == null ? hasNullKey : map.ContainsKey(key);
 		}
 
 		public virtual object remove(object key)
 		{
 			object old = get(key);
-			entries.Remove(wrap(key));
+			if (key == null)
+			{
+				hasNullKey = false;
+				nullKeyValue = null;
+			}
+			else
+			{
+				map.Remove(key);
+			}
 			return old;
 		}
 
 		public virtual void clear()
 		{
-			entries.Clear();
+			map.Clear();
+			hasNullKey = false;
+			nullKeyValue = null;
 		}
 
-		/// <summary>A snapshot of the keys.</summary>
 		public virtual Set keySet()
 		{
 			HashSet keys = new HashSet();
-			foreach (object key in entries.Keys)
+			foreach (object key in map.Keys)
 			{
-				keys.add(unwrap(key));
+				keys.add(key);
+			}
+			if (hasNullKey)
+			{
+				keys.add(null);
 			}
 			return keys;
 		}
 
 		public virtual Collection values()
 		{
-			ArrayList list = new ArrayList();
-			foreach (object value in entries.Values)
+			ArrayList values = new ArrayList(size());
+			foreach (object value in map.Values)
 			{
-				list.add(value);
+				values.add(value);
 			}
-			return list;
+			if (hasNullKey)
+			{
+				values.add(nullKeyValue);
+			}
+			return values;
 		}
 
-		private sealed class MapEntry : java.lang.Object, Map.Entry
+		public virtual Set entrySet()
+		{
+			HashSet entries = new HashSet();
+			foreach (global::System.Collections.Generic.KeyValuePair<object, object> pair in map)
+			{
+				entries.add(new SimpleEntry(pair.Key, pair.Value));
+			}
+			if (hasNullKey)
+			{
+				entries.add(new SimpleEntry(null, nullKeyValue));
+			}
+			return entries;
+		}
+
+		private sealed class SimpleEntry : java.lang.Object, Map.Entry
 		{
 			private readonly object key;
 			private readonly object value;
 
-			internal MapEntry(object key, object value)
+			internal SimpleEntry(object key, object value)
 			{
 				this.key = key;
 				this.value = value;
@@ -112,17 +145,6 @@ namespace java.util
 			{
 				return value;
 			}
-		}
-
-		/// <summary>A snapshot of the entries.</summary>
-		public virtual Set entrySet()
-		{
-			HashSet set = new HashSet();
-			foreach (System.Collections.Generic.KeyValuePair<object, object> e in entries)
-			{
-				set.add(new MapEntry(unwrap(e.Key), e.Value));
-			}
-			return set;
 		}
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in: the Java class library as used through IKVM (java.util.Map).
+// Stand-in: the Java class library as used through IKVM (Map).
 namespace java.util
 {
-	public partial interface Map
+	public interface Map
 	{
 		int size();
 
@@ -23,7 +23,7 @@ namespace java.util
 
 		Set entrySet();
 
-		public partial interface Entry
+		public interface Entry
 		{
 			object getKey();
 

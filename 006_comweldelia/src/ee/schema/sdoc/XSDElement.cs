@@ -6,6 +6,7 @@ using net.sf.saxon.sxpath;
 using net.sf.saxon.tree.iter;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.tree.util;
+using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;
 using net.sf.saxon.type;
 
 

@@ -1,12 +1,27 @@
-// Stand-in: the engine (net.sf.saxon.Configuration), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Configuration).
 namespace net.sf.saxon
 {
-	public partial class Configuration : java.lang.Object
+	public class Configuration : java.lang.Object
 	{
-		/// <summary>No licence is installed in this stand-in, so no licensed feature is available.</summary>
+		/// <summary>No licence is held by this stand-in, so every licensed feature is refused.</summary>
+		public virtual void checkLicensedFeature(int feature, string name, int localLicenseId)
+		{
+			throw new net.sf.saxon.trans.XPathException("Requested feature (" + name + ") requires a license");
+		}
+
+		public virtual bool isLicensed()
+		{
+			return false;
+		}
+
 		public virtual bool isLicensedFeature(int feature)
 		{
 			return false;
+		}
+
+		public virtual net.sf.saxon.type.TypeHierarchy getTypeHierarchy()
+		{
+			return null;
 		}
 
 		public const int XML_SCHEMA = 50;
@@ -51,18 +66,11 @@ namespace net.sf.saxon
 			public const int SCHEMA_VALIDATION = 1;
 		}
 
-		public virtual void checkLicensedFeature(int feature, string name, int localLicenseId)
-		{
-			if (!isLicensedFeature(feature))
-			{
-				throw new java.lang.IllegalStateException("Requested feature (" + name + ") requires a licence");
-			}
-		}
-
 		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules()
 		{
 			return default;
 		}
+
 		public virtual object getErrorListener()
 		{
 			return default;

@@ -12,5 +12,15 @@ namespace com.weldelia.ee.validate
 		{
 			return default;
 		}
+
+		public virtual string getURIForPrefix(string prefix, bool useDefault)
+		{
+			return null;
+		}
+
+		public virtual java.util.Iterator iteratePrefixes()
+		{
+			return new java.util.ArrayList().iterator();
+		}
 	}
 }

@@ -6,5 +6,15 @@ namespace net.sf.saxon.@event
 		public NamespaceReducer(Receiver nextReceiver) : base(nextReceiver)
 		{
 		}
+
+		public virtual string getURIForPrefix(string prefix, bool useDefault)
+		{
+			return null;
+		}
+
+		public virtual java.util.Iterator iteratePrefixes()
+		{
+			return new java.util.ArrayList().iterator();
+		}
 	}
 }

@@ -1,8 +1,20 @@
-// Stand-in: the engine (net.sf.saxon.event.PipelineConfiguration), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (PipelineConfiguration).
 namespace net.sf.saxon.@event
 {
-	public partial class PipelineConfiguration : java.lang.Object
+	public class PipelineConfiguration : java.lang.Object
 	{
+		private net.sf.saxon.Configuration config;
+
+		public virtual LocationProvider getLocationProvider()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.Configuration getConfiguration()
+		{
+			return config;
+		}
+
 		public virtual void setUseXsiSchemaLocation(bool arg0)
 		{
 		}
@@ -24,11 +36,6 @@ namespace net.sf.saxon.@event
 		{
 		}
 
-		public virtual global::net.sf.saxon.Configuration getConfiguration()
-		{
-			return default;
-		}
-
 		public virtual global::net.sf.saxon.lib.UnfailingErrorListener getErrorListener()
 		{
 			return default;
@@ -37,6 +44,10 @@ namespace net.sf.saxon.@event
 		public virtual global::net.sf.saxon.lib.SchemaURIResolver getSchemaURIResolver()
 		{
 			return default;
+		}
+
+		public PipelineConfiguration()
+		{
 		}
 	}
 }

@@ -1,7 +1,8 @@
-// Stand-in: the engine (net.sf.saxon.expr.Callable), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Callable).
 namespace net.sf.saxon.expr
 {
-	public partial interface Callable
+	public interface Callable
 	{
+		net.sf.saxon.om.Sequence call(XPathContext context, net.sf.saxon.om.Sequence[] arguments);
 	}
 }

@@ -1,7 +1,16 @@
-// Stand-in: the engine (net.sf.saxon.expr.XPathContext), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathContext).
 namespace net.sf.saxon.expr
 {
-	public partial interface XPathContext
+	public interface XPathContext
 	{
+		net.sf.saxon.@event.SequenceReceiver getReceiver();
+
+		XPathContextMajor newContext();
+
+		net.sf.saxon.om.Item getContextItem();
+
+		int getLast();
+
+		XPathContextMajor newCleanContext();
 	}
 }

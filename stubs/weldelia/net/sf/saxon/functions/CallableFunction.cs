@@ -6,5 +6,25 @@ namespace net.sf.saxon.functions
 		public CallableFunction(int arg0, global::java.lang.Object callable, object COMPONENT_FUNCTION_TYPE)
 		{
 		}
+
+		public virtual java.lang.CharSequence getStringValueCS()
+		{
+			return getStringValue();
+		}
+
+		public virtual string getStringValue()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in: the engine (net.sf.saxon.lib.StringCollator), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StringCollator).
 namespace net.sf.saxon.lib
 {
-	public partial interface StringCollator
+	public interface StringCollator
 	{
 	}
 }

@@ -6,5 +6,15 @@ namespace net.sf.saxon.om
 		public AtomicArray(global::java.util.List arg0)
 		{
 		}
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

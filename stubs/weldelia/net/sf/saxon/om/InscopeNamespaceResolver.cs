@@ -6,5 +6,15 @@ namespace net.sf.saxon.om
 		public InscopeNamespaceResolver(global::net.sf.saxon.tree.linked.ElementImpl arg0)
 		{
 		}
+
+		public virtual string getURIForPrefix(string prefix, bool useDefault)
+		{
+			return null;
+		}
+
+		public virtual java.util.Iterator iteratePrefixes()
+		{
+			return new java.util.ArrayList().iterator();
+		}
 	}
 }

@@ -1,11 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.om.Item), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Item).
 namespace net.sf.saxon.om
 {
-	public partial interface Item : Sequence
+	public interface Item : Sequence
 	{
-		string getStringValue()
-		{
-			return default;
-		}
+		java.lang.CharSequence getStringValueCS();
+
+		string getStringValue();
 	}
 }

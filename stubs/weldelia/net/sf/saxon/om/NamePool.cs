@@ -1,8 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.om.NamePool), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NamePool).
 namespace net.sf.saxon.om
 {
-	public partial class NamePool : java.lang.Object
+	public class NamePool : java.lang.Object
 	{
+
+
 		public virtual int allocateFingerprint(object arg0, object arg1)
 		{
 			return default;
@@ -17,6 +19,7 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
+
 		public virtual int getFingerprint(string arg0, string arg1)
 		{
 			return default;

@@ -1,16 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.om.NamespaceResolver), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NamespaceResolver).
 namespace net.sf.saxon.om
 {
-	public partial interface NamespaceResolver
+	public interface NamespaceResolver
 	{
-		global::java.util.Iterator iteratePrefixes()
-		{
-			return default;
-		}
+		string getURIForPrefix(string prefix, bool useDefault);
 
-		string getURIForPrefix(string arg0, bool arg1)
-		{
-			return default;
-		}
+		java.util.Iterator iteratePrefixes();
 	}
 }

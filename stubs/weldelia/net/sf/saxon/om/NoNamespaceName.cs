@@ -3,8 +3,26 @@ namespace net.sf.saxon.om
 {
 	public partial class NoNamespaceName : java.lang.Object, NodeName
 	{
-		public NoNamespaceName(string attributeName)
+		private readonly string localName;
+
+		public NoNamespaceName(string localName)
 		{
+			this.localName = localName;
+		}
+
+		public virtual string getPrefix()
+		{
+			return "";
+		}
+
+		public virtual string getURI()
+		{
+			return "";
+		}
+
+		public virtual string getLocalPart()
+		{
+			return localName;
 		}
 	}
 }

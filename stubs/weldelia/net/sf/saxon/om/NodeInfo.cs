@@ -1,8 +1,16 @@
-// Stand-in: the engine (net.sf.saxon.om.NodeInfo), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeInfo).
 namespace net.sf.saxon.om
 {
-	public partial interface NodeInfo : Item, javax.xml.transform.Source, net.sf.saxon.expr.parser.Location
+	public interface NodeInfo : Item, javax.xml.transform.Source, net.sf.saxon.expr.parser.Location
 	{
+		int getNodeKind();
+
+		net.sf.saxon.type.SchemaType getSchemaType();
+
+		net.sf.saxon.tree.iter.AxisIterator iterateAxis(byte axisNumber);
+
+		void copy(net.sf.saxon.@event.SequenceReceiver @out, int copyOptions, int locationId);
+
 		string getAttributeValue(string arg0, string arg1)
 		{
 			return default;
@@ -12,13 +20,14 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
-		void copy(global::net.sf.saxon.@event.Receiver destination, int arg1, global::net.sf.saxon.expr.parser.ExplicitLocation unknown)
-		{
-		}
 
 		new string getSystemId()
 		{
 			return default;
+		}
+
+		void copy(net.sf.saxon.@event.Receiver @out, int copyOptions, net.sf.saxon.expr.parser.Location locationId)
+		{
 		}
 	}
 }

@@ -1,19 +1,15 @@
-// Stand-in: the engine (net.sf.saxon.om.NodeName), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeName).
 namespace net.sf.saxon.om
 {
-	public partial interface NodeName
+	public interface NodeName
 	{
-		string getURI()
-		{
-			return default;
-		}
+		string getPrefix();
+
+		string getURI();
+
+		string getLocalPart();
 
 		int obtainFingerprint(object arg0)
-		{
-			return default;
-		}
-
-		string getLocalPart()
 		{
 			return default;
 		}

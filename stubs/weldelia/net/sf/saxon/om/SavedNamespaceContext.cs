@@ -6,5 +6,15 @@ namespace net.sf.saxon.om
 		public SavedNamespaceContext(object arg0)
 		{
 		}
+
+		public virtual string getURIForPrefix(string prefix, bool useDefault)
+		{
+			return null;
+		}
+
+		public virtual java.util.Iterator iteratePrefixes()
+		{
+			return new java.util.ArrayList().iterator();
+		}
 	}
 }

@@ -1,12 +1,12 @@
-// Stand-in: the engine (net.sf.saxon.om.Sequence), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Sequence).
 namespace net.sf.saxon.om
 {
-	public partial interface Sequence
+	public interface Sequence
 	{
-		global::net.sf.saxon.om.Item head()
-		{
-			return default;
-		}
+		Item head();
+
+		SequenceIterator iterate();
+
 		global::net.sf.saxon.om.GroundedValue materialize()
 		{
 			return default;

@@ -1,8 +1,14 @@
-// Stand-in: the engine (net.sf.saxon.om.SequenceIterator), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (SequenceIterator).
 namespace net.sf.saxon.om
 {
-	public partial interface SequenceIterator
+	public interface SequenceIterator
 	{
+		Item next();
+
+		void close();
+
+		SequenceIterator getAnother();
+
 		void forEachOrFail(object arg0)
 		{
 		}

@@ -1,10 +1,22 @@
-// Stand-in: the engine (net.sf.saxon.om.StructuredQName), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StructuredQName).
 namespace net.sf.saxon.om
 {
-	public partial class StructuredQName : java.lang.Object
+	public sealed class StructuredQName : java.lang.Object
 	{
-		public StructuredQName(object arg0, object arg1, object arg2)
+		private readonly string prefix;
+		private readonly string uri;
+		private readonly string localName;
+
+		public StructuredQName(string prefix, string uri, string localName)
 		{
+			this.prefix = prefix;
+			this.uri = uri;
+			this.localName = localName;
+		}
+
+		public string getDisplayName()
+		{
+			return prefix.Length == 0 ? localName : prefix + ":" + localName;
 		}
 
 		public static global::net.sf.saxon.om.StructuredQName fromLexicalQName(string content, bool arg1, bool arg2, global::net.sf.saxon.om.NamespaceResolver resolver)
@@ -12,27 +24,22 @@ namespace net.sf.saxon.om
 			return default;
 		}
 
-		public virtual string getDisplayName()
+		public string getURI()
 		{
 			return default;
 		}
 
-		public virtual string getURI()
+		public string getLocalPart()
 		{
 			return default;
 		}
 
-		public virtual string getLocalPart()
+		public string getEQName()
 		{
 			return default;
 		}
 
-		public virtual string getEQName()
-		{
-			return default;
-		}
-
-		public virtual bool hasURI(string arg0)
+		public bool hasURI(string arg0)
 		{
 			return default;
 		}

@@ -1,8 +1,9 @@
-// Stand-in: the engine (net.sf.saxon.pattern.NodeTest), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeTest).
 namespace net.sf.saxon.pattern
 {
-	public abstract partial class NodeTest : java.lang.Object, net.sf.saxon.type.ItemType
+	public abstract class NodeTest : java.lang.Object, net.sf.saxon.type.ItemType
 	{
+
 		public virtual global::net.sf.saxon.type.SchemaType getContentType()
 		{
 			return default;

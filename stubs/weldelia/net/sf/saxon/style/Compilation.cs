@@ -1,7 +1,8 @@
-// Stand-in: the engine (net.sf.saxon.style.Compilation), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Compilation).
 namespace net.sf.saxon.style
 {
-	public partial class Compilation : java.lang.Object
+	public class Compilation : java.lang.Object
 	{
+
 	}
 }

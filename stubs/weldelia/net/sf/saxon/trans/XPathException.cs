@@ -1,9 +1,13 @@
-// Stand-in: the engine (net.sf.saxon.trans.XPathException), plain: carries its message and cause.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (XPathException).
 namespace net.sf.saxon.trans
 {
-	public partial class XPathException : javax.xml.transform.TransformerException
+	public class XPathException : javax.xml.transform.TransformerException
 	{
 		public XPathException(string message) : base(message)
+		{
+		}
+
+		public XPathException(string message, string errorCode) : base(message)
 		{
 		}
 
@@ -12,6 +16,18 @@ namespace net.sf.saxon.trans
 		}
 
 		public XPathException(string message, System.Exception cause) : base(message, cause)
+		{
+		}
+
+		public virtual void setLocator(object locator)
+		{
+		}
+
+		public virtual void setXPathContext(net.sf.saxon.expr.XPathContext context)
+		{
+		}
+
+		public virtual void setErrorCode(string code)
 		{
 		}
 

@@ -1,8 +1,9 @@
-// Stand-in: the engine (net.sf.saxon.type.AtomicType), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AtomicType).
 namespace net.sf.saxon.type
 {
-	public partial interface AtomicType : SimpleType, ItemType
+	public interface AtomicType : SimpleType, ItemType
 	{
+
 		int getPrimitiveType()
 		{
 			return default;

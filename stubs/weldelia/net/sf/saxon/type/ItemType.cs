@@ -1,8 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.type.ItemType), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ItemType).
 namespace net.sf.saxon.type
 {
-	public partial interface ItemType
+	public interface ItemType
 	{
+
+
 		bool isAtomicType()
 		{
 			return default;

@@ -1,8 +1,9 @@
-// Stand-in: the engine (net.sf.saxon.type.SchemaType), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (SchemaType).
 namespace net.sf.saxon.type
 {
-	public partial interface SchemaType : SchemaComponent
+	public interface SchemaType : SchemaComponent
 	{
+
 		global::net.sf.saxon.om.StructuredQName getStructuredQName()
 		{
 			return default;

@@ -1,8 +1,9 @@
-// Stand-in: the engine (net.sf.saxon.type.SimpleType), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (SimpleType).
 namespace net.sf.saxon.type
 {
-	public partial interface SimpleType : SchemaType
+	public interface SimpleType : SchemaType
 	{
+
 		int getFingerprint()
 		{
 			return default;

@@ -1,8 +1,13 @@
-// Stand-in: the engine (net.sf.saxon.value.Cardinality), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Cardinality).
 namespace net.sf.saxon.value
 {
-	public partial class Cardinality : java.lang.Object
+	public sealed class Cardinality : java.lang.Object
 	{
+		public static bool subsumes(int c1, int c2)
+		{
+			return (c1 | c2) == c1;
+		}
+
 		public static int multiply(int gcard, object arg1)
 		{
 			return default;

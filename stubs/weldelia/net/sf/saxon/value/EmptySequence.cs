@@ -7,5 +7,14 @@ namespace net.sf.saxon.value
 		{
 			return default;
 		}
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
 	}
 }

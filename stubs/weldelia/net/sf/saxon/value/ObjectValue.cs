@@ -1,10 +1,18 @@
-// Stand-in: the engine (net.sf.saxon.value.ObjectValue), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ObjectValue).
 namespace net.sf.saxon.value
 {
-	public partial class ObjectValue : AtomicValue
+	public class ObjectValue : AtomicValue
 	{
-		public ObjectValue(object arg0)
+		private readonly object value;
+
+		public ObjectValue(object obj)
 		{
+			value = obj;
+		}
+
+		public virtual object getObject()
+		{
+			return value;
 		}
 	}
 }

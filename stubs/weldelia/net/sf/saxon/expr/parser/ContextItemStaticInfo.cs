@@ -1,7 +1,7 @@
-// Stand-in: the engine (net.sf.saxon.expr.parser.ContextItemStaticInfo), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ContextItemStaticInfo).
 namespace net.sf.saxon.expr.parser
 {
-	public partial class ContextItemStaticInfo : java.lang.Object
+	public class ContextItemStaticInfo : java.lang.Object
 	{
 	}
 }

@@ -1,8 +1,13 @@
-// Stand-in: the engine (net.sf.saxon.expr.parser.ExpressionVisitor), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ExpressionVisitor).
 namespace net.sf.saxon.expr.parser
 {
-	public partial class ExpressionVisitor : java.lang.Object
+	public class ExpressionVisitor : java.lang.Object
 	{
+		public class ContextItemType : java.lang.Object
+		{
+		}
+
+
 		public static global::net.sf.saxon.expr.parser.ExpressionVisitor make(global::net.sf.saxon.sxpath.IndependentContext expressionVisitor)
 		{
 			return default;

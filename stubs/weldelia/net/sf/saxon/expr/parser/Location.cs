@@ -1,8 +1,9 @@
-// Stand-in: the engine (net.sf.saxon.expr.parser.Location), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Location).
 namespace net.sf.saxon.expr.parser
 {
-	public partial interface Location : javax.xml.transform.SourceLocator, org.xml.sax.Locator
+	public interface Location : javax.xml.transform.SourceLocator, org.xml.sax.Locator
 	{
+
 		new string getSystemId()
 		{
 			return default;

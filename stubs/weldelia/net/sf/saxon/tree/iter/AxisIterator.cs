@@ -1,8 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.tree.iter.AxisIterator), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AxisIterator).
 namespace net.sf.saxon.tree.iter
 {
-	public partial interface AxisIterator : net.sf.saxon.om.SequenceIterator
+	public interface AxisIterator : UnfailingIterator, net.sf.saxon.om.SequenceIterator
 	{
+
+
 		global::net.sf.saxon.om.NodeInfo next()
 		{
 			return default;

@@ -17,5 +17,44 @@ namespace net.sf.saxon.tree.linked
 		{
 			return default;
 		}
+
+		public virtual java.lang.CharSequence getStringValueCS()
+		{
+			return getStringValue();
+		}
+
+		public virtual string getStringValue()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.Item head()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.om.SequenceIterator iterate()
+		{
+			return null;
+		}
+
+		public virtual int getNodeKind()
+		{
+			return 0;
+		}
+
+		public virtual net.sf.saxon.type.SchemaType getSchemaType()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.tree.iter.AxisIterator iterateAxis(byte axisNumber)
+		{
+			return null;
+		}
+
+		public virtual void copy(net.sf.saxon.@event.SequenceReceiver @out, int copyOptions, int locationId)
+		{
+		}
 	}
 }

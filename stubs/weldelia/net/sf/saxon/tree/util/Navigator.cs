@@ -1,11 +1,11 @@
-// Stand-in: the engine (net.sf.saxon.tree.util.Navigator), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Navigator).
 namespace net.sf.saxon.tree.util
 {
-	public partial class Navigator : java.lang.Object
+	public class Navigator : java.lang.Object
 	{
-		public static string getPath(global::net.sf.saxon.om.NodeInfo arg0)
+		public static string getPath(net.sf.saxon.om.NodeInfo node)
 		{
-			return default;
+			return null;
 		}
 
 		public static string getNumberSimple(global::net.sf.saxon.tree.linked.ElementImpl arg0, object arg1)

@@ -1,0 +1,16 @@
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AxisExpression).
+namespace net.sf.saxon.expr
+{
+	public class AxisExpression : Expression
+	{
+		public virtual byte getAxis()
+		{
+			return 0;
+		}
+
+		public virtual net.sf.saxon.pattern.NodeTest getNodeTest()
+		{
+			return null;
+		}
+	}
+}
