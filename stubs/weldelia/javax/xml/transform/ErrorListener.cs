@@ -3,11 +3,11 @@ namespace javax.xml.transform
 {
 	public partial interface ErrorListener
 	{
-		void fatalError(global::net.sf.saxon.type.SchemaException err)
+		void fatalError(TransformerException exception)
 		{
 		}
 
-		void warning(global::net.sf.saxon.type.SchemaException err)
+		void warning(TransformerException exception)
 		{
 		}
 	}

@@ -3,7 +3,7 @@ namespace javax.xml.transform
 {
 	public partial interface URIResolver
 	{
-		global::javax.xml.transform.Source resolve(string arg0, string baseURI)
+		global::javax.xml.transform.Source resolve(string href, string baseURI)
 		{
 			return default;
 		}

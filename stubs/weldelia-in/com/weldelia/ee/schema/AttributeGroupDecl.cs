@@ -13,8 +13,11 @@ namespace com.weldelia.ee.schema
 			return default;
 		}
 
+		private global::net.sf.saxon.om.StructuredQName attributeGroupName;
+
 		public virtual void setAttributeGroupName(global::net.sf.saxon.om.StructuredQName arg0)
 		{
+			this.attributeGroupName = arg0;
 		}
 
 		public virtual global::java.util.List getLocalAttributeGroupReferences()
@@ -40,7 +43,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual global::net.sf.saxon.om.StructuredQName getAttributeGroupName()
 		{
-			return default;
+			return attributeGroupName;
 		}
 
 		public virtual object getDisplayName()

@@ -38,7 +38,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual string getXPathDefaultNamespace()
 		{
-			return default;
+			return xPathDefaultNamespace;
 		}
 
 		public virtual global::net.sf.saxon.type.BuiltInAtomicType getBuiltInBaseType()
@@ -63,8 +63,11 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
+		private string xPathDefaultNamespace;
+
 		public virtual void setXPathDefaultNamespace(string value2)
 		{
+			this.xPathDefaultNamespace = value2;
 		}
 	}
 }

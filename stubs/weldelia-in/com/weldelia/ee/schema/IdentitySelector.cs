@@ -29,7 +29,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual string getXPathDefaultNamespace()
 		{
-			return default;
+			return xPathDefaultNamespace;
 		}
 
 		public IdentitySelector(string value)
@@ -44,8 +44,11 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
+		private string xPathDefaultNamespace;
+
 		public virtual void setXPathDefaultNamespace(string value2)
 		{
+			this.xPathDefaultNamespace = value2;
 		}
 	}
 }

@@ -7,8 +7,11 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
+		private global::net.sf.saxon.om.StructuredQName notationName;
+
 		public virtual void setNotationName(global::net.sf.saxon.om.StructuredQName arg0)
 		{
+			this.notationName = arg0;
 		}
 
 		public virtual void setNotationPublicId(string arg0)
@@ -21,7 +24,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual global::net.sf.saxon.om.StructuredQName getNotationName()
 		{
-			return default;
+			return notationName;
 		}
 	}
 }

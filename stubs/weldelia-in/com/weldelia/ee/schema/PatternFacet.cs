@@ -34,7 +34,7 @@ namespace com.weldelia.ee.schema
 		}
 		public virtual string getFlags()
 		{
-			return default;
+			return flags;
 		}
 
 		public PatternFacet(global::net.sf.saxon.Configuration configuration)
@@ -45,8 +45,11 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
+		private string flags;
+
 		public virtual void setFlags(string value3)
 		{
+			this.flags = value3;
 		}
 
 		public virtual void compile(object arg0)

@@ -63,8 +63,11 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
+		private global::com.weldelia.ee.schema.fsa.FiniteStateMachine finiteStateMachine;
+
 		public virtual void setFiniteStateMachine(global::com.weldelia.ee.schema.fsa.FiniteStateMachine arg0)
 		{
+			this.finiteStateMachine = arg0;
 		}
 
 		public virtual global::net.sf.saxon.om.StructuredQName getStructuredQName()
@@ -82,7 +85,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual global::com.weldelia.ee.schema.fsa.FiniteStateMachine getFiniteStateMachine()
 		{
-			return default;
+			return finiteStateMachine;
 		}
 
 		public virtual void setEmptyCombinedAttributeGroup()

@@ -10,7 +10,7 @@ namespace com.weldelia.ee.schema
 
 		public virtual object getConfiguration()
 		{
-			return default;
+			return configuration;
 		}
 
 		public virtual bool validate(global::com.weldelia.ee.schema.SchemaCompiler arg0)
@@ -23,8 +23,11 @@ namespace com.weldelia.ee.schema
 			return default;
 		}
 
+		private object configuration;
+
 		public virtual void setConfiguration(object arg0)
 		{
+			this.configuration = arg0;
 		}
 
 		public virtual bool matches(int arg0, bool arg1, global::net.sf.saxon.Configuration arg2, object arg3)
@@ -34,11 +37,14 @@ namespace com.weldelia.ee.schema
 
 		public virtual string getProcessContents()
 		{
-			return default;
+			return processContents;
 		}
+
+		private string processContents;
 
 		public virtual void setProcessContents(string arg0)
 		{
+			this.processContents = arg0;
 		}
 
 		public virtual void addDisallowedNamespace(string arg0)

@@ -9,11 +9,14 @@ namespace com.weldelia.ee.validate
 
 		public virtual global::net.sf.saxon.s9api.Destination getDestination()
 		{
-			return default;
+			return destination;
 		}
+
+		private global::net.sf.saxon.s9api.Destination destination;
 
 		public virtual void setDestination(global::net.sf.saxon.s9api.Destination arg0)
 		{
+			this.destination = arg0;
 		}
 
 		public virtual void setXsdVersion(string arg0)

@@ -5,11 +5,14 @@ namespace net.sf.saxon.lib
 	{
 		public virtual int getRecoveryPolicy()
 		{
-			return default;
+			return recoveryPolicy;
 		}
+
+		private int recoveryPolicy;
 
 		public virtual void setRecoveryPolicy(int arg0)
 		{
+			this.recoveryPolicy = arg0;
 		}
 
 		public virtual void setLogger(object arg0)
