@@ -1,7 +1,0 @@
-// Stand-in: the engine (net.sf.saxon.style.PrincipalStylesheetModule), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.style
-{
-	public partial class PrincipalStylesheetModule : java.lang.Object
-	{
-	}
-}
