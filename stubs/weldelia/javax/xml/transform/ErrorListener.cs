@@ -10,5 +10,11 @@ namespace javax.xml.transform
 		void warning(TransformerException exception)
 		{
 		}
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (ErrorListener).
+namespace javax.xml.transform
+{
+	public interface ErrorListener
+	{
+
 	}
 }

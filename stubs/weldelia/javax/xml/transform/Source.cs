@@ -7,5 +7,13 @@ namespace javax.xml.transform
 		{
 			return default;
 		}
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (Source).
+namespace javax.xml.transform
+{
+	public interface Source
+	{
+		void setSystemId(string systemId);
+
+		string getSystemId();
 	}
 }

@@ -12,5 +12,11 @@ namespace javax.xml.transform
 		{
 			return default;
 		}
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
+namespace javax.xml.transform
+{
+	public interface SourceLocator
+	{
+
 	}
 }

@@ -7,5 +7,11 @@ namespace javax.xml.transform
 		{
 			return default;
 		}
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (URIResolver).
+namespace javax.xml.transform
+{
+	public interface URIResolver
+	{
+
 	}
 }

@@ -6,6 +6,14 @@ namespace net.sf.saxon.functions
 		public static global::java.net.URI makeAbsolute(string arg0, object arg1)
 		{
 			return default;
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ResolveURI).
+namespace net.sf.saxon.functions
+{
+	public class ResolveURI : java.lang.Object
+	{
+		public static java.net.URI makeAbsolute(string relativeURI, string @base)
+		{
+			return null;
 		}
 	}
 }

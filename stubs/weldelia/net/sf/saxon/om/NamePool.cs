@@ -23,6 +23,9 @@ namespace net.sf.saxon.om
 		public virtual int getFingerprint(string arg0, string arg1)
 		{
 			return default;
+		public virtual string getClarkName(int nameCode)
+		{
+			return null;
 		}
 	}
 }

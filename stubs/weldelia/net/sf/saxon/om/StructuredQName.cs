@@ -42,6 +42,8 @@ namespace net.sf.saxon.om
 		public bool hasURI(string arg0)
 		{
 			return default;
+		public StructuredQName(NamePool pool, int nameCode)
+		{
 		}
 	}
 }

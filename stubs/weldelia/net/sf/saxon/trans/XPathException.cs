@@ -36,5 +36,43 @@ namespace net.sf.saxon.trans
 		{
 			return err as XPathException ?? new XPathException(err);
 		}
+		public XPathException(global::System.Exception err) : base(err == null ? null : err.Message, err)
+		{
+		}
+
+		public XPathException(string message, global::System.Exception err) : base(message, err)
+		{
+		}
+
+		public virtual void setIsStaticError(bool isStatic)
+		{
+		}
+
+		public static XPathException makeXPathException(global::System.Exception err)
+		{
+			return err as XPathException ?? new XPathException(err);
+		}
+
+		public virtual void setErrorCodeQName(net.sf.saxon.om.StructuredQName code)
+		{
+		}
+
+		public virtual net.sf.saxon.om.StructuredQName getErrorCodeQName()
+		{
+			return null;
+		}
+
+		public virtual bool isGlobalError()
+		{
+			return false;
+		}
+
+		public virtual void setIsGlobalError(bool isGlobal)
+		{
+		}
+
+		public virtual void setHasBeenReported(bool reported)
+		{
+		}
 	}
 }

@@ -31,6 +31,9 @@ namespace net.sf.saxon.value
 		public virtual global::net.sf.saxon.type.BuiltInAtomicType getPrimitiveType()
 		{
 			return default;
+		public virtual object getXPathComparable(bool ordered, net.sf.saxon.sort.StringCollator collator, net.sf.saxon.expr.XPathContext context)
+		{
+			return null;
 		}
 	}
 }

@@ -8,6 +8,14 @@ namespace net.sf.saxon.value
 		public static global::net.sf.saxon.om.Sequence get(bool arg0)
 		{
 			return default;
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BooleanValue).
+namespace net.sf.saxon.value
+{
+	public class BooleanValue : AtomicValue
+	{
+		public static BooleanValue get(bool value)
+		{
+			return null;
 		}
 	}
 }

@@ -21,6 +21,9 @@ namespace net.sf.saxon.value
 		public static bool allowsZero(int cardinality)
 		{
 			return default;
+		public static int union(int c1, int c2)
+		{
+			return c1 | c2;
 		}
 	}
 }
