@@ -1,7 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (java.net.URISyntaxException).
-namespace java.net
-{
-	public partial class URISyntaxException : java.lang.Exception
 // Stand-in: the Java class library as used through IKVM (URISyntaxException).
 namespace java.net
 {

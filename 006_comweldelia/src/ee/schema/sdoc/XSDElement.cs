@@ -4,6 +4,7 @@ using net.sf.saxon.om;
 using net.sf.saxon.pattern;
 using net.sf.saxon.sxpath;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.tree.util;
 using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;

@@ -5,6 +5,7 @@ using java.lang;
 using javax.xml.transform;
 using net.sf.saxon.om;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.type;
 using IKVM.Attributes;

@@ -5,6 +5,7 @@ using IKVM.Runtime;
 using java.lang;
 using net.sf.saxon.om;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.value;
 

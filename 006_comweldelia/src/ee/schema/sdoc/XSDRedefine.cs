@@ -3,6 +3,7 @@ using java.util;
 using javax.xml.transform;
 using net.sf.saxon.om;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.type;
 

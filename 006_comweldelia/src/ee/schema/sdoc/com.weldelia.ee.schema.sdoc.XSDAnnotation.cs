@@ -1,5 +1,6 @@
 using net.sf.saxon.om;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 
 namespace com.weldelia.ee.schema.sdoc

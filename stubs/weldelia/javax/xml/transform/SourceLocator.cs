@@ -1,8 +1,10 @@
-// Stand-in: the Java class library as used through IKVM (javax.xml.transform.SourceLocator), plain, with only what the com.weldelia code calls.
+// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
 namespace javax.xml.transform
 {
-	public partial interface SourceLocator
+	public interface SourceLocator
 	{
+
+
 		string getSystemId()
 		{
 			return default;
@@ -12,11 +14,5 @@ namespace javax.xml.transform
 		{
 			return default;
 		}
-// Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SourceLocator).
-namespace javax.xml.transform
-{
-	public interface SourceLocator
-	{
-
 	}
 }

@@ -1,7 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (javax.xml.transform.TransformerException), plain: carries its message and cause.
-namespace javax.xml.transform
-{
-	public partial class TransformerException : java.lang.Exception
 // Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (TransformerException).
 namespace javax.xml.transform
 {
@@ -11,11 +7,11 @@ namespace javax.xml.transform
 		{
 		}
 
-		public TransformerException(System.Exception cause) : base(cause)
+		public TransformerException(string message, System.Exception cause) : base(message, cause)
 		{
 		}
 
-		public TransformerException(string message, System.Exception cause) : base(message, cause)
+		public TransformerException(System.Exception cause) : base(cause)
 		{
 		}
 	}

@@ -24,6 +24,36 @@ namespace net.sf.saxon
 			return null;
 		}
 
+		public virtual net.sf.saxon.query.StaticQueryContext newStaticQueryContext()
+		{
+			return null;
+		}
+
+		public virtual net.sf.saxon.@event.Receiver getAnnotationStripper(net.sf.saxon.@event.Receiver destination)
+		{
+			return destination;
+		}
+
+		public virtual net.sf.saxon.@event.SerializerFactory getSerializerFactory()
+		{
+			return null;
+		}
+
+		public virtual void checkLicensedFeature(int feature, string name)
+		{
+			checkLicensedFeature(feature, name, -1);
+		}
+
+		public static Platform getPlatform()
+		{
+			return null;
+		}
+
+		public virtual object getInstance(string className, global::System.Type classLoader)
+		{
+			return null;
+		}
+
 		public const int XML_SCHEMA = 50;
 
 		public virtual global::java.util.Collection getDeclaredSchemaParameters()
@@ -83,34 +113,6 @@ namespace net.sf.saxon
 
 		public virtual void sealNamespace(string pendingNamespace)
 		{
-		public virtual net.sf.saxon.query.StaticQueryContext newStaticQueryContext()
-		{
-			return null;
-		}
-
-		public virtual net.sf.saxon.@event.Receiver getAnnotationStripper(net.sf.saxon.@event.Receiver destination)
-		{
-			return destination;
-		}
-
-		public virtual net.sf.saxon.@event.SerializerFactory getSerializerFactory()
-		{
-			return null;
-		}
-
-		public virtual void checkLicensedFeature(int feature, string name)
-		{
-			checkLicensedFeature(feature, name, -1);
-		}
-
-		public static Platform getPlatform()
-		{
-			return null;
-		}
-
-		public virtual object getInstance(string className, global::System.Type classLoader)
-		{
-			return null;
 		}
 	}
 }

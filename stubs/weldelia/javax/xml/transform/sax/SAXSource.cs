@@ -1,10 +1,3 @@
-// Stand-in: the Java class library as used through IKVM (javax.xml.transform.sax.SAXSource), plain, with only what the com.weldelia code calls.
-namespace javax.xml.transform.sax
-{
-	public partial class SAXSource : java.lang.Object, javax.xml.transform.Source
-	{
-		public SAXSource(global::org.xml.sax.InputSource arg0)
-		{
 // Stand-in: the Java XML interfaces (javax.xml.transform) as used through IKVM (SAXSource).
 namespace javax.xml.transform.sax
 {

@@ -3,5 +3,16 @@ namespace javax.xml.transform.stream
 {
 	public partial class StreamSource : java.lang.Object, javax.xml.transform.Source
 	{
+		private string systemId;
+
+		public virtual void setSystemId(string systemId)
+		{
+			this.systemId = systemId;
+		}
+
+		public virtual string getSystemId()
+		{
+			return systemId;
+		}
 	}
 }

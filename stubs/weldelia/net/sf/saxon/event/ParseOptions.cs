@@ -1,17 +1,33 @@
-// Stand-in: the engine (net.sf.saxon.event.ParseOptions), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ParseOptions).
 namespace net.sf.saxon.@event
 {
-	public partial class ParseOptions : java.lang.Object
+	public class ParseOptions : java.lang.Object
 	{
+		public virtual void setStripSpace(int stripAction)
+		{
+		}
+
+		public virtual void setErrorListener(javax.xml.transform.ErrorListener listener)
+		{
+		}
+
+		public virtual void setXMLReader(org.xml.sax.XMLReader parser)
+		{
+		}
+
+		public virtual void setDTDValidationMode(int mode)
+		{
+		}
+
+		public virtual void setSchemaValidationMode(int mode)
+		{
+		}
+
 		public virtual void setCheckEntityReferences(bool arg0)
 		{
 		}
 
 		public virtual void setExpandAttributeDefaults(bool arg0)
-		{
-		}
-
-		public virtual void setSchemaValidationMode(int arg0)
 		{
 		}
 
@@ -38,33 +54,10 @@ namespace net.sf.saxon.@event
 		public virtual void setValidationStatisticsRecipient(object arg0)
 		{
 		}
+
 		public virtual bool isUseXsiSchemaLocation()
 		{
 			return default;
-		}
-// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (ParseOptions).
-namespace net.sf.saxon.@event
-{
-	public class ParseOptions : java.lang.Object
-	{
-		public virtual void setStripSpace(int stripAction)
-		{
-		}
-
-		public virtual void setErrorListener(javax.xml.transform.ErrorListener listener)
-		{
-		}
-
-		public virtual void setXMLReader(org.xml.sax.XMLReader parser)
-		{
-		}
-
-		public virtual void setDTDValidationMode(int mode)
-		{
-		}
-
-		public virtual void setSchemaValidationMode(int mode)
-		{
 		}
 	}
 }

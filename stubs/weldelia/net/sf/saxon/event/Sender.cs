@@ -1,9 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.event.Sender), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.@event
-{
-	public partial class Sender : java.lang.Object
-	{
-		public static void send(global::javax.xml.transform.Source arg0, global::net.sf.saxon.@event.Receiver arg1, object arg2)
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Sender).
 namespace net.sf.saxon.@event
 {
@@ -19,6 +13,10 @@ namespace net.sf.saxon.@event
 		}
 
 		public virtual void send(javax.xml.transform.Source source, Receiver receiver, ParseOptions options)
+		{
+		}
+
+		public static void send(javax.xml.transform.Source source, Receiver receiver, object options)
 		{
 		}
 	}

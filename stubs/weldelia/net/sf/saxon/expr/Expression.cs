@@ -61,15 +61,6 @@ namespace net.sf.saxon.expr
 			return null;
 		}
 
-		public virtual global::net.sf.saxon.type.ItemType getItemType()
-		{
-			return default;
-		}
-
-		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ContextItemStaticInfo contextInfo)
-		{
-			return this;
-		}
 		public virtual int getImplementationMethod()
 		{
 			return 0;
@@ -192,6 +183,16 @@ namespace net.sf.saxon.expr
 		protected internal virtual Expression doPromotion(Expression parent, Expression subexpression, PromotionOffer offer)
 		{
 			return subexpression;
+		}
+
+		public virtual global::net.sf.saxon.type.ItemType getItemType()
+		{
+			return default;
+		}
+
+		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ContextItemStaticInfo contextInfo)
+		{
+			return this;
 		}
 	}
 }

@@ -1,13 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.expr.StaticProperty), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.expr
-{
-	public partial class StaticProperty : java.lang.Object
-	{
-		public static readonly int ALLOWS_ZERO;
-
-		public static readonly int EXACTLY_ONE;
-
-		public static readonly int ALLOWS_ZERO_OR_ONE;
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StaticProperty).
 namespace net.sf.saxon.expr
 {
@@ -16,5 +6,9 @@ namespace net.sf.saxon.expr
 		public const int ALLOWS_ZERO_OR_ONE = 0x6000;
 
 		public const int ALLOWS_ZERO_OR_MORE = 0xe000;
+
+		public static readonly int ALLOWS_ZERO;
+
+		public static readonly int EXACTLY_ONE;
 	}
 }

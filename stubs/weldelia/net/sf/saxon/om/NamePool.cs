@@ -3,7 +3,10 @@ namespace net.sf.saxon.om
 {
 	public class NamePool : java.lang.Object
 	{
-
+		public virtual string getClarkName(int nameCode)
+		{
+			return null;
+		}
 
 		public virtual int allocateFingerprint(object arg0, object arg1)
 		{
@@ -23,9 +26,6 @@ namespace net.sf.saxon.om
 		public virtual int getFingerprint(string arg0, string arg1)
 		{
 			return default;
-		public virtual string getClarkName(int nameCode)
-		{
-			return null;
 		}
 	}
 }

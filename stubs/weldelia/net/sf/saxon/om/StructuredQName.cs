@@ -19,6 +19,10 @@ namespace net.sf.saxon.om
 			return prefix.Length == 0 ? localName : prefix + ":" + localName;
 		}
 
+		public StructuredQName(NamePool pool, int nameCode)
+		{
+		}
+
 		public static global::net.sf.saxon.om.StructuredQName fromLexicalQName(string content, bool arg1, bool arg2, global::net.sf.saxon.om.NamespaceResolver resolver)
 		{
 			return default;
@@ -42,8 +46,6 @@ namespace net.sf.saxon.om
 		public bool hasURI(string arg0)
 		{
 			return default;
-		public StructuredQName(NamePool pool, int nameCode)
-		{
 		}
 	}
 }

@@ -11,14 +11,6 @@ namespace net.sf.saxon.trans
 		{
 		}
 
-		public XPathException(System.Exception cause) : base(cause)
-		{
-		}
-
-		public XPathException(string message, System.Exception cause) : base(message, cause)
-		{
-		}
-
 		public virtual void setLocator(object locator)
 		{
 		}
@@ -31,11 +23,6 @@ namespace net.sf.saxon.trans
 		{
 		}
 
-		/// <summary>The exception itself when it is one already, else a new one wrapping it.</summary>
-		public static XPathException makeXPathException(System.Exception err)
-		{
-			return err as XPathException ?? new XPathException(err);
-		}
 		public XPathException(global::System.Exception err) : base(err == null ? null : err.Message, err)
 		{
 		}

@@ -1,8 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.type.BuiltInAtomicType), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BuiltInAtomicType).
 namespace net.sf.saxon.type
 {
-	public partial class BuiltInAtomicType : java.lang.Object, AtomicType
+	public class BuiltInAtomicType : java.lang.Object, AtomicType
 	{
+		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
+
 		public static readonly global::net.sf.saxon.type.SimpleType ANY_URI;
 
 		public static readonly global::net.sf.saxon.type.SimpleType QNAME;
@@ -34,11 +36,5 @@ namespace net.sf.saxon.type
 		}
 
 		public static readonly BuiltInAtomicType NOTATION;
-// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (BuiltInAtomicType).
-namespace net.sf.saxon.type
-{
-	public class BuiltInAtomicType : java.lang.Object, AtomicType
-	{
-		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
 	}
 }

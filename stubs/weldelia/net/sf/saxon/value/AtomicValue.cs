@@ -28,12 +28,14 @@ namespace net.sf.saxon.value
 			return null;
 		}
 
-		public virtual global::net.sf.saxon.type.BuiltInAtomicType getPrimitiveType()
-		{
-			return default;
 		public virtual object getXPathComparable(bool ordered, net.sf.saxon.sort.StringCollator collator, net.sf.saxon.expr.XPathContext context)
 		{
 			return null;
+		}
+
+		public virtual global::net.sf.saxon.type.BuiltInAtomicType getPrimitiveType()
+		{
+			return default;
 		}
 	}
 }

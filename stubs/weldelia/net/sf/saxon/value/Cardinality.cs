@@ -8,6 +8,11 @@ namespace net.sf.saxon.value
 			return (c1 | c2) == c1;
 		}
 
+		public static int union(int c1, int c2)
+		{
+			return c1 | c2;
+		}
+
 		public static int multiply(int gcard, object arg1)
 		{
 			return default;
@@ -21,9 +26,6 @@ namespace net.sf.saxon.value
 		public static bool allowsZero(int cardinality)
 		{
 			return default;
-		public static int union(int c1, int c2)
-		{
-			return c1 | c2;
 		}
 	}
 }

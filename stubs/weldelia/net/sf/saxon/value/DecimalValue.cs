@@ -1,8 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.value.DecimalValue), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.value
-{
-	public partial class DecimalValue : AtomicValue
-	{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (DecimalValue).
 namespace net.sf.saxon.value
 {

@@ -1,20 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.value.StringValue), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.value
-{
-	public partial class StringValue : AtomicValue
-	{
-		public StringValue(global::java.lang.CharSequence arg0)
-		{
-		}
-
-		public StringValue(global::java.lang.CharSequence arg0, object arg1)
-		{
-		}
-
-		public static void lko()
-		{
-		}
-		public StringValue()
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (StringValue).
 namespace net.sf.saxon.value
 {
@@ -28,6 +11,18 @@ namespace net.sf.saxon.value
 
 		/// <summary>Called before the class is used; nothing to do here.</summary>
 		public static void ml()
+		{
+		}
+
+		public StringValue(global::java.lang.CharSequence arg0, object arg1)
+		{
+		}
+
+		public static void lko()
+		{
+		}
+
+		public StringValue()
 		{
 		}
 	}

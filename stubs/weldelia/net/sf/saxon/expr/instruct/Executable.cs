@@ -1,14 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.expr.instruct.Executable), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.expr.instruct
-{
-	public partial class Executable : java.lang.Object
-	{
-		public virtual void setTopLevelPackage(global::net.sf.saxon.expr.PackageData topLevelPackage)
-		{
-		}
-
-		public virtual void setSchemaAware(bool arg0)
-		{
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Executable).
 namespace net.sf.saxon.expr.instruct
 {
@@ -17,6 +6,14 @@ namespace net.sf.saxon.expr.instruct
 		public virtual net.sf.saxon.functions.FunctionLibrary getFunctionLibrary()
 		{
 			return null;
+		}
+
+		public virtual void setTopLevelPackage(global::net.sf.saxon.expr.PackageData topLevelPackage)
+		{
+		}
+
+		public virtual void setSchemaAware(bool arg0)
+		{
 		}
 	}
 }

@@ -10,10 +10,6 @@ namespace net.sf.saxon.expr.parser
 			}
 		}
 
-
-		public static global::net.sf.saxon.expr.parser.ExpressionVisitor make(global::net.sf.saxon.sxpath.IndependentContext expressionVisitor)
-		{
-			return default;
 		public static ExpressionVisitor make(net.sf.saxon.expr.StaticContext env, net.sf.saxon.expr.instruct.Executable exec)
 		{
 			return null;
@@ -47,6 +43,11 @@ namespace net.sf.saxon.expr.parser
 		public virtual net.sf.saxon.Configuration getConfiguration()
 		{
 			return null;
+		}
+
+		public static global::net.sf.saxon.expr.parser.ExpressionVisitor make(global::net.sf.saxon.sxpath.IndependentContext expressionVisitor)
+		{
+			return default;
 		}
 	}
 }

@@ -56,5 +56,42 @@ namespace net.sf.saxon.tree.linked
 		public virtual void copy(net.sf.saxon.@event.SequenceReceiver @out, int copyOptions, int locationId)
 		{
 		}
+
+		public virtual net.sf.saxon.om.AxisIterator iterateAxis(byte axisNumber, net.sf.saxon.pattern.NodeTest nodeTest)
+		{
+			return null;
+		}
+
+		public virtual int getNameCode()
+		{
+			return -1;
+		}
+
+		public virtual net.sf.saxon.om.NamePool getNamePool()
+		{
+			return null;
+		}
+
+		public virtual dynamic atomize()
+		{
+			return null;
+		}
+
+		public virtual void copy(net.sf.saxon.@event.Receiver @out, int whichNamespaces, bool copyAnnotations, int locationId)
+		{
+		}
+
+		public virtual void generateId(net.sf.saxon.tree.util.FastStringBuffer buffer)
+		{
+		}
+
+		public virtual void setSystemId(string systemId)
+		{
+		}
+
+		public virtual string getSystemId()
+		{
+			return null;
+		}
 	}
 }
