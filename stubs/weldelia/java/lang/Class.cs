@@ -96,6 +96,26 @@ namespace java.lang
 				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
 			}
 			return obj;
+		public object newInstance(ikvm.@internal.CallerID callerId)
+		{
+			if (type.IsAbstract || type.IsInterface)
+			{
+				throw new InstantiationException(getName());
+			}
+			try
+			{
+				return global::System.Activator.CreateInstance(type, true);
+			}
+			catch (global::System.MissingMethodException)
+			{
+				throw new InstantiationException(getName());
+			}
+		}
+
+		/// <summary>Assertions are off, as in a JVM started without -ea.</summary>
+		public bool desiredAssertionStatus()
+		{
+			return false;
 		}
 	}
 }

@@ -12,5 +12,6 @@ namespace javax.xml.transform
 		void warning(TransformerException exception)
 		{
 		}
+		void warning(TransformerException exception);
 	}
 }

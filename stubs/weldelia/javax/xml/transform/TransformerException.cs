@@ -12,6 +12,7 @@ namespace javax.xml.transform
 		}
 
 		public TransformerException(System.Exception cause) : base(cause)
+		public TransformerException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

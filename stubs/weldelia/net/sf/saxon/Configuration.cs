@@ -113,6 +113,9 @@ namespace net.sf.saxon
 
 		public virtual void sealNamespace(string pendingNamespace)
 		{
+		public virtual bool isAllowExternalFunctions()
+		{
+			return false;
 		}
 	}
 }

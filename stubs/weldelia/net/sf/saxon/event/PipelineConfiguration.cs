@@ -48,6 +48,9 @@ namespace net.sf.saxon.@event
 
 		public PipelineConfiguration()
 		{
+		public virtual javax.xml.transform.ErrorListener getErrorListener()
+		{
+			return null;
 		}
 	}
 }

@@ -194,5 +194,6 @@ namespace net.sf.saxon.expr
 		{
 			return this;
 		}
+		protected internal int locationId;
 	}
 }

@@ -31,6 +31,9 @@ namespace net.sf.saxon.om
 
 		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
 		{
+		public virtual bool isInNamespace(string ns)
+		{
+			return uri == ns;
 		}
 	}
 }

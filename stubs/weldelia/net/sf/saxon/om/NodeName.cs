@@ -13,5 +13,6 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
+		bool isInNamespace(string ns);
 	}
 }
