@@ -2,7 +2,7 @@ namespace com.weldelia.ee.config
 {
 	using AccumulatorRegistryEE = com.weldelia.ee.stream.AccumulatorRegistryEE;
 	using PrincipalStylesheetModuleEE = com.weldelia.ee.trans.PrincipalStylesheetModuleEE;
-	using StyleNodeFactoryPE = com.weldelia.config.pe.StyleNodeFactoryPE;
+	using StyleNodeFactoryPE = com.weldelia.xsltextn.StyleNodeFactoryPE;
 	using Configuration = net.sf.saxon.Configuration;
 	
 	/// <summary> StyleNodeFactoryEE is an extension to StyleNodeFactoryPE that supplies the Saxon-EE
@@ -11,7 +11,7 @@ namespace com.weldelia.ee.config
 	/// </summary>
 	public class StyleNodeFactoryEE:StyleNodeFactoryPE
 	{
-		public StyleNodeFactoryEE(Configuration config, net.sf.saxon.style.Compilation compilation):base(config, compilation)
+		public StyleNodeFactoryEE(Configuration config, net.sf.saxon.style.Compilation compilation):base(config)
 		{
 		}
 		

@@ -84,18 +84,6 @@ namespace java.lang
 			return (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();
 		}
 
-		public static Class forName(string name, ikvm.@internal.CallerID callerId)
-		{
-			return forName(name);
-		}
-
-		public object cast(object obj)
-		{
-			if (obj != null && !type.IsInstanceOfType(obj))
-			{
-				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
-			}
-			return obj;
 		public object newInstance(ikvm.@internal.CallerID callerId)
 		{
 			if (type.IsAbstract || type.IsInterface)
@@ -116,6 +104,20 @@ namespace java.lang
 		public bool desiredAssertionStatus()
 		{
 			return false;
+		}
+
+		public static Class forName(string name, ikvm.@internal.CallerID callerId)
+		{
+			return forName(name);
+		}
+
+		public object cast(object obj)
+		{
+			if (obj != null && !type.IsInstanceOfType(obj))
+			{
+				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
+			}
+			return obj;
 		}
 	}
 }

@@ -3,15 +3,10 @@ namespace javax.xml.transform
 {
 	public interface ErrorListener
 	{
-
+		void warning(TransformerException exception);
 
 		void fatalError(TransformerException exception)
 		{
 		}
-
-		void warning(TransformerException exception)
-		{
-		}
-		void warning(TransformerException exception);
 	}
 }

@@ -7,12 +7,11 @@ namespace javax.xml.transform
 		{
 		}
 
-		public TransformerException(string message, System.Exception cause) : base(message, cause)
+		public TransformerException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 
 		public TransformerException(System.Exception cause) : base(cause)
-		public TransformerException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
 	}

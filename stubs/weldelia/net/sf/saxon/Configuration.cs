@@ -54,6 +54,11 @@ namespace net.sf.saxon
 			return null;
 		}
 
+		public virtual bool isAllowExternalFunctions()
+		{
+			return false;
+		}
+
 		public const int XML_SCHEMA = 50;
 
 		public virtual global::java.util.Collection getDeclaredSchemaParameters()
@@ -113,9 +118,6 @@ namespace net.sf.saxon
 
 		public virtual void sealNamespace(string pendingNamespace)
 		{
-		public virtual bool isAllowExternalFunctions()
-		{
-			return false;
 		}
 	}
 }

@@ -15,6 +15,13 @@ namespace net.sf.saxon.@event
 			return config;
 		}
 
+		private object errorListener;
+
+		public virtual net.sf.saxon.lib.UnfailingErrorListener getErrorListener()
+		{
+			return errorListener as net.sf.saxon.lib.UnfailingErrorListener;
+		}
+
 		public virtual void setUseXsiSchemaLocation(bool arg0)
 		{
 		}
@@ -32,13 +39,9 @@ namespace net.sf.saxon.@event
 		{
 		}
 
-		public virtual void setErrorListener(object arg0)
+		public virtual void setErrorListener(object listener)
 		{
-		}
-
-		public virtual global::net.sf.saxon.lib.UnfailingErrorListener getErrorListener()
-		{
-			return default;
+			errorListener = listener;
 		}
 
 		public virtual global::net.sf.saxon.lib.SchemaURIResolver getSchemaURIResolver()
@@ -48,9 +51,6 @@ namespace net.sf.saxon.@event
 
 		public PipelineConfiguration()
 		{
-		public virtual javax.xml.transform.ErrorListener getErrorListener()
-		{
-			return null;
 		}
 	}
 }

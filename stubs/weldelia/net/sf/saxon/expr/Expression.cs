@@ -185,6 +185,8 @@ namespace net.sf.saxon.expr
 			return subexpression;
 		}
 
+		protected internal int locationId;
+
 		public virtual global::net.sf.saxon.type.ItemType getItemType()
 		{
 			return default;
@@ -194,6 +196,5 @@ namespace net.sf.saxon.expr
 		{
 			return this;
 		}
-		protected internal int locationId;
 	}
 }

@@ -18,5 +18,9 @@ namespace net.sf.saxon.lib
 		public virtual void setLogger(object arg0)
 		{
 		}
+
+		public virtual void warning(javax.xml.transform.TransformerException exception)
+		{
+		}
 	}
 }

@@ -29,11 +29,13 @@ namespace net.sf.saxon.om
 			return localName;
 		}
 
-		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
-		{
 		public virtual bool isInNamespace(string ns)
 		{
 			return uri == ns;
+		}
+
+		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
+		{
 		}
 	}
 }

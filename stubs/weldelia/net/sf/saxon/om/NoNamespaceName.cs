@@ -24,5 +24,10 @@ namespace net.sf.saxon.om
 		{
 			return localName;
 		}
+
+		public virtual bool isInNamespace(string ns)
+		{
+			return ns.Length == 0;
+		}
 	}
 }

@@ -9,10 +9,11 @@ namespace net.sf.saxon.om
 
 		string getLocalPart();
 
+		bool isInNamespace(string ns);
+
 		int obtainFingerprint(object arg0)
 		{
 			return default;
 		}
-		bool isInNamespace(string ns);
 	}
 }

@@ -33,5 +33,10 @@ namespace net.sf.saxon.style
 		{
 			return null;
 		}
+
+		public virtual PrincipalStylesheetModule newPrincipalModule(XSLPackage node)
+		{
+			return null;
+		}
 	}
 }

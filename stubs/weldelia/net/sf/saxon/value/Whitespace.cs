@@ -1,8 +1,13 @@
-// Stand-in: the engine (net.sf.saxon.value.Whitespace), plain, with only what the com.weldelia code calls.
+// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Whitespace).
 namespace net.sf.saxon.value
 {
-	public partial class Whitespace : java.lang.Object
+	public class Whitespace : java.lang.Object
 	{
+		public static string trim(string s)
+		{
+			return s == null ? null : s.Trim(' ', '\t', '\n', '\r');
+		}
+
 		public static string trim(global::java.lang.CharSequence arg0)
 		{
 			return default;
@@ -16,14 +21,6 @@ namespace net.sf.saxon.value
 		public static global::java.lang.CharSequence applyWhitespaceNormalization(int whitespaceAction, global::java.lang.CharSequence arg1)
 		{
 			return default;
-// Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (Whitespace).
-namespace net.sf.saxon.value
-{
-	public class Whitespace : java.lang.Object
-	{
-		public static string trim(string s)
-		{
-			return s == null ? null : s.Trim(' ', '\t', '\n', '\r');
 		}
 	}
 }
