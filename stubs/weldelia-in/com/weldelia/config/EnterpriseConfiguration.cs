@@ -13,11 +13,6 @@ namespace com.weldelia.config
 			return default;
 		}
 
-		public virtual global::javax.xml.transform.ErrorListener getErrorListener()
-		{
-			return default;
-		}
-
 		public virtual global::net.sf.saxon.lib.SchemaURIResolver getSchemaURIResolver()
 		{
 			return default;
@@ -29,11 +24,6 @@ namespace com.weldelia.config
 		}
 
 		public virtual global::net.sf.saxon.lib.Logger getLogger()
-		{
-			return default;
-		}
-
-		public virtual global::net.sf.saxon.@event.PipelineConfiguration makePipelineConfiguration()
 		{
 			return default;
 		}
@@ -86,11 +76,6 @@ namespace com.weldelia.config
 		}
 
 		public virtual object getSchemaType(global::net.sf.saxon.om.StructuredQName typeName)
-		{
-			return default;
-		}
-
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules()
 		{
 			return default;
 		}

@@ -106,7 +106,7 @@ namespace net.sf.saxon
 			return default;
 		}
 
-		public virtual object getErrorListener()
+		public virtual javax.xml.transform.ErrorListener getErrorListener()
 		{
 			return default;
 		}

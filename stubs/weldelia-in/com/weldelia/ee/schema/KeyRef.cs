@@ -7,6 +7,7 @@ namespace com.weldelia.ee.schema
 		{
 			return "keyRef";
 		}
+
 		public virtual IdentityConstraint getTarget()
 		{
 			return default;

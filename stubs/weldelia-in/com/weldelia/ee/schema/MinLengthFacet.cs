@@ -1,36 +1,11 @@
-// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.MinLengthFacet), plain: a facet that keeps its value and accepts every value.
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.MinLengthFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
 namespace com.weldelia.ee.schema
 {
-	using net.sf.saxon.om;
-	using net.sf.saxon.value;
-
-	public partial class MinLengthFacet : Facet
+	public partial class MinLengthFacet : FacetStandIn
 	{
-		private string value;
-
 		public override string getName()
 		{
 			return "minLength";
-		}
-
-		public override string getValue()
-		{
-			return value;
-		}
-
-		public virtual void setValue(string value)
-		{
-			this.value = value;
-		}
-
-		public override bool testAtomicValue(AtomicValue av)
-		{
-			return true;
-		}
-
-		public override Function getFacetAsFunctionItem()
-		{
-			return null;
 		}
 	}
 }

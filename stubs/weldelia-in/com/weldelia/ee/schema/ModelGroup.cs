@@ -33,6 +33,7 @@ namespace com.weldelia.ee.schema
 		{
 			return null;
 		}
+
 		public static readonly global::net.sf.saxon.type.ItemType COMPONENT_FUNCTION_TYPE;
 
 		public java.util.List contentModel;

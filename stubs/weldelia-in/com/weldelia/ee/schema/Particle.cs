@@ -29,6 +29,7 @@ namespace com.weldelia.ee.schema
 		public virtual void markVulnerableSubParticles()
 		{
 		}
+
 		public virtual int getMinOccurs()
 		{
 			return default;

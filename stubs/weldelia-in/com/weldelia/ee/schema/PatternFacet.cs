@@ -1,37 +1,13 @@
-// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.PatternFacet), plain: a facet that keeps its value and accepts every value.
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.PatternFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
 namespace com.weldelia.ee.schema
 {
-	using net.sf.saxon.om;
-	using net.sf.saxon.value;
-
-	public partial class PatternFacet : Facet
+	public partial class PatternFacet : FacetStandIn
 	{
-		private string value;
-
 		public override string getName()
 		{
 			return "pattern";
 		}
 
-		public override string getValue()
-		{
-			return value;
-		}
-
-		public virtual void setValue(string value)
-		{
-			this.value = value;
-		}
-
-		public override bool testAtomicValue(AtomicValue av)
-		{
-			return true;
-		}
-
-		public override Function getFacetAsFunctionItem()
-		{
-			return null;
-		}
 		public virtual string getFlags()
 		{
 			return flags;

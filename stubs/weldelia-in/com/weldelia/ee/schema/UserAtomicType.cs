@@ -7,10 +7,6 @@ namespace com.weldelia.ee.schema
 		{
 		}
 
-		public virtual void setBaseTypeReference(global::com.weldelia.ee.schema.TypeReference arg0)
-		{
-		}
-
 		public virtual void setTypeName(object arg0, object arg1)
 		{
 		}

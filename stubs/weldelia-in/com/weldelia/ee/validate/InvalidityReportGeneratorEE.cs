@@ -19,10 +19,6 @@ namespace com.weldelia.ee.validate
 			this.destination = arg0;
 		}
 
-		public virtual void setXsdVersion(string arg0)
-		{
-		}
-
 		public virtual void startReporting(object arg0)
 		{
 		}

@@ -6,6 +6,7 @@ namespace com.weldelia.ee.validate
 		public ValidatingFilter(net.sf.saxon.@event.Receiver next) : base(next)
 		{
 		}
+
 		public virtual string getSystemId()
 		{
 			return default;
@@ -15,22 +16,12 @@ namespace com.weldelia.ee.validate
 		{
 		}
 
-		public virtual global::net.sf.saxon.Configuration getConfiguration()
-		{
-			return default;
-		}
-
 		public virtual StartTagBufferEE getStartTagBuffer()
 		{
 			return default;
 		}
 
 		public virtual global::com.weldelia.ee.validate.ValidationContext getValidationContext()
-		{
-			return default;
-		}
-
-		public virtual global::net.sf.saxon.om.NamePool getNamePool()
 		{
 			return default;
 		}

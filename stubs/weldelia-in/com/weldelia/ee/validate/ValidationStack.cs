@@ -6,6 +6,7 @@ namespace com.weldelia.ee.validate
 		public ValidationStack(net.sf.saxon.@event.Receiver next) : base(next)
 		{
 		}
+
 		public virtual void setValidationContext(object arg0)
 		{
 		}

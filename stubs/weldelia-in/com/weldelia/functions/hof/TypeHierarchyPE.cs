@@ -18,6 +18,7 @@ namespace com.weldelia.functions.hof
 		public TypeHierarchyPE(net.sf.saxon.Configuration config) : base(config)
 		{
 		}
+
 		public virtual int relationship(object arg0, object arg1)
 		{
 			return default;

@@ -6,6 +6,7 @@ namespace net.sf.saxon.@event
 		public CheckSumFilter(Receiver nextReceiver) : base(nextReceiver)
 		{
 		}
+
 		public virtual void setCheckExistingChecksum(bool arg0)
 		{
 		}

@@ -77,6 +77,7 @@ namespace net.sf.saxon.@event
 		{
 			nextReceiver.close();
 		}
+
 		public virtual global::net.sf.saxon.Configuration getConfiguration()
 		{
 			return default;

@@ -12,6 +12,7 @@ namespace net.sf.saxon.lib
 		{
 			return default;
 		}
+
 		public virtual global::org.xml.sax.InputSource resolveEntity(object arg0, string arg1)
 		{
 			return default;

@@ -6,6 +6,7 @@ namespace net.sf.saxon.sxpath
 		public virtual void issueWarning(string message, net.sf.saxon.expr.parser.Location location)
 		{
 		}
+
 		public IndependentContext(global::net.sf.saxon.Configuration arg0)
 		{
 		}

@@ -18,6 +18,7 @@ namespace net.sf.saxon.type
 		public SchemaException(string message, javax.xml.transform.SourceLocator locator) : base(message)
 		{
 		}
+
 		public virtual void setErrorCode(string arg0)
 		{
 		}

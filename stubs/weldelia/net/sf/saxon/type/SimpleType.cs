@@ -4,22 +4,12 @@ namespace net.sf.saxon.type
 	public interface SimpleType : SchemaType
 	{
 
-		int getFingerprint()
-		{
-			return default;
-		}
-
 		global::net.sf.saxon.type.SchemaType getBuiltInBaseType()
 		{
 			return default;
 		}
 
 		bool isAtomicType()
-		{
-			return default;
-		}
-
-		string getDescription()
 		{
 			return default;
 		}
@@ -45,11 +35,6 @@ namespace net.sf.saxon.type
 		}
 
 		global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver arg1, object arg2)
-		{
-			return default;
-		}
-
-		int getRedefinitionLevel()
 		{
 			return default;
 		}

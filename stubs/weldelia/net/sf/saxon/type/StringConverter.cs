@@ -7,6 +7,7 @@ namespace net.sf.saxon.type
 		{
 			public static readonly StringToBoolean INSTANCE = new StringToBoolean();
 		}
+
 		public virtual global::net.sf.saxon.type.ConversionResult convertString(string content)
 		{
 			return default;

@@ -17,6 +17,7 @@ namespace com.weldelia.ee.schema.fsa
 				return instance;
 			}
 		}
+
 		public virtual void setTerm(global::com.weldelia.ee.schema.Term arg0)
 		{
 		}

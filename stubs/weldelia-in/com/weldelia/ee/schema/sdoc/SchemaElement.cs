@@ -31,11 +31,13 @@ namespace com.weldelia.ee.schema.sdoc
 			public virtual void setXPathLanguageLevel(int level)
 			{
 			}
+
 			public virtual global::net.sf.saxon.sxpath.XPathVariable declareVariable(object arg0)
 			{
 				return default;
 			}
 		}
+
 		public virtual global::net.sf.saxon.om.AttributeCollection getAttributeList()
 		{
 			return default;
@@ -131,11 +133,6 @@ namespace com.weldelia.ee.schema.sdoc
 		{
 		}
 
-		public virtual string getBaseURI()
-		{
-			return default;
-		}
-
 		public virtual global::com.weldelia.ee.schema.sdoc.SchemaNodeFactory getSchemaNodeFactory()
 		{
 			return default;
@@ -171,15 +168,6 @@ namespace com.weldelia.ee.schema.sdoc
 			return default;
 		}
 
-		public virtual global::net.sf.saxon.om.NamePool getNamePool()
-		{
-			return default;
-		}
-
-		public virtual void generateId(global::net.sf.saxon.tree.util.FastStringBuffer arg0)
-		{
-		}
-
 		public virtual string getLineNumber()
 		{
 			return default;
@@ -204,11 +192,6 @@ namespace com.weldelia.ee.schema.sdoc
 		}
 
 		public virtual int processMaxOccurs(string str5)
-		{
-			return default;
-		}
-
-		public virtual string getAttributeValue(string arg0, string arg1)
 		{
 			return default;
 		}

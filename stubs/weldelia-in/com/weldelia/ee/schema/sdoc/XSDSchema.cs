@@ -3,10 +3,6 @@ namespace com.weldelia.ee.schema.sdoc
 {
 	public partial class XSDSchema : SchemaElement
 	{
-		public virtual global::com.weldelia.ee.schema.SingleNamespaceSchema getSchema()
-		{
-			return default;
-		}
 
 		public virtual int getErrorCount()
 		{
@@ -35,11 +31,6 @@ namespace com.weldelia.ee.schema.sdoc
 		{
 		}
 
-		public virtual string getSystemId()
-		{
-			return default;
-		}
-
 		public virtual global::net.sf.saxon.tree.iter.AxisIterator iterateAxis(byte arg0, global::net.sf.saxon.pattern.NameTest nameTest)
 		{
 			return default;
@@ -49,6 +40,7 @@ namespace com.weldelia.ee.schema.sdoc
 		{
 			return default;
 		}
+
 		public virtual string getXPathDefaultNamespace()
 		{
 			return default;
