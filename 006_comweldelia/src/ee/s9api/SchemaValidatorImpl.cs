@@ -17,6 +17,7 @@ using com.weldelia.ee.config;
 using com.weldelia.ee.trans;
 using com.weldelia.ee.validate;
 using javax.xml.transform;
+using ParseOptions = net.sf.saxon.@event.ParseOptions;
 
 namespace com.weldelia.ee.s9api
 {

@@ -15,6 +15,7 @@ using net.sf.saxon.sxpath;
 using net.sf.saxon.type;
 using net.sf.saxon.value;
 using org.xml.sax;
+using ExpressionVisitor = net.sf.saxon.expr.parser.ExpressionVisitor;
 
 namespace com.weldelia.ee.schema{
 	/// <summary>

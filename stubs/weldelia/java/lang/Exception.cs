@@ -14,5 +14,9 @@ namespace java.lang
 		public Exception(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
+
+		public Exception(global::System.Exception cause) : base(cause)
+		{
+		}
 	}
 }

@@ -6,5 +6,9 @@ namespace java.util
 		public IdentityHashMap() : base(16, global::System.Collections.Generic.ReferenceEqualityComparer.Instance)
 		{
 		}
+
+		public IdentityHashMap(int expectedMaxSize) : base(expectedMaxSize, global::System.Collections.Generic.ReferenceEqualityComparer.Instance)
+		{
+		}
 	}
 }

@@ -4,5 +4,9 @@ namespace javax.xml.transform
 	public interface ErrorListener
 	{
 		void warning(TransformerException exception);
+
+		void fatalError(TransformerException exception)
+		{
+		}
 	}
 }

@@ -4,5 +4,15 @@ namespace javax.xml.transform
 	public interface SourceLocator
 	{
 
+
+		string getSystemId()
+		{
+			return default;
+		}
+
+		int getLineNumber()
+		{
+			return default;
+		}
 	}
 }

@@ -10,5 +10,9 @@ namespace javax.xml.transform
 		public TransformerException(string message, global::System.Exception cause) : base(message, cause)
 		{
 		}
+
+		public TransformerException(System.Exception cause) : base(cause)
+		{
+		}
 	}
 }

@@ -4,5 +4,10 @@ namespace javax.xml.transform
 	public interface URIResolver
 	{
 
+
+		global::javax.xml.transform.Source resolve(string href, string baseURI)
+		{
+			return default;
+		}
 	}
 }

@@ -61,5 +61,56 @@ namespace net.sf.saxon
 		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
 		public virtual object getValidCharacterChecker() { return default; }
 		public virtual int getXsdVersion() { return default; }
+
+		public const int XML_SCHEMA = 50;
+
+		public virtual global::java.util.Collection getDeclaredSchemaParameters()
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.serialize.SerializationProperties obtainDefaultSerializationProperties()
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.@event.Receiver getDocumentValidator(global::net.sf.saxon.@event.Receiver arg0, object arg1, global::net.sf.saxon.@event.ParseOptions arg2, object arg3)
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.type.SchemaType getSchemaType(object arg0)
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.type.SchemaDeclaration getElementDeclaration(int arg0)
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.@event.PipelineConfiguration makePipelineConfiguration()
+		{
+			return default;
+		}
+
+		public static class LicenseFeature
+		{
+			public const int SCHEMA_VALIDATION = 1;
+		}
+
+		public virtual javax.xml.transform.ErrorListener getErrorListener()
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.lib.InvalidityReportGenerator createValidityReporter()
+		{
+			return default;
+		}
+
+		public virtual void sealNamespace(string pendingNamespace)
+		{
+		}
 	}
 }

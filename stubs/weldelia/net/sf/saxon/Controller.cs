@@ -71,5 +71,14 @@ namespace net.sf.saxon
 		{
 		}
 		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
+
+		public Controller(object arg0)
+		{
+		}
+
+		public virtual global::net.sf.saxon.expr.XPathContextMajor newXPathContext()
+		{
+			return default;
+		}
 	}
 }

@@ -11,5 +11,10 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
+
+		public static net.sf.saxon.om.Sequence makeSequenceExtent(java.util.List items)
+		{
+			return null;
+		}
 	}
 }

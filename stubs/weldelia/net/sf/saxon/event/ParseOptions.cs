@@ -22,5 +22,42 @@ namespace net.sf.saxon.@event
 		public virtual void setSchemaValidationMode(int mode)
 		{
 		}
+
+		public virtual void setCheckEntityReferences(bool arg0)
+		{
+		}
+
+		public virtual void setExpandAttributeDefaults(bool arg0)
+		{
+		}
+
+		public virtual void setSpaceStrippingRule(object arg0)
+		{
+		}
+
+		public virtual void setTopLevelType(global::net.sf.saxon.type.SchemaType arg0)
+		{
+		}
+
+		public virtual void setInvalidityHandler(global::net.sf.saxon.lib.InvalidityHandler arg0)
+		{
+		}
+
+		public virtual void setTopLevelElement(global::net.sf.saxon.om.StructuredQName arg0)
+		{
+		}
+
+		public virtual void setValidationParams(global::net.sf.saxon.type.ValidationParams arg0)
+		{
+		}
+
+		public virtual void setValidationStatisticsRecipient(object arg0)
+		{
+		}
+
+		public virtual bool isUseXsiSchemaLocation()
+		{
+			return default;
+		}
 	}
 }

@@ -15,9 +15,42 @@ namespace net.sf.saxon.@event
 			return config;
 		}
 
-		public virtual javax.xml.transform.ErrorListener getErrorListener()
+		private object errorListener;
+
+		public virtual net.sf.saxon.lib.UnfailingErrorListener getErrorListener()
 		{
-			return null;
+			return errorListener as net.sf.saxon.lib.UnfailingErrorListener;
+		}
+
+		public virtual void setUseXsiSchemaLocation(bool arg0)
+		{
+		}
+
+		public virtual void setHostLanguage(object arg0)
+		{
+		}
+
+		public virtual global::net.sf.saxon.@event.ParseOptions getParseOptions()
+		{
+			return default;
+		}
+
+		public PipelineConfiguration(global::net.sf.saxon.@event.PipelineConfiguration arg0)
+		{
+		}
+
+		public virtual void setErrorListener(object listener)
+		{
+			errorListener = listener;
+		}
+
+		public virtual global::net.sf.saxon.lib.SchemaURIResolver getSchemaURIResolver()
+		{
+			return default;
+		}
+
+		public PipelineConfiguration()
+		{
 		}
 	}
 }

@@ -15,5 +15,9 @@ namespace net.sf.saxon.@event
 		public virtual void send(javax.xml.transform.Source source, Receiver receiver, ParseOptions options)
 		{
 		}
+
+		public static void send(javax.xml.transform.Source source, Receiver receiver, object options)
+		{
+		}
 	}
 }

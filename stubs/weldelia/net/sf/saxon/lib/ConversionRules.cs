@@ -1,7 +1,7 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.lib.ConversionRules).
+// Stand-in: the engine (net.sf.saxon.lib.ConversionRules), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.lib
 {
-	public class ConversionRules : java.lang.Object
+	public partial class ConversionRules : java.lang.Object
 	{
 		public virtual global::net.sf.saxon.type.Converter getConverter(object p0, global::net.sf.saxon.type.AtomicType p1) { return default; }
 		public virtual global::net.sf.saxon.type.StringToDouble getStringToDoubleConverter() { return default; }

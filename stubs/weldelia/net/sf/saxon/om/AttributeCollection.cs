@@ -16,5 +16,10 @@ namespace net.sf.saxon.om
 		int getProperties(int index);
 
 		string getQName(int index);
+
+		string getValue(string arg0, string arg1)
+		{
+			return default;
+		}
 	}
 }

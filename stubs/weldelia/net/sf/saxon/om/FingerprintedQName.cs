@@ -35,5 +35,9 @@ namespace net.sf.saxon.om
 		}
 		public virtual int getFingerprint() { return default; }
 		public virtual object getDisplayName() { return default; }
+
+		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
+		{
+		}
 	}
 }

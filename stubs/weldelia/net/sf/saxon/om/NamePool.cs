@@ -7,5 +7,25 @@ namespace net.sf.saxon.om
 		{
 			return null;
 		}
+
+		public virtual int allocateFingerprint(object arg0, object arg1)
+		{
+			return default;
+		}
+
+		public virtual global::net.sf.saxon.om.StructuredQName getStructuredQName(int fingerprint)
+		{
+			return default;
+		}
+
+		public virtual int allocateClarkName(string text7)
+		{
+			return default;
+		}
+
+		public virtual int getFingerprint(string arg0, string arg1)
+		{
+			return default;
+		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (NodeInfo).
 namespace net.sf.saxon.om
 {
-	public interface NodeInfo : Item, javax.xml.transform.Source
+	public interface NodeInfo : Item, javax.xml.transform.Source, net.sf.saxon.expr.parser.Location
 	{
 		int getNodeKind();
 
@@ -25,5 +25,24 @@ namespace net.sf.saxon.om
 		void copy(net.sf.saxon.@event.Receiver @out, int whichNamespaces, bool copyAnnotations, int locationId);
 
 		void generateId(net.sf.saxon.tree.util.FastStringBuffer buffer);
+
+		string getAttributeValue(string arg0, string arg1)
+		{
+			return default;
+		}
+
+		string getLocalPart()
+		{
+			return default;
+		}
+
+		new string getSystemId()
+		{
+			return default;
+		}
+
+		void copy(net.sf.saxon.@event.Receiver @out, int copyOptions, net.sf.saxon.expr.parser.Location locationId)
+		{
+		}
 	}
 }

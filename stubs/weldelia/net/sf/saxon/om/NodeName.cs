@@ -12,5 +12,10 @@ namespace net.sf.saxon.om
 		bool isInNamespace(string ns);
 		public int getFingerprint() { return default; }
 		public string getDisplayName() { return default; }
+
+		int obtainFingerprint(object arg0)
+		{
+			return default;
+		}
 	}
 }

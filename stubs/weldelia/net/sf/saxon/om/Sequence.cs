@@ -6,5 +6,10 @@ namespace net.sf.saxon.om
 		Item head();
 
 		SequenceIterator iterate();
+
+		global::net.sf.saxon.om.GroundedValue materialize()
+		{
+			return default;
+		}
 	}
 }

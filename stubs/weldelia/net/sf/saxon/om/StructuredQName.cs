@@ -22,5 +22,30 @@ namespace net.sf.saxon.om
 		public StructuredQName(NamePool pool, int nameCode)
 		{
 		}
+
+		public static global::net.sf.saxon.om.StructuredQName fromLexicalQName(string content, bool arg1, bool arg2, global::net.sf.saxon.om.NamespaceResolver resolver)
+		{
+			return default;
+		}
+
+		public string getURI()
+		{
+			return default;
+		}
+
+		public string getLocalPart()
+		{
+			return default;
+		}
+
+		public string getEQName()
+		{
+			return default;
+		}
+
+		public bool hasURI(string arg0)
+		{
+			return default;
+		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AnyFunctionType).
 namespace net.sf.saxon.type
 {
-	public class AnyFunctionType : java.lang.Object, FunctionItemType
+	public class AnyFunctionType : java.lang.Object, FunctionItemType, ItemType
 	{
 		public static readonly net.sf.saxon.value.SequenceType SINGLE_FUNCTION = new net.sf.saxon.value.SequenceType();
 

@@ -5,5 +5,10 @@ namespace net.sf.saxon.type
 	{
 		public virtual int getPrimitiveType() { return default; }
 		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
+
+		bool isAtomicType()
+		{
+			return default;
+		}
 	}
 }

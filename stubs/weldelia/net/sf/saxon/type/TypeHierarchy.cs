@@ -22,5 +22,12 @@ namespace net.sf.saxon.type
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
+
+		protected internal net.sf.saxon.Configuration config;
+
+		public TypeHierarchy(net.sf.saxon.Configuration config)
+		{
+			this.config = config;
+		}
 	}
 }

@@ -1,8 +1,11 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Untyped).
+// Stand-in: the engine (net.sf.saxon.type.Untyped), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.type
 {
-	public class Untyped : java.lang.Object
+	public partial class Untyped : java.lang.Object, ComplexType
 	{
-		public static global::net.sf.saxon.type.SchemaType getInstance() { return default; }
+		public static global::net.sf.saxon.type.SchemaType getInstance()
+		{
+			return default;
+		}
 	}
 }

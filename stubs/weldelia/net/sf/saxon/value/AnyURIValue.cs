@@ -1,7 +1,14 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.AnyURIValue).
+// Stand-in: the engine (net.sf.saxon.value.AnyURIValue), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.value
 {
-	public class AnyURIValue : java.lang.Object
+	public partial class AnyURIValue : StringValue
 	{
+		public AnyURIValue(object arg0)
+		{
+		}
+
+		public static void lfb()
+		{
+		}
 	}
 }

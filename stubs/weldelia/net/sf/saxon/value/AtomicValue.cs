@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon), plain, written from the callers in com.weldelia (AtomicValue).
 namespace net.sf.saxon.value
 {
-	public abstract class AtomicValue : java.lang.Object, net.sf.saxon.om.Item
+	public abstract class AtomicValue : java.lang.Object, net.sf.saxon.om.Item, net.sf.saxon.om.AtomicSequence, net.sf.saxon.type.ConversionResult
 	{
 		public virtual java.lang.CharSequence getStringValueCS()
 		{
@@ -31,6 +31,11 @@ namespace net.sf.saxon.value
 		public virtual object getXPathComparable(bool ordered, net.sf.saxon.sort.StringCollator collator, net.sf.saxon.expr.XPathContext context)
 		{
 			return null;
+		}
+
+		public virtual global::net.sf.saxon.type.BuiltInAtomicType getPrimitiveType()
+		{
+			return default;
 		}
 	}
 }

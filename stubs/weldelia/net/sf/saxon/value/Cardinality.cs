@@ -15,5 +15,11 @@ namespace net.sf.saxon.value
 		public static bool allowsZero(int p0) { return default; }
 		public static bool allowsZero(object p0) { return default; }
 		public static bool allowsMany(int p0) { return default; }
+
+		public static int multiply(int gcard, object arg1)
+		{
+			return default;
+		}
+
 	}
 }

@@ -6,5 +6,10 @@ namespace net.sf.saxon.value
 		public DateTimeValue(java.util.Calendar calendar, bool tzSpecified)
 		{
 		}
+
+		public static global::net.sf.saxon.value.DateTimeValue getCurrentDateTime(object arg0)
+		{
+			return default;
+		}
 	}
 }

@@ -1,7 +1,10 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.Int64Value).
+// Stand-in: the engine (net.sf.saxon.value.Int64Value), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.value
 {
-	public class Int64Value : java.lang.Object
+	public partial class Int64Value : AtomicValue
 	{
+		public Int64Value(int arg0, global::net.sf.saxon.type.BuiltInAtomicType type, bool arg2)
+		{
+		}
 	}
 }

@@ -16,5 +16,14 @@ namespace net.sf.saxon.value
 		public StringValue() { }
 		public static object lkk;
 		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
+
+		public StringValue(global::java.lang.CharSequence arg0, object arg1)
+		{
+		}
+
+		public static void lko()
+		{
+		}
+
 	}
 }

@@ -7,5 +7,13 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+
+		public virtual void setTopLevelPackage(global::net.sf.saxon.expr.PackageData topLevelPackage)
+		{
+		}
+
+		public virtual void setSchemaAware(bool arg0)
+		{
+		}
 	}
 }

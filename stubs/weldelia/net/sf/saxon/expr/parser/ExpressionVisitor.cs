@@ -44,5 +44,10 @@ namespace net.sf.saxon.expr.parser
 		{
 			return null;
 		}
+
+		public static global::net.sf.saxon.expr.parser.ExpressionVisitor make(global::net.sf.saxon.sxpath.IndependentContext expressionVisitor)
+		{
+			return default;
+		}
 	}
 }

@@ -54,5 +54,9 @@ namespace net.sf.saxon.tree.util
 		{
 			return (int)attributes[index][4];
 		}
+
+		public virtual void clear()
+		{
+		}
 	}
 }

@@ -7,5 +7,10 @@ namespace net.sf.saxon.tree.util
 		{
 			return null;
 		}
+
+		public static string getNumberSimple(global::net.sf.saxon.tree.linked.ElementImpl arg0, object arg1)
+		{
+			return default;
+		}
 	}
 }

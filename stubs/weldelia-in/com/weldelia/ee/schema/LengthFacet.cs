@@ -1,0 +1,15 @@
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.LengthFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
+namespace com.weldelia.ee.schema
+{
+	public partial class LengthFacet : FacetStandIn
+	{
+		public override string getName()
+		{
+			return "length";
+		}
+
+		public virtual void setNumericValue(int arg0)
+		{
+		}
+	}
+}

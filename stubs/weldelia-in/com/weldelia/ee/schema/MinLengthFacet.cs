@@ -1,0 +1,11 @@
+// Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.MinLengthFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
+namespace com.weldelia.ee.schema
+{
+	public partial class MinLengthFacet : FacetStandIn
+	{
+		public override string getName()
+		{
+			return "minLength";
+		}
+	}
+}
