@@ -18,5 +18,21 @@ namespace java.util
 		void clear();
 
 		object[] toArray();
+
+		/// <summary>The elements in an array of the run-time type of <paramref name="a"/>, as Java's toArray(T[]).</summary>
+		object[] toArray(object[] a)
+		{
+			object[] items = toArray();
+			if (a.Length < items.Length)
+			{
+				a = (object[])global::System.Array.CreateInstance(a.GetType().GetElementType(), items.Length);
+			}
+			global::System.Array.Copy(items, a, items.Length);
+			if (a.Length > items.Length)
+			{
+				a[items.Length] = null;
+			}
+			return a;
+		}
 	}
 }

@@ -16,6 +16,8 @@ namespace com.weldelia.ee.bytecode.simtype
 	{
 		internal static bool assertionsDisabled;
 
+		private UserAtomicType type;
+
 		static AtomicTypeValidatorCompiler()
 		{
 			assertionsDisabled = !ClassLiteral<AtomicTypeValidatorCompiler>.Value.desiredAssertionStatus();

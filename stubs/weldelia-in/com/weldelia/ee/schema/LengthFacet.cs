@@ -1,7 +1,7 @@
 // Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.LengthFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
 namespace com.weldelia.ee.schema
 {
-	public partial class LengthFacet : FacetStandIn
+	public partial class LengthFacet : LengthRangeFacet
 	{
 		public override string getName()
 		{

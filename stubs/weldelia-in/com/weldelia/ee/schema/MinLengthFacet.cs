@@ -1,7 +1,7 @@
 // Stand-in: the missing com.weldelia core (com.weldelia.ee.schema.MinLengthFacet), plain: a facet that keeps its value and accepts every value (FacetStandIn).
 namespace com.weldelia.ee.schema
 {
-	public partial class MinLengthFacet : FacetStandIn
+	public partial class MinLengthFacet : LengthRangeFacet
 	{
 		public override string getName()
 		{

@@ -31,5 +31,10 @@ namespace com.weldelia.ee.schema
 		public virtual void compile(object arg0)
 		{
 		}
+
+		public virtual net.sf.saxon.regex.RegularExpression getRegularExpression()
+		{
+			return null;
+		}
 	}
 }

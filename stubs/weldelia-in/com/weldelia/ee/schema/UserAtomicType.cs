@@ -23,5 +23,25 @@ namespace com.weldelia.ee.schema
 		public virtual void mergeEnumerationFacets(global::com.weldelia.ee.schema.SchemaCompiler schemaCompiler)
 		{
 		}
+
+		public virtual bool isCompilable()
+		{
+			return default;
+		}
+
+		public virtual net.sf.saxon.type.SchemaType getBuiltInBaseType()
+		{
+			return null;
+		}
+
+		public virtual int getWhitespaceAction()
+		{
+			return default;
+		}
+
+		public virtual global::java.util.List getExtendedFacetList()
+		{
+			return new global::java.util.ArrayList();
+		}
 	}
 }

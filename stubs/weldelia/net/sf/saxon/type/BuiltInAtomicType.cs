@@ -46,5 +46,11 @@ namespace net.sf.saxon.type
 		}
 
 		public static readonly BuiltInAtomicType NOTATION;
+		public static BuiltInAtomicType stringType;
+
+		public virtual int getFingerprint()
+		{
+			return default;
+		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in: the engine (net.sf.saxon.type.StringConverter), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.type
 {
-	public abstract partial class StringConverter : java.lang.Object
+	public abstract partial class StringConverter : Converter
 	{
 		public partial class StringToBoolean : StringConverter
 		{
