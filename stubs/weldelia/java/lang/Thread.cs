@@ -24,10 +24,5 @@ namespace java.lang
 		{
 			interrupted = true;
 		}
-
-		public bool isInterrupted()
-		{
-			return interrupted;
-		}
 	}
 }

@@ -3,8 +3,6 @@ namespace java.util.concurrent
 {
 	public sealed partial class TimeUnit : java.lang.Enum
 	{
-		public static readonly TimeUnit MILLISECONDS = new TimeUnit(1L);
-		public static readonly TimeUnit SECONDS = new TimeUnit(1000L);
 		public static readonly TimeUnit HOURS = new TimeUnit(3600L * 1000L);
 		private readonly long millis;
 
