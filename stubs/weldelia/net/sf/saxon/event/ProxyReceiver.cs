@@ -17,11 +17,6 @@ namespace net.sf.saxon.@event
 			this.pipelineConfiguration = nextReceiver.getPipelineConfiguration();
 		}
 
-		public virtual Receiver getNextReceiver()
-		{
-			return nextReceiver;
-		}
-
 		public virtual void setPipelineConfiguration(PipelineConfiguration pipe)
 		{
 			pipelineConfiguration = pipe;
