@@ -1,3 +1,4 @@
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using ikvm.@internal;
 using IKVM.Attributes;
@@ -5,7 +6,6 @@ using IKVM.Runtime;
 using java.io;
 using java.lang;
 using java.util;
-using java.util.regex;
 using com.weldelia.ee.bytecode;
 using com.weldelia.ee.bytecode.util;
 using org.objectweb.asm;

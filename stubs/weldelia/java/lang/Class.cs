@@ -118,6 +118,20 @@ namespace java.lang
 				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
 			}
 			return obj;
+		public bool isPrimitive()
+		{
+			return type.IsPrimitive;
+		}
+
+		public bool isAssignableFrom(Class other)
+		{
+			return other != null && type.IsAssignableFrom(other.type);
+		}
+
+		/// <summary>C# code in com.weldelia passes typeof(T) where the Java code had a class literal.</summary>
+		public static implicit operator Class(global::System.Type type)
+		{
+			return type == null ? null : of(type);
 		}
 	}
 }

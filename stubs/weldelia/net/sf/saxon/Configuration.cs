@@ -119,5 +119,8 @@ namespace net.sf.saxon
 		public virtual void sealNamespace(string pendingNamespace)
 		{
 		}
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 	}
 }

@@ -79,5 +79,6 @@ namespace net.sf.saxon
 		{
 			return default;
 		}
+		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 	}
 }

@@ -53,5 +53,6 @@ namespace net.sf.saxon.@event
 		void @namespace(global::net.sf.saxon.om.NamespaceBinding arg0, int arg1)
 		{
 		}
+		public virtual void append(global::net.sf.saxon.om.Item p0, global::net.sf.saxon.expr.parser.Location p1, int p2) { }
 	}
 }

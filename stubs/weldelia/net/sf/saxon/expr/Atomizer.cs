@@ -11,5 +11,8 @@ namespace net.sf.saxon.expr
 		public static void zn()
 		{
 		}
+		public virtual object getCardinality() { return default; }
+		public virtual global::net.sf.saxon.expr.Expression getBaseExpression() { return default; }
+		public virtual bool isUntyped() { return default; }
 	}
 }

@@ -12,5 +12,8 @@ namespace net.sf.saxon.expr
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.expr.parser.Location getLocation() { return default; }
+		public virtual bool isContextPossiblyUndefined() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getContextItemType() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class ContextItemExpression : Expression
 	{
-
+		public virtual bool isContextPossiblyUndefined() { return default; }
 	}
 }

@@ -20,5 +20,6 @@ namespace net.sf.saxon.expr
 		{
 			return false;
 		}
+		public static bool hasEffectiveBooleanValue(global::net.sf.saxon.expr.Expression p0, bool p1) { return default; }
 	}
 }

@@ -17,5 +17,12 @@ namespace net.sf.saxon.expr
 		{
 			return null;
 		}
+		public virtual int getArity() { return default; }
+		public virtual global::net.sf.saxon.expr.Evaluator[] getArgumentEvaluators() { return default; }
+		public virtual void allocateArgumentEvaluators() { }
+		public virtual global::net.sf.saxon.expr.Expression getArg(int p0) { return default; }
+		public virtual bool isRecursiveTailCall() { return default; }
+		public virtual int getBindingSlot() { return default; }
+		public virtual object getDisplayName() { return default; }
 	}
 }

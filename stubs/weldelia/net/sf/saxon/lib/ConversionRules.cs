@@ -3,5 +3,12 @@ namespace net.sf.saxon.lib
 {
 	public partial class ConversionRules : java.lang.Object
 	{
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.lib.ConversionRules).
+namespace net.sf.saxon.lib
+{
+	public class ConversionRules : java.lang.Object
+	{
+		public virtual global::net.sf.saxon.type.Converter getConverter(object p0, global::net.sf.saxon.type.AtomicType p1) { return default; }
+		public virtual global::net.sf.saxon.type.StringToDouble getStringToDoubleConverter() { return default; }
 	}
 }

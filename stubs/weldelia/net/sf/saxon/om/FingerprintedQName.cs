@@ -37,5 +37,7 @@ namespace net.sf.saxon.om
 		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
 		{
 		}
+		public virtual int getFingerprint() { return default; }
+		public virtual object getDisplayName() { return default; }
 	}
 }

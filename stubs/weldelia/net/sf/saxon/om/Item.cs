@@ -2,6 +2,7 @@
 namespace net.sf.saxon.om
 {
 	public interface Item : GroundedValue
+	public interface Item : Sequence, GroundedValue
 	{
 		java.lang.CharSequence getStringValueCS();
 

@@ -15,5 +15,7 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
+		public int getFingerprint() { return default; }
+		public string getDisplayName() { return default; }
 	}
 }

@@ -12,5 +12,6 @@ namespace net.sf.saxon.om
 		void forEachOrFail(object arg0)
 		{
 		}
+		public void forEachOrFail(object p0) { }
 	}
 }

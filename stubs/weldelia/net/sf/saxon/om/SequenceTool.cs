@@ -7,5 +7,6 @@ namespace net.sf.saxon.om
 		{
 			return null;
 		}
+		public static global::net.sf.saxon.om.Item asItem(object p0) { return default; }
 	}
 }

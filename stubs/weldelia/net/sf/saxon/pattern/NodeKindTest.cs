@@ -5,5 +5,10 @@ namespace net.sf.saxon.pattern
 	{
 		public static readonly NodeKindTest ELEMENT = new NodeKindTest();
 		public static readonly NodeKindTest DOCUMENT = new NodeKindTest();
+		public static global::net.sf.saxon.pattern.NodeKindTest ATTRIBUTE;
+		public static global::net.sf.saxon.pattern.NodeKindTest TEXT;
+		public static global::net.sf.saxon.pattern.NodeKindTest COMMENT;
+		public static global::net.sf.saxon.pattern.NodeKindTest PROCESSING_INSTRUCTION;
+		public static global::net.sf.saxon.pattern.NodeKindTest NAMESPACE;
 	}
 }

@@ -18,5 +18,6 @@ namespace net.sf.saxon.pattern
 		{
 			return default;
 		}
+		public virtual int getPrimitiveType() { return default; }
 	}
 }

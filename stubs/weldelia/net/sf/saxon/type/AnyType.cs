@@ -7,5 +7,11 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.AnyType).
+namespace net.sf.saxon.type
+{
+	public class AnyType : java.lang.Object
+	{
+		public static global::net.sf.saxon.type.SchemaType getInstance() { return default; }
 	}
 }

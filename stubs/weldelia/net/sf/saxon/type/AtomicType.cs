@@ -13,5 +13,6 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
+		public int getFingerprint() { return default; }
 	}
 }

@@ -6,6 +6,20 @@ namespace net.sf.saxon.type
 		public static global::net.sf.saxon.om.AtomicSequence convert(global::net.sf.saxon.value.AtomicValue arg0, global::net.sf.saxon.type.AtomicType arg1, global::net.sf.saxon.lib.ConversionRules conversionRules)
 		{
 			return default;
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Converter).
+namespace net.sf.saxon.type
+{
+	public class Converter : java.lang.Object
+	{
+		public virtual bool isAlwaysSuccessful() { return default; }
+		public class FloatToInteger : global::net.sf.saxon.type.Converter
+		{
+			public static global::net.sf.saxon.type.Converter.FloatToInteger kxy;
+		}
+
+		public class ToStringConverter : global::net.sf.saxon.type.Converter
+		{
+			public static global::net.sf.saxon.type.Converter.ToStringConverter INSTANCE;
 		}
 	}
 }

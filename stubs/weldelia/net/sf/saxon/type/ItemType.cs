@@ -9,5 +9,7 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
+		public virtual int getPrimitiveType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
 	}
 }

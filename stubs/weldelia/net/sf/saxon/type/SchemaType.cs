@@ -38,5 +38,7 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
+		public bool isSimpleType() { return default; }
+		public bool isNamespaceSensitive() { return default; }
 	}
 }

@@ -38,5 +38,6 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
+		public bool isNamespaceSensitive() { return default; }
 	}
 }

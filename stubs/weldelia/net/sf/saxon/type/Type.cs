@@ -17,5 +17,6 @@ namespace net.sf.saxon.type
 		{
 			return null;
 		}
+		public static bool isSubType(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 	}
 }

@@ -9,5 +9,7 @@ namespace net.sf.saxon.value
 		}
 
 		public static readonly BooleanValue TRUE = new BooleanValue();
+		public virtual bool getBooleanValue() { return default; }
+		public static global::net.sf.saxon.value.BooleanValue TRUE;
 	}
 }

@@ -27,5 +27,8 @@ namespace net.sf.saxon.value
 		{
 			return default;
 		}
+		public static bool allowsZero(int p0) { return default; }
+		public static bool allowsZero(object p0) { return default; }
+		public static bool allowsMany(int p0) { return default; }
 	}
 }

@@ -25,5 +25,8 @@ namespace net.sf.saxon.value
 		public StringValue()
 		{
 		}
+		public StringValue() { }
+		public static object lkk;
+		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
 	}
 }

@@ -11,5 +11,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.expr.Operand[] getOperanda() { return default; }
 	}
 }

@@ -7,5 +7,6 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual object getDeclaringComponent() { return default; }
 	}
 }

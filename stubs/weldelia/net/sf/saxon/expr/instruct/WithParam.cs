@@ -33,5 +33,9 @@ namespace net.sf.saxon.expr.instruct
 		{
 			return null;
 		}
+		public virtual global::net.sf.saxon.expr.Expression getSelectExpression() { return default; }
+		public virtual int getEvaluationMode() { return default; }
+		public virtual bool isTypeChecked() { return default; }
+		public virtual int getSlotNumber() { return default; }
 	}
 }

@@ -8,5 +8,11 @@ namespace net.sf.saxon.expr.parser
 		public ExplicitLocation(string arg0, int arg1, int arg2)
 		{
 		}
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExplicitLocation).
+namespace net.sf.saxon.expr.parser
+{
+	public class ExplicitLocation : java.lang.Object
+	{
+		public static global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
 	}
 }

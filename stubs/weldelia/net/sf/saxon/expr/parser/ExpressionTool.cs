@@ -17,5 +17,6 @@ namespace net.sf.saxon.expr.parser
 		{
 			return nextFree;
 		}
+		public static bool effectiveBooleanValue(global::net.sf.saxon.om.SequenceIterator p0) { return default; }
 	}
 }

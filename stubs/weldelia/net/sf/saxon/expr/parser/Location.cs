@@ -8,5 +8,9 @@ namespace net.sf.saxon.expr.parser
 		{
 			return default;
 		}
+	public interface Location : javax.xml.transform.SourceLocator
+	{
+		public string getSystemId() { return default; }
+		public int getLineNumber() { return default; }
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr.sort
 {
 	public interface AtomicComparer
 	{
-
+		public virtual object getCollator() { return default; }
 	}
 }
