@@ -1,11 +1,3 @@
-// Stand-in: IKVM runtime helper as used by the IKVM-compiled Java code of com.weldelia.
-namespace ikvm.runtime
-{
-	public static partial class Util
-	{
-		public static java.lang.Class getClassFromObject(object o)
-		{
-			return java.lang.Class.of(o.GetType());
 // Stand-in: IKVM runtime helper (ikvm.runtime.Util) as used by the IKVM-compiled Java code of com.weldelia: the java.lang.Class of a .NET type handle.
 namespace ikvm.runtime
 {
@@ -14,6 +6,11 @@ namespace ikvm.runtime
 		public static java.lang.Class getClassFromTypeHandle(System.RuntimeTypeHandle handle)
 		{
 			return java.lang.Class.of(System.Type.GetTypeFromHandle(handle));
+		}
+
+		public static java.lang.Class getClassFromObject(object o)
+		{
+			return java.lang.Class.of(o.GetType());
 		}
 	}
 }

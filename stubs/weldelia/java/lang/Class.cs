@@ -106,18 +106,6 @@ namespace java.lang
 			return false;
 		}
 
-		public static Class forName(string name, ikvm.@internal.CallerID callerId)
-		{
-			return forName(name);
-		}
-
-		public object cast(object obj)
-		{
-			if (obj != null && !type.IsInstanceOfType(obj))
-			{
-				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
-			}
-			return obj;
 		public bool isPrimitive()
 		{
 			return type.IsPrimitive;
@@ -132,6 +120,20 @@ namespace java.lang
 		public static implicit operator Class(global::System.Type type)
 		{
 			return type == null ? null : of(type);
+		}
+
+		public static Class forName(string name, ikvm.@internal.CallerID callerId)
+		{
+			return forName(name);
+		}
+
+		public object cast(object obj)
+		{
+			if (obj != null && !type.IsInstanceOfType(obj))
+			{
+				throw new ClassCastException("Cannot cast " + obj.GetType().FullName + " to " + type.FullName);
+			}
+			return obj;
 		}
 	}
 }

@@ -58,6 +58,9 @@ namespace net.sf.saxon
 		{
 			return false;
 		}
+		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
+		public virtual object getValidCharacterChecker() { return default; }
+		public virtual int getXsdVersion() { return default; }
 
 		public const int XML_SCHEMA = 50;
 
@@ -86,11 +89,6 @@ namespace net.sf.saxon
 			return default;
 		}
 
-		public virtual int getXsdVersion()
-		{
-			return default;
-		}
-
 		public virtual global::net.sf.saxon.@event.PipelineConfiguration makePipelineConfiguration()
 		{
 			return default;
@@ -99,11 +97,6 @@ namespace net.sf.saxon
 		public static class LicenseFeature
 		{
 			public const int SCHEMA_VALIDATION = 1;
-		}
-
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules()
-		{
-			return default;
 		}
 
 		public virtual javax.xml.transform.ErrorListener getErrorListener()
@@ -119,8 +112,5 @@ namespace net.sf.saxon
 		public virtual void sealNamespace(string pendingNamespace)
 		{
 		}
-		public virtual global::net.sf.saxon.lib.ConversionRules getConversionRules() { return default; }
-		public virtual object getValidCharacterChecker() { return default; }
-		public virtual int getXsdVersion() { return default; }
 	}
 }

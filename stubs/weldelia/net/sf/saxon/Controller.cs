@@ -70,6 +70,7 @@ namespace net.sf.saxon
 		public virtual void setErrorListener(javax.xml.transform.ErrorListener listener)
 		{
 		}
+		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 
 		public Controller(object arg0)
 		{
@@ -79,6 +80,5 @@ namespace net.sf.saxon
 		{
 			return default;
 		}
-		public virtual global::net.sf.saxon.@event.SequenceOutputter allocateSequenceOutputter(int p0) { return default; }
 	}
 }

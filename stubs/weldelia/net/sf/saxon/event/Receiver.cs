@@ -12,6 +12,7 @@ namespace net.sf.saxon.@event
 		void close();
 
 		void setPipelineConfiguration(PipelineConfiguration pipe);
+		public virtual void append(global::net.sf.saxon.om.Item p0, global::net.sf.saxon.expr.parser.Location p1, int p2) { }
 
 		PipelineConfiguration getPipelineConfiguration()
 		{
@@ -53,6 +54,5 @@ namespace net.sf.saxon.@event
 		void @namespace(global::net.sf.saxon.om.NamespaceBinding arg0, int arg1)
 		{
 		}
-		public virtual void append(global::net.sf.saxon.om.Item p0, global::net.sf.saxon.expr.parser.Location p1, int p2) { }
 	}
 }

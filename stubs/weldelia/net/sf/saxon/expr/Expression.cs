@@ -186,16 +186,6 @@ namespace net.sf.saxon.expr
 		}
 
 		protected internal int locationId;
-
-		public virtual global::net.sf.saxon.type.ItemType getItemType()
-		{
-			return default;
-		}
-
-		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ContextItemStaticInfo contextInfo)
-		{
-			return this;
-		}
 		public virtual global::net.sf.saxon.expr.Expression getInterpretedExpression() { return default; }
 		public virtual string getExpressionName() { return default; }
 		public virtual global::net.sf.saxon.type.ItemType getItemType() { return default; }
@@ -221,5 +211,10 @@ namespace net.sf.saxon.expr
 		public virtual object getRetainedStaticContext() { return default; }
 		public virtual global::net.sf.saxon.value.IntegerValue[] getIntegerBounds() { return default; }
 		public virtual bool hasSpecialProperty(int p0) { return default; }
+
+		public virtual Expression typeCheck(net.sf.saxon.expr.parser.ExpressionVisitor visitor, net.sf.saxon.expr.parser.ContextItemStaticInfo contextInfo)
+		{
+			return this;
+		}
 	}
 }

@@ -3,6 +3,6 @@ namespace net.sf.saxon.expr
 {
 	public class KeyManager : java.lang.Object
 	{
-		public virtual global::net.sf.saxon.om.SequenceIterator selectByKey(global::net.sf.saxon.expr.KeyDefinitionSet p0, global::net.sf.saxon.expr.TreeInfo p1, global::net.sf.saxon.value.AtomicValue p2, global::net.sf.saxon.expr.XPathContext p3) { return default; }
+		public virtual global::net.sf.saxon.om.SequenceIterator selectByKey(global::net.sf.saxon.expr.KeyDefinitionSet p0, global::net.sf.saxon.om.TreeInfo p1, global::net.sf.saxon.value.AtomicValue p2, global::net.sf.saxon.expr.XPathContext p3) { return default; }
 	}
 }

@@ -1,8 +1,10 @@
-// Stand-in: the engine (net.sf.saxon.expr.PackageData), plain, with only what the com.weldelia code calls.
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.PackageData).
 namespace net.sf.saxon.expr
 {
-	public partial class PackageData : java.lang.Object
+	public class PackageData : java.lang.Object
 	{
+		public virtual int getHostLanguage() { return default; }
+
 		public PackageData(global::net.sf.saxon.Configuration config)
 		{
 		}
@@ -14,11 +16,5 @@ namespace net.sf.saxon.expr
 		public virtual void setSchemaAware(bool arg0)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.PackageData).
-namespace net.sf.saxon.expr
-{
-	public class PackageData : java.lang.Object
-	{
-		public virtual int getHostLanguage() { return default; }
 	}
 }

@@ -21,10 +21,5 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.AtomicSequence).
-namespace net.sf.saxon.om
-{
-	public class AtomicSequence : java.lang.Object
-	{
 	}
 }

@@ -33,11 +33,11 @@ namespace net.sf.saxon.om
 		{
 			return uri == ns;
 		}
+		public virtual int getFingerprint() { return default; }
+		public virtual object getDisplayName() { return default; }
 
 		public FingerprintedQName(string arg0, object arg1, string arg2, int arg3)
 		{
 		}
-		public virtual int getFingerprint() { return default; }
-		public virtual object getDisplayName() { return default; }
 	}
 }

@@ -12,10 +12,5 @@ namespace net.sf.saxon.om
 		{
 			return default;
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.NameChecker).
-namespace net.sf.saxon.om
-{
-	public class NameChecker : java.lang.Object
-	{
 	}
 }

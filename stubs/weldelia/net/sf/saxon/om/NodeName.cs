@@ -10,12 +10,12 @@ namespace net.sf.saxon.om
 		string getLocalPart();
 
 		bool isInNamespace(string ns);
+		public int getFingerprint() { return default; }
+		public string getDisplayName() { return default; }
 
 		int obtainFingerprint(object arg0)
 		{
 			return default;
 		}
-		public int getFingerprint() { return default; }
-		public string getDisplayName() { return default; }
 	}
 }

@@ -14,10 +14,5 @@ namespace net.sf.saxon.om
 		public QNameException(string message, System.Exception cause) : base(message, cause)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.QNameException).
-namespace net.sf.saxon.om
-{
-	public class QNameException : java.lang.Object
-	{
 	}
 }

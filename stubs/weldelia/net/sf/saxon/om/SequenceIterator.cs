@@ -8,10 +8,6 @@ namespace net.sf.saxon.om
 		void close();
 
 		SequenceIterator getAnother();
-
-		void forEachOrFail(object arg0)
-		{
-		}
 		public void forEachOrFail(object p0) { }
 	}
 }

@@ -3,6 +3,7 @@ namespace net.sf.saxon.pattern
 {
 	public abstract class NodeTest : java.lang.Object, net.sf.saxon.type.ItemType
 	{
+		public virtual int getPrimitiveType() { return default; }
 
 		public virtual global::net.sf.saxon.type.SchemaType getContentType()
 		{
@@ -18,6 +19,5 @@ namespace net.sf.saxon.pattern
 		{
 			return default;
 		}
-		public virtual int getPrimitiveType() { return default; }
 	}
 }

@@ -3,6 +3,7 @@ namespace net.sf.saxon.type
 {
 	public interface AtomicType : SimpleType, ItemType
 	{
+		public int getFingerprint() { return default; }
 
 		int getPrimitiveType()
 		{
@@ -13,6 +14,5 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
-		public int getFingerprint() { return default; }
 	}
 }

@@ -4,38 +4,6 @@ namespace net.sf.saxon.type
 	public class BuiltInAtomicType : java.lang.Object, AtomicType, PlainType
 	{
 		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
-
-		public static readonly global::net.sf.saxon.type.SimpleType ANY_URI;
-
-		public static readonly global::net.sf.saxon.type.SimpleType QNAME;
-
-		public static readonly global::net.sf.saxon.type.SimpleType BOOLEAN;
-
-		public static readonly global::net.sf.saxon.type.AtomicType kwd;
-
-		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvq;
-
-		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvr;
-
-		public static readonly BuiltInAtomicType kuo;
-
-		public virtual string getName()
-		{
-			return default;
-		}
-
-		public static readonly global::net.sf.saxon.type.BuiltInAtomicType NCNAME;
-
-		public static readonly global::net.sf.saxon.type.SimpleType STRING;
-
-		public static readonly global::net.sf.saxon.type.SimpleType NORMALIZED_STRING;
-
-		public virtual global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver namespaceResolver, global::net.sf.saxon.lib.ConversionRules rules)
-		{
-			return default;
-		}
-
-		public static readonly BuiltInAtomicType NOTATION;
 		public static object kuo;
 		public static global::net.sf.saxon.type.BuiltInAtomicType DOUBLE;
 		public static global::net.sf.saxon.type.BuiltInAtomicType FLOAT;
@@ -51,6 +19,32 @@ namespace net.sf.saxon.type
 		public static object kvi;
 		public static object kvh;
 		public static object kvd;
-		public virtual global::net.sf.saxon.om.StringConverter getStringConverter(object p0) { return default; }
+		public virtual global::net.sf.saxon.type.StringConverter getStringConverter(object p0) { return default; }
+
+		public static readonly global::net.sf.saxon.type.SimpleType ANY_URI;
+
+		public static readonly global::net.sf.saxon.type.SimpleType QNAME;
+
+		public static readonly global::net.sf.saxon.type.AtomicType kwd;
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvq;
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType kvr;
+
+		public virtual string getName()
+		{
+			return default;
+		}
+
+		public static readonly global::net.sf.saxon.type.BuiltInAtomicType NCNAME;
+
+		public static readonly global::net.sf.saxon.type.SimpleType NORMALIZED_STRING;
+
+		public virtual global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver namespaceResolver, global::net.sf.saxon.lib.ConversionRules rules)
+		{
+			return default;
+		}
+
+		public static readonly BuiltInAtomicType NOTATION;
 	}
 }

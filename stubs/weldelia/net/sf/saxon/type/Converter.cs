@@ -1,11 +1,3 @@
-// Stand-in: the engine (net.sf.saxon.type.Converter), plain, with only what the com.weldelia code calls.
-namespace net.sf.saxon.type
-{
-	public partial class Converter : java.lang.Object
-	{
-		public static global::net.sf.saxon.om.AtomicSequence convert(global::net.sf.saxon.value.AtomicValue arg0, global::net.sf.saxon.type.AtomicType arg1, global::net.sf.saxon.lib.ConversionRules conversionRules)
-		{
-			return default;
 // Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Converter).
 namespace net.sf.saxon.type
 {
@@ -20,6 +12,11 @@ namespace net.sf.saxon.type
 		public class ToStringConverter : global::net.sf.saxon.type.Converter
 		{
 			public static global::net.sf.saxon.type.Converter.ToStringConverter INSTANCE;
+		}
+
+		public static global::net.sf.saxon.om.AtomicSequence convert(global::net.sf.saxon.value.AtomicValue arg0, global::net.sf.saxon.type.AtomicType arg1, global::net.sf.saxon.lib.ConversionRules conversionRules)
+		{
+			return default;
 		}
 	}
 }

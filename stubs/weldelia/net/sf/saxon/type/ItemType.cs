@@ -3,13 +3,12 @@ namespace net.sf.saxon.type
 {
 	public interface ItemType
 	{
-
+		public virtual int getPrimitiveType() { return default; }
+		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
 
 		bool isAtomicType()
 		{
 			return default;
 		}
-		public virtual int getPrimitiveType() { return default; }
-		public virtual global::net.sf.saxon.type.ItemType getPrimitiveItemType() { return default; }
 	}
 }

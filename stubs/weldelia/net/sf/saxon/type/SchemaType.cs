@@ -3,6 +3,8 @@ namespace net.sf.saxon.type
 {
 	public interface SchemaType : SchemaComponent
 	{
+		public bool isSimpleType() { return default; }
+		public bool isNamespaceSensitive() { return default; }
 
 		global::net.sf.saxon.om.StructuredQName getStructuredQName()
 		{
@@ -24,11 +26,6 @@ namespace net.sf.saxon.type
 			return default;
 		}
 
-		bool isSimpleType()
-		{
-			return default;
-		}
-
 		string getName()
 		{
 			return default;
@@ -38,7 +35,5 @@ namespace net.sf.saxon.type
 		{
 			return default;
 		}
-		public bool isSimpleType() { return default; }
-		public bool isNamespaceSensitive() { return default; }
 	}
 }

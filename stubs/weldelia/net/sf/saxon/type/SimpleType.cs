@@ -3,6 +3,7 @@ namespace net.sf.saxon.type
 {
 	public interface SimpleType : SchemaType
 	{
+		public bool isNamespaceSensitive() { return default; }
 
 		global::net.sf.saxon.type.SchemaType getBuiltInBaseType()
 		{
@@ -29,15 +30,9 @@ namespace net.sf.saxon.type
 			return default;
 		}
 
-		bool isNamespaceSensitive()
-		{
-			return default;
-		}
-
 		global::net.sf.saxon.om.AtomicSequence getTypedValue(global::java.lang.CharSequence arg0, global::net.sf.saxon.om.NamespaceResolver arg1, object arg2)
 		{
 			return default;
 		}
-		public bool isNamespaceSensitive() { return default; }
 	}
 }

@@ -13,13 +13,6 @@ namespace net.sf.saxon.type
 		{
 			return DISJOINT;
 		}
-
-		protected internal net.sf.saxon.Configuration config;
-
-		public TypeHierarchy(net.sf.saxon.Configuration config)
-		{
-			this.config = config;
-		}
 		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
 		public virtual bool isSubType(global::net.sf.saxon.type.ItemType p0, object p1) { return default; }
@@ -29,5 +22,12 @@ namespace net.sf.saxon.type
 		public virtual int relationship(global::net.sf.saxon.type.ItemType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, global::net.sf.saxon.type.BuiltInAtomicType p1) { return default; }
 		public virtual int relationship(global::net.sf.saxon.type.AtomicType p0, object p1) { return default; }
+
+		protected internal net.sf.saxon.Configuration config;
+
+		public TypeHierarchy(net.sf.saxon.Configuration config)
+		{
+			this.config = config;
+		}
 	}
 }

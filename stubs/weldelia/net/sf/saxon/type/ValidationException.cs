@@ -14,10 +14,5 @@ namespace net.sf.saxon.type
 		public ValidationException(string message, System.Exception cause) : base(message, cause)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.ValidationException).
-namespace net.sf.saxon.type
-{
-	public class ValidationException : java.lang.Object
-	{
 	}
 }

@@ -10,10 +10,5 @@ namespace net.sf.saxon.value
 		public static void lfb()
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.AnyURIValue).
-namespace net.sf.saxon.value
-{
-	public class AnyURIValue : java.lang.Object
-	{
 	}
 }

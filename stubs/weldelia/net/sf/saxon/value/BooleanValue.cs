@@ -7,8 +7,6 @@ namespace net.sf.saxon.value
 		{
 			return null;
 		}
-
-		public static readonly BooleanValue TRUE = new BooleanValue();
 		public virtual bool getBooleanValue() { return default; }
 		public static global::net.sf.saxon.value.BooleanValue TRUE;
 	}

@@ -12,23 +12,13 @@ namespace net.sf.saxon.value
 		{
 			return c1 | c2;
 		}
+		public static bool allowsZero(int p0) { return default; }
+		public static bool allowsZero(object p0) { return default; }
+		public static bool allowsMany(int p0) { return default; }
 
 		public static int multiply(int gcard, object arg1)
 		{
 			return default;
 		}
-
-		public static bool allowsMany(int cardinality)
-		{
-			return default;
-		}
-
-		public static bool allowsZero(int cardinality)
-		{
-			return default;
-		}
-		public static bool allowsZero(int p0) { return default; }
-		public static bool allowsZero(object p0) { return default; }
-		public static bool allowsMany(int p0) { return default; }
 	}
 }

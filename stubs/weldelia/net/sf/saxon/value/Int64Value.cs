@@ -6,10 +6,5 @@ namespace net.sf.saxon.value
 		public Int64Value(int arg0, global::net.sf.saxon.type.BuiltInAtomicType type, bool arg2)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.Int64Value).
-namespace net.sf.saxon.value
-{
-	public class Int64Value : java.lang.Object
-	{
 	}
 }

@@ -6,10 +6,5 @@ namespace net.sf.saxon.value
 		public QNameValue(string arg0, string value3, string arg2)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.QNameValue).
-namespace net.sf.saxon.value
-{
-	public class QNameValue : java.lang.Object
-	{
 	}
 }

@@ -13,6 +13,9 @@ namespace net.sf.saxon.value
 		public static void ml()
 		{
 		}
+		public StringValue() { }
+		public static object lkk;
+		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
 
 		public StringValue(global::java.lang.CharSequence arg0, object arg1)
 		{
@@ -21,12 +24,5 @@ namespace net.sf.saxon.value
 		public static void lko()
 		{
 		}
-
-		public StringValue()
-		{
-		}
-		public StringValue() { }
-		public static object lkk;
-		public static global::net.sf.saxon.value.StringValue ZERO_LENGTH_STRING;
 	}
 }

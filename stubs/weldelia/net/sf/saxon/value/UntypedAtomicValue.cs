@@ -6,10 +6,5 @@ namespace net.sf.saxon.value
 		public UntypedAtomicValue(global::java.lang.CharSequence arg0)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.value.UntypedAtomicValue).
-namespace net.sf.saxon.value
-{
-	public class UntypedAtomicValue : java.lang.Object
-	{
 	}
 }

@@ -1,18 +1,12 @@
-// Stand-in: the engine (net.sf.saxon.expr.parser.ExplicitLocation), plain, with only what the com.weldelia code calls.
+// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExplicitLocation).
 namespace net.sf.saxon.expr.parser
 {
-	public partial class ExplicitLocation : java.lang.Object, Location
+	public class ExplicitLocation : java.lang.Object, Location
 	{
-		public static readonly global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
+		public static global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
 
 		public ExplicitLocation(string arg0, int arg1, int arg2)
 		{
 		}
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExplicitLocation).
-namespace net.sf.saxon.expr.parser
-{
-	public class ExplicitLocation : java.lang.Object
-	{
-		public static global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
 	}
 }

@@ -3,13 +3,6 @@ namespace net.sf.saxon.expr.parser
 {
 	public interface Location : javax.xml.transform.SourceLocator, org.xml.sax.Locator
 	{
-
-		new string getSystemId()
-		{
-			return default;
-		}
-	public interface Location : javax.xml.transform.SourceLocator
-	{
 		public string getSystemId() { return default; }
 		public int getLineNumber() { return default; }
 	}
