@@ -5,6 +5,11 @@ namespace net.sf.saxon.expr
 	{
 		public virtual int getHostLanguage() { return default; }
 
+// Stand-in: the engine (net.sf.saxon.expr.PackageData), plain, with only what the com.weldelia code calls.
+namespace net.sf.saxon.expr
+{
+	public partial class PackageData : java.lang.Object
+	{
 		public PackageData(global::net.sf.saxon.Configuration config)
 		{
 		}
@@ -16,5 +21,7 @@ namespace net.sf.saxon.expr
 		public virtual void setSchemaAware(bool arg0)
 		{
 		}
+
+		public virtual int getHostLanguage() { return default; }
 	}
 }

@@ -2,6 +2,7 @@
 namespace net.sf.saxon.om
 {
 	public interface Item : Sequence, GroundedValue
+	public interface Item : GroundedValue
 	{
 		java.lang.CharSequence getStringValueCS();
 

@@ -9,5 +9,6 @@ namespace net.sf.saxon.om
 
 		SequenceIterator getAnother();
 		public void forEachOrFail(object p0) { }
+
 	}
 }

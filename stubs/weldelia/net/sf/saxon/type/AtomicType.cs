@@ -3,7 +3,6 @@ namespace net.sf.saxon.type
 {
 	public interface AtomicType : SimpleType, ItemType
 	{
-		public int getFingerprint() { return default; }
 
 		int getPrimitiveType()
 		{
@@ -11,6 +10,11 @@ namespace net.sf.saxon.type
 		}
 
 		object getBuiltInBaseType()
+		{
+			return default;
+		}
+
+		int getFingerprint()
 		{
 			return default;
 		}

@@ -4,12 +4,12 @@ namespace net.sf.saxon.type
 	public class BuiltInAtomicType : java.lang.Object, AtomicType, PlainType
 	{
 		public static readonly BuiltInAtomicType ANY_ATOMIC = new BuiltInAtomicType();
-		public static object kuo;
+		public static BuiltInAtomicType kuo;
 		public static global::net.sf.saxon.type.BuiltInAtomicType DOUBLE;
 		public static global::net.sf.saxon.type.BuiltInAtomicType FLOAT;
 		public static global::net.sf.saxon.type.BuiltInAtomicType INTEGER;
 		public static global::net.sf.saxon.type.BuiltInAtomicType DECIMAL;
-		public static object kup;
+		public static BuiltInAtomicType kup;
 		public static global::net.sf.saxon.type.BuiltInAtomicType STRING;
 		public static global::net.sf.saxon.type.BuiltInAtomicType BOOLEAN;
 		public static global::net.sf.saxon.type.BuiltInAtomicType UNTYPED_ATOMIC;
@@ -19,6 +19,12 @@ namespace net.sf.saxon.type
 		public static object kvi;
 		public static object kvh;
 		public static object kvd;
+		public static BuiltInAtomicType kuq;
+		public static BuiltInAtomicType kvf;
+		public static BuiltInAtomicType kvc;
+		public static BuiltInAtomicType kvi;
+		public static BuiltInAtomicType kvh;
+		public static BuiltInAtomicType kvd;
 		public virtual global::net.sf.saxon.type.StringConverter getStringConverter(object p0) { return default; }
 
 		public static readonly global::net.sf.saxon.type.SimpleType ANY_URI;

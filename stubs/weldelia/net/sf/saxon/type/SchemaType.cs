@@ -3,8 +3,6 @@ namespace net.sf.saxon.type
 {
 	public interface SchemaType : SchemaComponent
 	{
-		public bool isSimpleType() { return default; }
-		public bool isNamespaceSensitive() { return default; }
 
 		global::net.sf.saxon.om.StructuredQName getStructuredQName()
 		{
@@ -32,6 +30,11 @@ namespace net.sf.saxon.type
 		}
 
 		int getRedefinitionLevel()
+		{
+			return default;
+		}
+
+		bool isNamespaceSensitive()
 		{
 			return default;
 		}

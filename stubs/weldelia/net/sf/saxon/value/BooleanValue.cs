@@ -9,5 +9,6 @@ namespace net.sf.saxon.value
 		}
 		public virtual bool getBooleanValue() { return default; }
 		public static global::net.sf.saxon.value.BooleanValue TRUE;
+
 	}
 }

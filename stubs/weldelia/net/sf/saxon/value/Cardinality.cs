@@ -20,5 +20,6 @@ namespace net.sf.saxon.value
 		{
 			return default;
 		}
+
 	}
 }

@@ -24,5 +24,6 @@ namespace net.sf.saxon.value
 		public static void lko()
 		{
 		}
+
 	}
 }

@@ -5,5 +5,14 @@ namespace net.sf.saxon.expr.parser
 	{
 		public string getSystemId() { return default; }
 		public int getLineNumber() { return default; }
+		new string getSystemId()
+		{
+			return default;
+		}
+
+		new int getLineNumber()
+		{
+			return default;
+		}
 	}
 }
