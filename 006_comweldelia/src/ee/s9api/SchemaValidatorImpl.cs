@@ -8,7 +8,6 @@ using net.sf.saxon.expr;
 using net.sf.saxon.expr.instruct;
 using net.sf.saxon.expr.parser;
 using net.sf.saxon.lib;
-using ParseOptions = net.sf.saxon.@event.ParseOptions;
 using net.sf.saxon.om;
 using net.sf.saxon.s9api;
 using net.sf.saxon.serialize;

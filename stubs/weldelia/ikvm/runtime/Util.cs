@@ -1,13 +1,3 @@
-// Stand-in: IKVM runtime helper (ikvm.runtime.Util) as used by the IKVM-compiled Java code of com.weldelia: the java.lang.Class of a .NET type handle.
-namespace ikvm.runtime
-{
-	public static class Util
-	{
-		public static java.lang.Class getClassFromTypeHandle(System.RuntimeTypeHandle handle)
-		{
-			return java.lang.Class.of(System.Type.GetTypeFromHandle(handle));
-		}
-
 // Stand-in: IKVM runtime helper (ikvm.runtime.Util) as used by the IKVM-compiled Java code of com.weldelia: the java.lang.Class of an object or of a .NET type handle.
 namespace ikvm.runtime
 {

@@ -1,10 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.PackageData).
-namespace net.sf.saxon.expr
-{
-	public class PackageData : java.lang.Object
-	{
-		public virtual int getHostLanguage() { return default; }
-
 // Stand-in: the engine (net.sf.saxon.expr.PackageData), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.expr
 {

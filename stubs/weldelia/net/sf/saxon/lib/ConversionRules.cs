@@ -1,7 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.lib.ConversionRules).
-namespace net.sf.saxon.lib
-{
-	public class ConversionRules : java.lang.Object
 // Stand-in: the engine (net.sf.saxon.lib.ConversionRules), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.lib
 {

@@ -1,7 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.om.GroundedValue).
-namespace net.sf.saxon.om
-{
-	public interface GroundedValue : global::net.sf.saxon.om.Sequence
 // Stand-in: the engine (net.sf.saxon.om.GroundedValue), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.om
 {

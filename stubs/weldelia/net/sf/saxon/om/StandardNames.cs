@@ -19,15 +19,5 @@ namespace net.sf.saxon.om
 		}
 
 		public static readonly global::net.sf.saxon.om.StructuredQName XSI_TYPE;
-
-		public const int XS_FLOAT = 9002;
-
-		public const int XS_DOUBLE = 9003;
-
-		public const int XS_INTEGER = 9004;
-
-		public const int XS_BOOLEAN = 9005;
-
-		public const int XS_STRING = 9008;
 	}
 }

@@ -13,12 +13,6 @@ namespace net.sf.saxon.type
 		public static global::net.sf.saxon.type.BuiltInAtomicType STRING;
 		public static global::net.sf.saxon.type.BuiltInAtomicType BOOLEAN;
 		public static global::net.sf.saxon.type.BuiltInAtomicType UNTYPED_ATOMIC;
-		public static object kuq;
-		public static object kvf;
-		public static object kvc;
-		public static object kvi;
-		public static object kvh;
-		public static object kvd;
 		public static BuiltInAtomicType kuq;
 		public static BuiltInAtomicType kvf;
 		public static BuiltInAtomicType kvc;

@@ -1,19 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Converter).
-namespace net.sf.saxon.type
-{
-	public class Converter : java.lang.Object
-	{
-		public virtual bool isAlwaysSuccessful() { return default; }
-		public class FloatToInteger : global::net.sf.saxon.type.Converter
-		{
-			public static global::net.sf.saxon.type.Converter.FloatToInteger kxy;
-		}
-
-		public class ToStringConverter : global::net.sf.saxon.type.Converter
-		{
-			public static global::net.sf.saxon.type.Converter.ToStringConverter INSTANCE;
-		}
-
 // Stand-in: the engine (net.sf.saxon.type.Converter), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.type
 {

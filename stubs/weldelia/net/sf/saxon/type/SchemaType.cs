@@ -24,6 +24,11 @@ namespace net.sf.saxon.type
 			return default;
 		}
 
+		bool isSimpleType()
+		{
+			return default;
+		}
+
 		string getName()
 		{
 			return default;

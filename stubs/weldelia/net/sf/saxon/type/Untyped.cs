@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.type.Untyped).
-namespace net.sf.saxon.type
-{
-	public class Untyped : java.lang.Object, ComplexType
-	{
-		public static global::net.sf.saxon.type.SchemaType getInstance() { return default; }
 // Stand-in: the engine (net.sf.saxon.type.Untyped), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.type
 {

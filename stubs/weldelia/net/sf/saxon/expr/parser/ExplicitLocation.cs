@@ -1,9 +1,3 @@
-// Stand-in: the XSLT/XQuery engine the code plugs into, plain (net.sf.saxon.expr.parser.ExplicitLocation).
-namespace net.sf.saxon.expr.parser
-{
-	public class ExplicitLocation : java.lang.Object, Location
-	{
-		public static global::net.sf.saxon.expr.parser.ExplicitLocation UNKNOWN_LOCATION;
 // Stand-in: the engine (net.sf.saxon.expr.parser.ExplicitLocation), plain, with only what the com.weldelia code calls.
 namespace net.sf.saxon.expr.parser
 {

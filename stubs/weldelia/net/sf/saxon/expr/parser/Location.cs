@@ -3,8 +3,6 @@ namespace net.sf.saxon.expr.parser
 {
 	public interface Location : javax.xml.transform.SourceLocator, org.xml.sax.Locator
 	{
-		public string getSystemId() { return default; }
-		public int getLineNumber() { return default; }
 		new string getSystemId()
 		{
 			return default;
