@@ -120,7 +120,7 @@ namespace com.weldelia.extfn
                 {
                     return null;
                 }
-                args[0] = inputSequence;
+                args[0] = (ValueRepresentation)inputSequence;
                 // The test result is reduced to its effective boolean value, so an empty result
                 // counts as false.
                 bool nextFlag =

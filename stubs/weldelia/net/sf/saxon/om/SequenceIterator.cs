@@ -10,5 +10,14 @@ namespace net.sf.saxon.om
 		SequenceIterator getAnother();
 		public void forEachOrFail(object p0) { }
 
+		Item current()
+		{
+			return default;
+		}
+
+		int position()
+		{
+			return default;
+		}
 	}
 }
