@@ -1,3 +1,4 @@
+using Method = org.objectweb.asm.commons.Method;
 using com.weldelia.ee.bytecode.iter;
 using com.weldelia.ee.bytecode.util;
 using ikvm.@internal;

@@ -1,6 +1,8 @@
+using ExpressionTool = net.sf.saxon.expr.parser.ExpressionTool;
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
+using EmptyIterator = net.sf.saxon.tree.iter.EmptyIterator;
 using System;
 using com.weldelia.ee.bytecode.util;
-using ikvm.lang;
 using java.lang;
 using net.sf.saxon.@event;
 using net.sf.saxon.expr;

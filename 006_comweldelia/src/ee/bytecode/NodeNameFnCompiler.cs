@@ -1,5 +1,6 @@
 namespace com.weldelia.ee.bytecode
 {
+	using SystemFunctionCall = net.sf.saxon.expr.SystemFunctionCall;
 	using ikvm.@internal;
 
 	using net.sf.saxon.expr;

@@ -1,3 +1,4 @@
+using SingletonIterator = net.sf.saxon.tree.iter.SingletonIterator;
 using System;
 using System.Runtime.CompilerServices;
 using ikvm.@internal;
@@ -161,6 +162,17 @@ namespace com.weldelia.ee.bytecode
 			this.compileToItem(compiler, expression);
 			Class[] types = new Class[] { ClassLiteral<Item>.Value };
 			ToItemCompiler.invokeInstanceMethod(gene, ClassLiteral<net.sf.saxon.@event.Receiver>.Value, "append", types);
+		}
+
+		/// <summary>
+		/// Leaves the item form of an integer-valued expression on the stack: the expression's
+		/// long form wrapped by Int64Value.makeIntegerValue.
+		/// </summary>
+		protected internal static void compileItemFromInt(CompilerService compiler, Expression expression)
+		{
+			Generator currentGenerator = compiler.getCurrentGenerator();
+			compiler.compileToPrimitive(expression, Long.TYPE, OnEmpty.CANNOT_BE_EMPTY);
+			currentGenerator.invokeStaticMethod(ClassLiteral<Int64Value>.Value, "makeIntegerValue", new Class[] { Long.TYPE });
 		}
 
 		[LineNumberTable(new byte[]

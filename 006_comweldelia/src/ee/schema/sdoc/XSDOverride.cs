@@ -4,8 +4,10 @@ using javax.xml.transform;
 using net.sf.saxon.@event;
 using net.sf.saxon.om;
 using net.sf.saxon.tree.iter;
+using AxisIterator = net.sf.saxon.tree.iter.AxisIterator;
 using net.sf.saxon.tree.linked;
 using net.sf.saxon.tree.util;
+using FastStringBuffer = net.sf.saxon.tree.util.FastStringBuffer;
 using net.sf.saxon.type;
 
 namespace com.weldelia.ee.schema.sdoc {
