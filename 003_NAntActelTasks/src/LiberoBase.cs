@@ -61,7 +61,7 @@ namespace NAnt.Actel.Tasks
         [TaskAttribute("workingdir")]
         public DirectoryInfo WorkingDirectory
         {
-            get { return (_workingDirectory == null) ? base.BaseDirectory : _workingDirectory; }
+            get { return (_workingDirectory == null) ? BaseDirectory : _workingDirectory; }
             set { _workingDirectory = value; }
         }
 

@@ -20,7 +20,8 @@ namespace NAnt.ActelTasks.Tests
                 "  <environment><variable name='FLOW' value='fast' /></environment>" +
                 "</" + task + ">");
 
-            Assert.Contains("Info [" + task + "] Info: " + tool + " runs " + ActelBuild.Script + " in " + ActelBuild.Folder, log);
+            // No workingdir: the tool runs in its install folder (BaseDirectory).
+            Assert.Contains("Info [" + task + "] Info: " + tool + " runs " + ActelBuild.Script + " in " + ActelBuild.Tools, log);
             Assert.Contains("Info [" + task + "] Info: " + tool + " options: -mode\n", log.Replace("\r", ""));
             Assert.Contains("Info [" + task + "] Info: place", log);
             Assert.Contains("Warning [" + task + "] Warning: slack", log);
@@ -60,7 +61,7 @@ namespace NAnt.ActelTasks.Tests
 
             Assert.Contains("Info [actel-synplify] synplify_pro: license type synplifypro_actel", log);
             // The tool writes these lines to the -log file, which the task hands to the base as Input.
-            Assert.Contains("Info [actel-synplify] synplify_pro: batch " + ActelBuild.Script + " in " + ActelBuild.Folder, log);
+            Assert.Contains("Info [actel-synplify] synplify_pro: batch " + ActelBuild.Script + " in " + ActelBuild.Tools, log);
             Assert.Contains("Info [actel-synplify] synplify_pro: options -product actel\n", log.Replace("\r", ""));
             // Standard error arrives at Warning and is logged at None.
             Assert.Contains("None [actel-synplify] note", log);
