@@ -49,10 +49,9 @@ namespace Obtanix.Sid
             FillMap();
             foreach (DictionaryEntry encodingEntry in _encodingMap)
             {
-                // Matching is by runtime type only, so any UTF8Encoding returns "UTF-8" and any
-                // UnicodeEncoding returns "UTF-16LE", whatever their byte order or BOM settings.
-                // An unmatched type returns an empty string.
-                if (encodingEntry.Value.GetType().Equals((encoding.GetType())))
+                // Equals compares byte order and BOM as well as the type. An unmatched
+                // encoding returns an empty string.
+                if (encodingEntry.Value.Equals(encoding))
                 {
                     return (string)encodingEntry.Key;
                 }

@@ -179,13 +179,13 @@ namespace Obtanix.Sid
         #endregion NonVolatileProtocol
 
         #region XcpApplicationProtocolConfiguration
-        /// <summary>
-        /// No parse is triggered here. Until some parsing property has been read, this holds only
-        /// defaults.
-        /// </summary>
         public XcpApplicationProtocolConfiguration XcpApplicationProtocolConfiguration
         {
-            get { return _xcpApplicationProtocolConfiguration; }
+            get
+            {
+                ParseDescriptors();
+                return _xcpApplicationProtocolConfiguration;
+            }
         }
         #endregion XcpApplicationProtocolConfiguration
 

@@ -207,11 +207,21 @@ namespace Obtanix.Sid.Tests
         {
             using (SidDocument document = Sample.Open())
             {
-                Assert.NotNull(document.ParameterDescriptors);
                 XcpApplicationProtocolConfiguration xcp = document.XcpApplicationProtocolConfiguration;
                 Assert.Equal(new double[] { 500, 20, 3000, 2000 }, new[] { xcp.MaxResponseTime, xcp.MinBusyDelay, xcp.MaxProgramTime, xcp.MaxProgramStartTime }
                     .Select(time => time.TotalMilliseconds));
                 Assert.Equal("SeedKey.dll", xcp.SeedAndKeyFunctionDllPath);
+            }
+        }
+
+        [Fact]
+        public void NamesTheEncodingOfAStringItemAsDeclared()
+        {
+            using (SidDocument document = Sample.Inline("<DataItem Name=\"Label\" Handle=\"1\"><String MaximumSize=\"20\" Encoding=\"UTF-16BE\"/></DataItem>"))
+            {
+                StringDescriptor label = (StringDescriptor)Parameter(document, "Label").DataTypeDescriptor;
+                Assert.Equal("UTF-16BE", label.EncodingAsSidString());
+                Assert.Equal("UTF-16BE", EncodingMap.GetEncodingString(label.Encoding));
             }
         }
 

@@ -327,9 +327,9 @@ namespace Obtanix.Sid.Descriptors
 
             foreach (System.Collections.DictionaryEntry dictionaryEntry in _encodingMap)
             {
-                // Matches by type only, so UTF-8 and UTF-8 BOM share a type and the first entry
-                // found wins; an encoding of an unlisted type yields an empty string.
-                if (dictionaryEntry.Value.GetType().Equals(encoding.GetType()))
+                // Equals compares byte order and BOM as well as the type; an unlisted encoding
+                // yields an empty string.
+                if (dictionaryEntry.Value.Equals(encoding))
                 {
                     return (string)dictionaryEntry.Key;
                 }
@@ -338,10 +338,6 @@ namespace Obtanix.Sid.Descriptors
             return string.Empty;
         }
 
-        /// <summary>
-        /// The order of entries decides which name GetEncodingString returns for encodings sharing
-        /// a type.
-        /// </summary>
         private static void FillMap()
         {
             if (_encodingMap.Count == 0)
