@@ -1,7 +1,7 @@
-// Stand-in: the missing com.weldelia core (com.weldelia.config.EnterpriseConfiguration), plain, with only what the com.weldelia code calls.
+// Stand-in: the missing com.weldelia core (com.weldelia.config.EnterpriseConfiguration), with only what the com.weldelia code calls; it hands on the project's schema compiler and schema resolver, and is a ProfessionalConfiguration as the style node factories expect.
 namespace com.weldelia.config
 {
-	public partial class EnterpriseConfiguration : net.sf.saxon.Configuration
+	public partial class EnterpriseConfiguration : ProfessionalConfiguration
 	{
 		public virtual global::com.weldelia.ee.schema.PreparedSchema getSuperSchema()
 		{
@@ -15,7 +15,7 @@ namespace com.weldelia.config
 
 		public virtual global::net.sf.saxon.lib.SchemaURIResolver getSchemaURIResolver()
 		{
-			return default;
+			return new global::com.weldelia.ee.config.StandardSchemaResolver(this);
 		}
 
 		public virtual int[] getOccurrenceLimits()
@@ -30,7 +30,7 @@ namespace com.weldelia.config
 
 		public virtual global::com.weldelia.ee.schema.SchemaCompiler newSchemaCompiler()
 		{
-			return default;
+			return new global::com.weldelia.ee.schema.SchemaCompiler(this);
 		}
 
 		public virtual object getConfigurationProperty(object arg0)
