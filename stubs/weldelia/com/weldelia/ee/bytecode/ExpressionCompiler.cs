@@ -23,6 +23,11 @@ namespace com.weldelia.ee.bytecode
 			throw new com.weldelia.ee.bytecode.util.CannotCompileException(expression);
 		}
 
+		public virtual void compileToSequence(com.weldelia.ee.bytecode.util.CompilerService compiler, net.sf.saxon.expr.Expression expression)
+		{
+			throw new com.weldelia.ee.bytecode.util.CannotCompileException(expression);
+		}
+
 		public virtual void compileToPrimitive(com.weldelia.ee.bytecode.util.CompilerService compiler, net.sf.saxon.expr.Expression expression, java.lang.Class requiredClass, com.weldelia.ee.bytecode.util.OnEmpty onEmpty)
 		{
 			throw new com.weldelia.ee.bytecode.util.CannotCompileException(expression);
