@@ -13,15 +13,14 @@ namespace com.weldelia.Tests
 			Assert.IsType<RoundingCompiler>(CompilerService.getCompiler(typeof(net.sf.saxon.expr.Floor)));
 			Assert.IsType<RoundingCompiler>(CompilerService.getCompiler(typeof(net.sf.saxon.expr.Abs)));
 			Assert.IsType<ApplyTemplatesCompiler>(CompilerService.getCompiler(typeof(net.sf.saxon.expr.instruct.ApplyTemplates)));
-			Assert.Null(CompilerService.getCompiler(typeof(net.sf.saxon.expr.CardinalityChecker)));
+			Assert.IsType<SimpleStepExpressionCompiler>(CompilerService.getCompiler(typeof(net.sf.saxon.expr.SimpleStepExpression)));
 		}
 
 		[Fact]
-		public void CompilingAnExpressionWithNoCompilerThrowsCannotCompileException()
+		public void AnExpressionClassWithNoCompilerOfItsOwnGetsTheInterpretedCompiler()
 		{
-			CompilerService service = new CompilerService(null);
-			Assert.Throws<CannotCompileException>(() => service.compileToItem(new net.sf.saxon.expr.CardinalityChecker()));
-			Assert.Throws<CannotCompileException>(() => service.compileToSequence(new net.sf.saxon.expr.SystemFunctionCall()));
+			Assert.IsType<InterpretedExpressionCompiler>(CompilerService.getCompiler(typeof(net.sf.saxon.expr.CardinalityChecker)));
+			Assert.Null(CompilerService.getCompiler(typeof(string)));
 		}
 	}
 }

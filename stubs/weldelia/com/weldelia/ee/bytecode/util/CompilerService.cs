@@ -94,6 +94,7 @@ namespace com.weldelia.ee.bytecode.util
 			compilers[typeof(net.sf.saxon.expr.Round)] = new com.weldelia.ee.bytecode.RoundingCompiler();
 			compilers[typeof(net.sf.saxon.expr.RoundHalfToEven)] = new com.weldelia.ee.bytecode.RoundingCompiler();
 			compilers[typeof(net.sf.saxon.expr.Abs)] = new com.weldelia.ee.bytecode.RoundingCompiler();
+			compilers[typeof(net.sf.saxon.expr.SimpleStepExpression)] = new com.weldelia.ee.bytecode.SimpleStepExpressionCompiler();
 			compilers[typeof(net.sf.saxon.expr.SingletonIntersectExpression)] = new com.weldelia.ee.bytecode.SingletonIntersectExpressionCompiler();
 			compilers[typeof(net.sf.saxon.expr.SlashExpression)] = new com.weldelia.ee.bytecode.SlashExpressionCompiler();
 			compilers[typeof(net.sf.saxon.expr.SortExpression)] = new com.weldelia.ee.bytecode.SortExpressionCompiler();
@@ -123,6 +124,9 @@ namespace com.weldelia.ee.bytecode.util
 			compilers[typeof(com.weldelia.ee.expr.WhichOf)] = new com.weldelia.ee.bytecode.WhichOfCompiler();
 		}
 
+		/// <summary>Compiles any expression that has no compiler of its own by running its interpreter.</summary>
+		private static readonly com.weldelia.ee.bytecode.ExpressionCompiler interpreted = new com.weldelia.ee.bytecode.InterpretedExpressionCompiler();
+
 		private static int uniqueNumber;
 
 		private readonly net.sf.saxon.Configuration config;
@@ -132,23 +136,20 @@ namespace com.weldelia.ee.bytecode.util
 		private readonly System.Collections.Generic.Dictionary<net.sf.saxon.expr.Expression, java.lang.Class> compiledClasses = new System.Collections.Generic.Dictionary<net.sf.saxon.expr.Expression, java.lang.Class>();
 		private bool debugByteCode;
 
+		/// <summary>The project's compiler for the class; for an expression class with none of its own, the interpreted compiler; else null.</summary>
 		public static com.weldelia.ee.bytecode.ExpressionCompiler getCompiler(System.Type expressionClass)
 		{
 			com.weldelia.ee.bytecode.ExpressionCompiler c;
-			return compilers.TryGetValue(expressionClass, out c) ? c : null;
+			return compilers.TryGetValue(expressionClass, out c) ? c
+				: typeof(net.sf.saxon.expr.Expression).IsAssignableFrom(expressionClass) ? interpreted : null;
 		}
 
-		/// <summary>The compiler for the expression (for a system function call, the one for its target function), or CannotCompileException.</summary>
+		/// <summary>The compiler for the expression (for a system function call, the one for its target function); the interpreted compiler where it has none of its own.</summary>
 		private static com.weldelia.ee.bytecode.ExpressionCompiler compilerFor(net.sf.saxon.expr.Expression expression)
 		{
 			net.sf.saxon.expr.SystemFunctionCall call = expression as net.sf.saxon.expr.SystemFunctionCall;
 			object function = call == null ? null : call.getTargetFunction();
-			com.weldelia.ee.bytecode.ExpressionCompiler c = getCompiler(function == null ? expression.GetType() : function.GetType());
-			if (c == null)
-			{
-				throw new CannotCompileException(expression);
-			}
-			return c;
+			return getCompiler(function == null ? expression.GetType() : function.GetType()) ?? interpreted;
 		}
 
 		public CompilerService(net.sf.saxon.Configuration config)
