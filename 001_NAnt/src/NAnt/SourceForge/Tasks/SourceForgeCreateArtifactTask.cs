@@ -333,7 +333,7 @@ namespace NAnt.SourceForge.Tasks
                     Stopwatch stopwatch = Stopwatch.StartNew();
                     long totalBytesRead = 0;
                     int bytesRead = 0;
-                    using (FileStream inFile = new FileStream(fileName, FileMode.Open))
+                    using (FileStream inFile = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     {
                         do
                         {
