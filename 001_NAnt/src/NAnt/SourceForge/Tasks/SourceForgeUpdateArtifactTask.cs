@@ -447,7 +447,7 @@ namespace NAnt.SourceForge.Tasks {
                     int ccount = 0;
 
                     // Open/Create our file
-                    using(FileStream stream = new FileStream(path, FileMode.Open)) {
+                    using(FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
                         // Every pass writes, so an empty file or one whose length is an exact
                         // multiple of BytesPerChunk ends with a zero-length write. For a 2.5 MB
                         // file at the 1 MB default this sends 1 MB, 1 MB, then 0.5 MB and stops.
