@@ -65,8 +65,8 @@ namespace Obtanix.Sid
         }
 
         /// <summary>
-        /// The comparison ignores case, but GetHashCode is case-sensitive. Identifiers differing
-        /// only in case are equal yet may hash differently, which breaks hashed lookups.
+        /// The comparison ignores case, and so does GetHashCode. Identifiers differing
+        /// only in case are equal and hash alike.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -80,7 +80,7 @@ namespace Obtanix.Sid
 
         public override int GetHashCode()
         {
-            return _appIdString.GetHashCode();
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(_appIdString);
         }
 
 
