@@ -64,6 +64,10 @@ namespace Obtanix.Sid
 			}
 			foreach (XmlNode bitChild in dataTypeNode.ChildNodes)
 			{
+				if (bitChild.NodeType != XmlNodeType.Element)
+				{
+					continue;
+				}
 				ParseBitNode(bitChild);
 			}
 
