@@ -207,10 +207,12 @@ namespace Obtanix.Sid
             // IndexOutOfRangeException is raised and rethrown as XmlException; positions never
             // assigned stay null, and a duplicate position keeps the later name.
             ParameterName[] names = new ParameterName[size];
-            // Every child node is read as a bit, so a comment or text node under BitVector would
-            // be treated as a bit too.
+            // Every element child node is read as a bit; comment and text nodes under BitVector
+            // are skipped.
             foreach (XmlNode bitNode in dataTypeNode.ChildNodes)
             {
+                if (bitNode.NodeType != XmlNodeType.Element)
+                    continue;
                 ParameterName name = null;
                 int position = -1;
                 foreach (XmlNode attribute in bitNode.Attributes)
