@@ -346,12 +346,12 @@ namespace Obtanix.Sid.Descriptors
         }
 
         /// <summary>
-        /// The base hash is reference based, so two instances that are Equals may still hash
-        /// differently in dictionaries.
+        /// The hash uses only the size, which Equals also compares, so equal instances hash alike
+        /// in dictionaries.
         /// </summary>
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _size;
         }
 
         //////////

@@ -177,9 +177,8 @@ namespace Obtanix.Sid.Descriptors
 
 		public override int GetHashCode()
 		{
-			// This uses reference hashing, although Equals compares by size. Equal descriptors may
-			// hash differently.
-			return base.GetHashCode();
+			// This hashes by size, matching Equals. Equal descriptors hash the same.
+			return Size.GetHashCode();
 		}
 
 		#endregion

@@ -926,7 +926,7 @@ namespace Obtanix.Sid.Descriptors
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return Identifier;
             }
 
             /// <summary>
@@ -1041,7 +1041,7 @@ namespace Obtanix.Sid.Descriptors
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return _name != null ? _name.GetHashCode() : 0;
             }
         }
 

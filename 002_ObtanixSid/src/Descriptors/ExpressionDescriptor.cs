@@ -107,8 +107,8 @@ namespace Obtanix.Sid.Descriptors
         /// <returns>Hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash is the reference hash, so it does not follow the value equality.
-            return base.GetHashCode();
+            // Uses the multiplier, which Equals compares, so equal expressions hash alike.
+            return _multiplier.GetHashCode();
         }
 
         /// <summary>

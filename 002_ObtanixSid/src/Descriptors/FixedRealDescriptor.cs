@@ -97,9 +97,8 @@ namespace Obtanix.Sid.Descriptors
         /// </returns>
         public override int GetHashCode()
         {
-            // Uses the object's identity hash, while Equals compares the part sizes. Two equal
-            // descriptors can therefore hash differently in hashed collections.
-            return base.GetHashCode();
+            // Uses the part sizes that Equals compares, so equal descriptors hash alike.
+            return _wholeSize * 31 + _fractionSize;
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace Obtanix.Sid.Descriptors
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _nonVolatileGroupId.GetHashCode();
 		}
 
 		public CommunicationProperties CommunicationProperties

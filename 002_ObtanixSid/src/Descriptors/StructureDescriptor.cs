@@ -333,8 +333,8 @@ namespace Obtanix.Sid.Descriptors
 
         public bool Equals(StructureDescriptor other)
         {
-            // Field order matters and each descriptor is compared with Equals. GetHashCode is
-            // reference based.
+            // Field order matters and each descriptor is compared with Equals. GetHashCode uses
+            // the field count.
             return other != null &&
                    Object.Equals(Name, other.Name) &&
                    _fields.SequenceEqual(other._fields);
@@ -347,7 +347,7 @@ namespace Obtanix.Sid.Descriptors
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _fields.Count;
         }
 
         /// <summary>

@@ -244,7 +244,7 @@ namespace Obtanix.Sid.Descriptors
 
         public override int GetHashCode()
         {            
-            return base.GetHashCode();
+            return Type.GetHashCode();
         }
 
         /// <summary>
