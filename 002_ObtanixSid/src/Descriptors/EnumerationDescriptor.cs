@@ -284,9 +284,17 @@ namespace Obtanix.Sid.Descriptors
 
 		public override int GetHashCode()
 		{
-			// This hashes the array reference, so equal descriptors with separate arrays usually
-			// give different hashes.
-			return _elements.GetHashCode() ^ ( _elseText != null ? _elseText.GetHashCode() : 0 );
+			// This hashes the elements in order together with the else text, so equal descriptors
+			// give equal hashes.
+			unchecked
+			{
+				int hash = _elseText != null ? _elseText.GetHashCode() : 0;
+				foreach ( var element in _elements )
+				{
+					hash = hash * 31 + element.GetHashCode();
+				}
+				return hash;
+			}
 		}
 
 		#region IEnumerationDataTypeDescriptor Members
