@@ -647,6 +647,10 @@ namespace Obtanix.Sid.Descriptors
         /// </summary>
         private void InsertPredefinedAttributes()
         {
+            if (_attributes == null)
+            {
+                _attributes = new AttributeDescriptor[0];
+            }
             var tempAttributes = new List<AttributeDescriptor>(_attributes);
             InsertIdColumn(tempAttributes);
             // The Event column is added only when events carry more constants than there are
