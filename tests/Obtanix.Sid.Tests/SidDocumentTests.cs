@@ -275,6 +275,22 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void WritesIntegerTypeCodesWithTheSignSchemeOfEveryWidth()
+        {
+            using (SidDocument document = Sample.Open())
+            {
+                MemoryStream bytes = new MemoryStream();
+                DataStream stream = new DataStream(bytes, document.IsMostSignificantByteFirst);
+                Parameter(document, "Mode").DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+                ((FunctionDescriptor)document.FunctionDescriptors[new ParameterName("SaveValues")]).InvokeParameterDescriptor.DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+                Parameter(document, "Speed").DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+
+                // Signed 8 and 16 bits are 2 and 3; unsigned types add 128.
+                Assert.Equal(new byte[] { 2, 130, 131 }, bytes.ToArray());
+            }
+        }
+
+        [Fact]
         public void NamesFilesAfterTheApplicationIdentifier()
         {
             using (SidDocument document = Sample.Open())

@@ -19,8 +19,8 @@ namespace Obtanix.Sid.Descriptors
         /// Type codes written to and read from the device stream. BuildDescriptor maps each code
         /// back to its size and sign, so a code changed here must keep its pairing there.
         /// </summary>
-        private const Byte Signed8ServlinkTypeId = 130;
-        private const Byte Unsigned8ServlinkTypeId = 2;
+        private const Byte Signed8ServlinkTypeId = 2;
+        private const Byte Unsigned8ServlinkTypeId = 130;
         private const Byte Signed16ServlinkTypeId = 3;
         private const Byte Unsigned16ServlinkTypeId = 131;
         private const Byte Signed32ServlinkTypeId = 4;
