@@ -84,6 +84,17 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void ArrayWithAnExpressionKeepsTheStepSizeSetOnIt()
+        {
+            using (SidDocument document = Sample.Inline("<DataItem Name=\"Presets\" Handle=\"1\"><MultiParamArray><MultiParamArrayElement Handle=\"2\"><Integer Size=\"16\"/></MultiParamArrayElement></MultiParamArray><Expression>0.5 0</Expression></DataItem>"))
+            {
+                INumericDescriptor presets = (INumericDescriptor)((ParameterDescriptor)document.ArrayDescriptors[new ParameterName("Presets")]).DataTypeDescriptor;
+                presets.MaximumPercentageChange = 25;
+                Assert.Equal(25u, presets.MaximumPercentageChange);
+            }
+        }
+
+        [Fact]
         public void FixedRealByteCountIsTheBytesWritten()
         {
             using (SidDocument document = Sample.Open())

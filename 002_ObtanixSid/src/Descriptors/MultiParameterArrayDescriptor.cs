@@ -13,6 +13,8 @@ namespace Obtanix.Sid.Descriptors
         private bool _isMonotonicRestricted;
         private ArrayList _elementDescriptors;
         private readonly ExpressionDescriptor _expression;
+        [NonSerialized]
+        private FloatDescriptor _expressionDataType;
 
 		public MultiParameterArrayDescriptor(ArrayList elementDescriptors)
 		{
@@ -90,12 +92,12 @@ namespace Obtanix.Sid.Descriptors
 		}
 
         /// <summary>
-        /// The hash code is by reference while Equals compares contents, so equal instances can
-        /// hash differently in hashed collections.
+        /// The hash code uses only the element count, so instances that Equals treats as equal
+        /// hash the same in hashed collections.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _elementDescriptors.Count;
         }
 
 		#endregion
@@ -124,7 +126,11 @@ namespace Obtanix.Sid.Descriptors
             {
                 // Note: If there is an expression, we treat this the same as a float.  
                 if (_expression != null)
-                    return new FloatDescriptor(FloatDescriptor.PrecisionEnum.Single);
+                {
+                    if (_expressionDataType == null)
+                        _expressionDataType = new FloatDescriptor(FloatDescriptor.PrecisionEnum.Single);
+                    return _expressionDataType;
+                }
                 return DeviceDataType;
             }
         }
