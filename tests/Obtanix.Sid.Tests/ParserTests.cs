@@ -73,6 +73,21 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void SkipsCommentsAmongBitsAndSecurityItems()
+        {
+            const string Bits = "<BitVector Size=\"8\"><!-- bit 0 is spare --><Bit Name=\"Run\" Position=\"1\"/></BitVector>";
+            using (SidDocument document = Sample.Inline("<DataItem Name=\"Ctl\" Handle=\"1\">" + Bits + "</DataItem><Constant Name=\"Mask\">" + Bits + "<Value>2</Value></Constant>"
+                + "<SecurityProtocol-ServlinkDA><!-- login items --><DataItem Name=\"PasswordDataItem\" Handle=\"2\"><Integer Size=\"32\"/></DataItem>"
+                + "<DataItem Name=\"LevelDataItem\" Handle=\"3\"><Integer Size=\"8\"/></DataItem><DataItem Name=\"RandomDataItem\" Handle=\"4\"><Integer Size=\"32\"/></DataItem></SecurityProtocol-ServlinkDA>"))
+            {
+                Assert.True(document.ParameterDescriptors.Contains(new ParameterName("Ctl-Run")));
+                BitVectorDescriptor mask = (BitVectorDescriptor)((ConstantDescriptor)document.ConstantDescriptors[new ParameterName("Mask")]).DataTypeDescriptor;
+                Assert.Equal(new ParameterName("Run"), mask.BitNames[1]);
+                Assert.Equal(new ParameterName("LevelDataItem"), ((ServlinkDASecurityDescriptor)document.SecurityDescriptor).LevelDescriptor.Name);
+            }
+        }
+
+        [Fact]
         public void EventStatusKeepsAttributesAfterTheLastEvent()
         {
             using (SidDocument document = Sample.Inline("<EventStatus Name=\"E\"><Attribute Name=\"Text\" IsConst=\"true\"><String MaximumSize=\"8\"/></Attribute>"

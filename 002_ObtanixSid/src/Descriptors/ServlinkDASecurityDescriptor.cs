@@ -59,9 +59,12 @@ namespace Obtanix.Sid.Descriptors {
         }
 
         /// <summary>
-        /// A child without attributes gives a null Attributes collection and throws here.
+        /// A child without attributes gives a null Attributes collection and never matches.
         /// </summary>
         private bool MatchesName(XmlNode dataItemNode, string name) {
+            if (dataItemNode.Attributes == null) {
+                return false;
+            }
             foreach (XmlAttribute attr in dataItemNode.Attributes) {
                 if (attr.Name.Equals("Name") && attr.Value.Equals(name)) {
                     return true;
