@@ -271,9 +271,18 @@ namespace Obtanix.Sid.Descriptors
         /// <returns>A 32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            // The hash is the reference hash, so two instances that are equal can still hash
-            // differently.
-            return base.GetHashCode();
+            // The hash is built from fields that Equals compares, so two instances that are
+            // equal hash alike.
+            unchecked
+            {
+                int hash = ReadSecurityLevel;
+                hash = hash * 31 + WriteSecurityLevel;
+                hash = hash * 31 + (int) _nonVolatileGroupId;
+                hash = hash * 31 + _access.GetHashCode();
+                hash = hash * 31 + Address.GetHashCode();
+                hash = hash * 31 + (Description != null ? Description.GetHashCode() : 0);
+                return hash;
+            }
         }
 
         /// <summary>
