@@ -248,8 +248,8 @@ namespace Obtanix.Sid.Descriptors
         /// </summary>
         public bool IsRangeConstrained(RangeLimitDescriptor minimum, RangeLimitDescriptor maximum)
         {
-            return !DefaultMinimumRangeLimit().Equals(minimum) ||
-                    !DefaultMaximumRangeLimit().Equals(maximum);
+            return !Equals(DefaultMinimumRangeLimit(), minimum) ||
+                    !Equals(DefaultMaximumRangeLimit(), maximum);
         }
 
         /// <summary>

@@ -256,9 +256,8 @@ namespace Obtanix.Sid.Descriptors
         /// <returns></returns>
         public virtual Boolean IsRangeConstrained(RangeLimitDescriptor minimum, RangeLimitDescriptor maximum)
         {
-            // Equals is called on the default limits, which are null for an unsupported size and
-            // then throw NullReferenceException.
-            return (!DefaultMinimumRangeLimit().Equals(minimum) || !DefaultMaximumRangeLimit().Equals(maximum));
+            // For an unsupported size the null defaults are compared as values.
+            return (!Equals(DefaultMinimumRangeLimit(), minimum) || !Equals(DefaultMaximumRangeLimit(), maximum));
         }
 
         /// <summary>

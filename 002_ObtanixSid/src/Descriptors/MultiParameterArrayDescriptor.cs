@@ -218,7 +218,7 @@ namespace Obtanix.Sid.Descriptors
 		
 		public bool IsRangeConstrained(RangeLimitDescriptor minimum, RangeLimitDescriptor maximum)
 		{
-			return (!DefaultMinimumRangeLimit().Equals(minimum) || !DefaultMaximumRangeLimit().Equals(maximum));
+			return (!Equals(DefaultMinimumRangeLimit(), minimum) || !Equals(DefaultMaximumRangeLimit(), maximum));
 		}
 
 		#endregion

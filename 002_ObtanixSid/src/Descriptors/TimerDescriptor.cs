@@ -158,9 +158,9 @@ namespace Obtanix.Sid.Descriptors {
         /// <param name="maximum">The candidate maximum.</param>
         /// <returns>True if the candidate range differs from the default.</returns>
  		public bool IsRangeConstrained(RangeLimitDescriptor minimum, RangeLimitDescriptor maximum) {
-			// This throws a null reference when the size has no defaults.
-			return !DefaultMinimumRangeLimit().Equals(minimum) ||
-				!DefaultMaximumRangeLimit().Equals(maximum);
+			// When the size has no defaults, the null defaults are compared as values.
+			return !Equals(DefaultMinimumRangeLimit(), minimum) ||
+				!Equals(DefaultMaximumRangeLimit(), maximum);
 		}
 
 		/// <summary>
