@@ -321,12 +321,20 @@ namespace Obtanix.Sid
         }
 
         /// <summary>
-        /// The hash is per instance while Equals compares contents, so equal values may hash
-        /// differently in dictionaries.
+        /// The hash combines the culture and the elements, so equal values hash alike in
+        /// dictionaries.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _cultureInfo == null ? 0 : _cultureInfo.GetHashCode();
+                foreach (string v in _value)
+                {
+                    hash = hash * 31 + (v == null ? 0 : v.GetHashCode());
+                }
+                return hash;
+            }
         }
 
         /// <summary>
@@ -429,7 +437,11 @@ namespace Obtanix.Sid
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _sidSpecification == null ? 0 : _sidSpecification.GetHashCode();
+                return hash * 31 + (_appDescription == null ? 0 : _appDescription.GetHashCode());
+            }
         }
     }
 

@@ -301,6 +301,21 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void FindsEqualItemsOfAnotherReadInHashedCollections()
+        {
+            using (SidDocument first = Sample.Open())
+            using (SidDocument second = Sample.Open())
+            {
+                Func<SidDocument, object[]> items = document => new object[] { Parameter(document, "Speed"), Parameter(document, "Speed").InitialValue,
+                    ((EnumeratedIntegerDescriptor)Parameter(document, "Mode").DataTypeDescriptor).Enumeration, Array(document, "Presets").DataTypeDescriptor,
+                    Parameter(document, "Gain").DataTypeDescriptor, ((MomentaryFunctionDescriptor)document.FunctionDescriptors[new ParameterName("Jog")]).InvokeParameterDescriptor.DataTypeDescriptor };
+                HashSet<object> seen = new HashSet<object>(items(first)) { first.Identifier };
+                Assert.All(items(second), item => Assert.True(seen.Contains(item), item.ToString()));
+                Assert.True(seen.Contains(ApplicationIdentifier.CreateFromSidFile("PUMP%3A5418-1234%2FA", ".sid")));
+            }
+        }
+
+        [Fact]
         public void NullSidDocumentStandsInForAMissingFile()
         {
             ApplicationIdentifier identifier = new ApplicationIdentifier("Pump:5418-1234/A", ".sid");
