@@ -16,18 +16,17 @@ namespace com.weldelia.ee.bytecode
 			Generator currentGenerator = compiler.getCurrentGenerator();
 			ExpressionCompiler.visitAnnotation(compiler, "CodepointsToString-Itr");
 			compiler.compileToIterator(param);
-			// Pushes the configuration's character checker so applyRestrictions receives an
+			// Pushes the configuration's character checker so unicodeToString receives an
 			// iterator and a predicate, matching the two parameter types below.
 			ExpressionCompiler.allocateStatic(compiler, compiler.getConfiguration().getValidCharacterChecker());
-			currentGenerator.invoke(Method.val(ClassLiteral<CodepointsToString>.Value, "applyRestrictions"), new Class[]
+			currentGenerator.invoke(Method.val(ClassLiteral<CodepointsToString>.Value, "unicodeToString"), new Class[]
 			{
 				ClassLiteral<SequenceIterator>.Value,
 				ClassLiteral<IntPredicate>.Value
 			});
-			// Reads one item and takes its string value; the value pushed is a string, not an
-			// iterator.
-			currentGenerator.invoke(Method.val(ClassLiteral<SequenceIterator>.Value, "next"), new Class[0]);
-			currentGenerator.invoke(Method.val(ClassLiteral<Item>.Value, "getStringValue"), new Class[0]);
+			// Decodes every codepoint into one character sequence and takes its string value; the
+			// value pushed is a string, not an iterator.
+			currentGenerator.invoke(Method.val(ClassLiteral<CharSequence>.Value, "toString"), new Class[0]);
 		}
 	}
 }
