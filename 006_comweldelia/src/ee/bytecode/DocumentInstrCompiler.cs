@@ -238,7 +238,7 @@ namespace com.weldelia.ee.bytecode
 			});
 			emitLoadLocal(currentGenerator, outputterSlot);
 			compiler.pushNewReceiverInfo(currentGenerator);
-			this.compileToPush(compiler, documentInstr.getContentExpression());
+			compiler.compileToPush(documentInstr.getContentExpression());
 			compiler.popReceiverInfo();
 			emitLoadLocal(currentGenerator, outputterSlot);
 			emitInvokeInstanceMethod(currentGenerator, ikvm.@internal.ClassLiteral<SequenceOutputter>.Value, "close", new java.lang.Class[0]);
