@@ -159,13 +159,16 @@ namespace com.weldelia.ee.bytecode
 			}
 			int localVar = currentMethod.allocateLocal(ClassLiteral<net.sf.saxon.value.AtomicValue>.Value);
 			int localVar2 = currentMethod.allocateLocal(ClassLiteral<net.sf.saxon.value.AtomicValue>.Value);
+			int rhsVar = currentMethod.allocateLocal(ClassLiteral<net.sf.saxon.value.AtomicValue>.Value);
 			currentGenerator.checkClass(ClassLiteral<net.sf.saxon.value.AtomicValue>.Value);
-			currentGenerator.storeLocal(localVar2);
+			currentGenerator.storeLocal(rhsVar);
 			compiler.compileToIterator(lhsExpression);
 			int iteratorVar = currentMethod.allocateLocal(ClassLiteral<net.sf.saxon.om.SequenceIterator>.Value);
 			currentGenerator.storeLocal(iteratorVar);
 			cmp.LabelInfo compLoop = currentMethod.placeNewLabel("compLoop");
 			cmp.LabelInfo compOut = currentMethod.newLabel("compout");
+			currentGenerator.loadLocal(rhsVar);
+			currentGenerator.storeLocal(localVar2);
 			currentGenerator.loadLocal(iteratorVar);
 			currentGenerator.invokeInstanceMethod(ClassLiteral<net.sf.saxon.om.SequenceIterator>.Value, "next", new Class[0]);
 			currentGenerator.checkClass(ClassLiteral<net.sf.saxon.value.AtomicValue>.Value);
@@ -193,6 +196,7 @@ namespace com.weldelia.ee.bytecode
 			currentMethod.releaseLocal(localVar);
 			currentMethod.releaseLocal(localVar2);
 			currentMethod.releaseLocal(iteratorVar);
+			currentMethod.releaseLocal(rhsVar);
 		}
 
 		/// <summary>
