@@ -127,6 +127,7 @@ namespace com.weldelia.ee.bytecode
 			// the label.
 			ifICmp(generator, compareNotEqual, notZero.label());
 			invokeStaticMethod(generator, ClassLiteral<EmptyIterator>.Value, "getInstance", new java.lang.Class[0]);
+			checkClass(generator, ClassLiteral<SequenceIterator>.Value);
 			goTo(generator, exitLab);
 			meth.placeLabel(notZero);
 
