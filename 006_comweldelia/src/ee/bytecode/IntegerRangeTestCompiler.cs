@@ -53,9 +53,9 @@ namespace com.weldelia.ee.bytecode
 			});
 			gen.throwException();
 			methodInfo.placeLabel(notValidationFailureLabel);
-			gen.checkClass(ClassLiteral<DoubleValue>.Value);
+			gen.checkClass(ClassLiteral<AtomicValue>.Value);
 			gen.invokeInstanceMethod(ClassLiteral<AtomicValue>.Value, "asAtomic", new Class[0]);
-			gen.checkClass(ClassLiteral<DoubleValue>.Value);
+			gen.checkClass(ClassLiteral<NumericValue>.Value);
 			gen.storeLocal(NumericValueLocal);
 			// A converted value skips the NumericValue instance test and goes straight to the
 			// whole-number check.
@@ -182,9 +182,9 @@ namespace com.weldelia.ee.bytecode
 			currentGenerator.checkClass(ClassLiteral<NumericValue>.Value);
 			currentGenerator.storeLocal(numericValueLocal);
 			currentMethod.placeLabel(checkWholeNumberLabel);
-			// This cast requires the static item type to be atomic. For subtypes of xs:decimal no
+			// This cast requires the static item type to be atomic. For subtypes of xs:integer no
 			// whole-number test is emitted.
-			if (!Type.isSubType((AtomicType)value.getItemType(), BuiltInAtomicType.DECIMAL))
+			if (!Type.isSubType((AtomicType)value.getItemType(), BuiltInAtomicType.INTEGER))
 			{
 				currentGenerator.loadLocal(numericValueLocal);
 				currentGenerator.invokeInstanceMethod(ClassLiteral<NumericValue>.Value, "isWholeNumber", new Class[0]);
