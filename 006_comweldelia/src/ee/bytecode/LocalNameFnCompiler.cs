@@ -28,6 +28,7 @@ namespace com.weldelia.ee.bytecode
 			// Assumes a non-null item is a node; anything else fails the cast at run time.
 			generator.checkcast(ClassLiteral<NodeInfo>.Value);
 			generator.invoke(Method.val(ClassLiteral<NodeInfo>.Value, "getLocalPart"), new Class[0]);
+			currentMethod.placeLabel(liNameReturn);
 		}
 	}
 }

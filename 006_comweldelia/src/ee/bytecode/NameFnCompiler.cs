@@ -28,6 +28,7 @@ namespace com.weldelia.ee.bytecode
 			generator.checkcast(ClassLiteral<NodeInfo>.Value);
 			// The display name includes any prefix, unlike the local part.
 			generator.invoke(Method.val(ClassLiteral<NodeInfo>.Value, "getDisplayName"), new Class[0]);
+			currentMethod.placeLabel(liNameReturn);
 		}
 	}
 }
