@@ -355,7 +355,9 @@ namespace com.weldelia.ee.bytecode {
 			methodInfo.releaseLocal(modeSlot);
 			methodInfo.releaseLocal(tunnelLocal);
 			methodInfo.releaseLocal(affixLocal);
-			methodInfo.releaseLocal(paramLocal);
+			if (hasParams) {
+				methodInfo.releaseLocal(paramLocal);
+			}
 		}
 	}
 }

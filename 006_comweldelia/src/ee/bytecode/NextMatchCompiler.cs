@@ -219,7 +219,10 @@ namespace com.weldelia.ee.bytecode
             // Both branches join here. The local slots are released only after code generation for
             // both paths is complete.
             method.placeLabel(applyEnd);
-            method.releaseLocal(actualParamsLocal);
+            if (hasActualParams)
+            {
+                method.releaseLocal(actualParamsLocal);
+            }
             method.releaseLocal(tunnelParamsLocal);
             method.releaseLocal(contextItemLocal);
             method.releaseLocal(modeLocal);
