@@ -91,7 +91,7 @@ public class NodeNameFnCompiler : ToItemCompiler {
         code.loadLocal(name);
         // Supplies the fourth constructor argument, of type AtomicType, after prefix, URI and
         // local name.
-        ExpressionCompiler.allocateStatic(compiler, BuiltInAtomicType.STRING);
+        ExpressionCompiler.allocateStatic(compiler, BuiltInAtomicType.QNAME);
         code.invokeConstructor(ClassLiteral<QNameValue>.Value,
                     new global::java.lang.Class[]
                     {
