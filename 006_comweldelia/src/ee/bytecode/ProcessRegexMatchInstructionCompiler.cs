@@ -12,6 +12,7 @@ namespace com.weldelia.ee.bytecode
 			// compiled inline.
 			ExpressionCompiler.allocateStatic(compiler, (ProcessRegexMatchInstruction)expression);
 			compiler.generateGetContext();
+			currentGenerator.invokeInstanceMethod(typeof(Expression), "process", typeof(XPathContext));
 		}
 	}
 }
