@@ -92,6 +92,7 @@ namespace com.weldelia.ee.bytecode
 			currentGenerator.storeLocal(itemLocal);
 			currentGenerator.loadLocal(itemLocal);
 			currentGenerator.ifNonNull(notNullLabel.label());
+			LabelInfo trailingLabel = currentMethod.placeNewLabel("trailingSJ");
 			ExpressionCompiler.visitAnnotation(compiler, "StringJoin-second-item-is-null");
 			compiler.generateGetReceiver();
 			currentGenerator.getStaticField(ClassLiteral<StringValue>
@@ -136,7 +137,7 @@ namespace com.weldelia.ee.bytecode
 				currentGenerator.loadLocal(itemLocal);
 				// The loop's only exit is here, when the iterator is exhausted, so the fallback
 				// block below is reachable only from the instance test.
-				currentGenerator.ifNull(endLabel.label());
+				currentGenerator.ifNull(trailingLabel.label());
 				ExpressionCompiler.visitAnnotation(compiler, "StringJoin-process-next");
 				currentGenerator.loadLocal(itemLocal);
 				currentGenerator.invokeInstanceMethod(ClassLiteral<Item>
@@ -192,7 +193,7 @@ namespace com.weldelia.ee.bytecode
 					.Value, "next", new Class[0]);
 				currentGenerator.storeLocal(itemLocal);
 				currentGenerator.loadLocal(itemLocal);
-				currentGenerator.ifNull(endLabel.label());
+				currentGenerator.ifNull(trailingLabel.label());
 				// Each later item is written as separator then text, so the separator never
 				// precedes the first item or follows the last.
 				compiler.generateGetReceiver();
