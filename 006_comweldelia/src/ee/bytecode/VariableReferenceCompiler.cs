@@ -273,6 +273,7 @@ namespace com.weldelia.ee.bytecode
             }
             if (flag)
             {
+                emitPop(obj);
                 emitPush(obj, true);
             }
             else
