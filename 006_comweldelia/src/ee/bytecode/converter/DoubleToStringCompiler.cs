@@ -29,13 +29,16 @@ namespace com.weldelia.ee.bytecode.converter
             if (permittedZero != 0 && !(onEmpty is OnEmpty.UnwindAndJump))
             {
                 LabelInfo exitNullLabel = methodInfo.newLabel("exit_DoubleToStringPrim");
+                LabelInfo nonNullLabel = methodInfo.newLabel("nonNull_DoubleToStringPrim");
                 compiler.compileToItem(baseExpression);
                 // The value is duplicated so the null test consumes one copy while the other stays
                 // on the stack.
                 generator.dup();
-                generator.ifNonNull(exitNullLabel.label());
+                generator.ifNonNull(nonNullLabel.label());
                 // A null item means the input was empty; what is emitted then depends on onEmpty.
                 ExpressionCompiler.handleEmptyStringResult(onEmpty, generator, methodInfo, exitNullLabel);
+                methodInfo.placeLabel(nonNullLabel);
+                generator.invokeInstanceMethod(ikvm.@internal.ClassLiteral<net.sf.saxon.om.Item>.Value, "getStringValue", new global::java.lang.Class[0]);
                 methodInfo.placeLabel(exitNullLabel);
             }
             else
