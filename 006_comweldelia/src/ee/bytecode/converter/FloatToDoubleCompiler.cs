@@ -110,7 +110,7 @@ namespace com.weldelia.ee.bytecode.converter {
 				unwindStack.push(ClassLiteral<net.sf.saxon.value.DoubleValue>.Value);
 				UnwindAndJump ifEmpty = new UnwindAndJump(unwindStack, noValue);
 				LabelInfo end = details.newLabel("end");
-				compileToPrimitive(compiler, expression, java.lang.Float.TYPE, new OnEmpty.UnwindAndJump(noValue));
+				compileToPrimitive(compiler, expression, java.lang.Float.TYPE, ifEmpty);
 				codeGen.invokeConstructor(ClassLiteral<net.sf.saxon.value.DoubleValue>.Value, new java.lang.Class[]{java.lang.Double.TYPE});
 				// Once the constructor has consumed both references, their entries are popped so
 				// this record matches the stack again.
