@@ -97,10 +97,10 @@ namespace com.weldelia.ee.config
 				throw new java.lang.NullPointerException("No configuration supplied to schema URI resolver");
 			}
 			
-			// If the namespace already has a schema loaded and validation is off, no documents are
-			// returned, so nothing is read again. With validation on, the locations are resolved
-			// as usual.
-			if (isSchemaAvailable(config, targetNamespace) && !((java.lang.Boolean) getConfigurationProperty(config, Feature.VALIDATION)).booleanValue())
+			// If the namespace already has a schema loaded and multiple schema imports are off, no
+			// documents are returned, so nothing is read again. With multiple schema imports on, the
+			// locations are resolved as usual.
+			if (isSchemaAvailable(config, targetNamespace) && !((java.lang.Boolean) getConfigurationProperty(config, Feature.MULTIPLE_SCHEMA_IMPORTS)).booleanValue())
 			{
 				return EMPTY_SOURCE_ARRAY;
 			}
