@@ -65,9 +65,9 @@ public class BinaryExpressionADJ : ExpressionADJ{
     [MethodImpl(MethodImplOptions.NoInlining)]
     [LineNumberTable(new byte[]{159, 185, 108, 103, 125, 99, 125, 99, 118, 103, 103, 194})]
     public override Expression unify(ExpressionADJ source, RewriteContext rc) {
-        // Only the class is compared here, not the operator. Both operands are unified through
+        // The class and the operator are both compared here. Both operands are unified through
         // their important adjuncts, which skips wrappers such as atomizers and casts.
-        if (this.sameClass(source)){
+        if (this.sameClass(source) && this.op == ((BinaryExpressionADJ) source).op){
             BinaryExpressionADJ other = (BinaryExpressionADJ) source;
             Expression newLHS = this.lhsADJ.important().unify(other.lhsADJ.important(), rc);
             if (newLHS != null){
@@ -89,8 +89,8 @@ public class BinaryExpressionADJ : ExpressionADJ{
     [LineNumberTable(new byte[]{10, 105, 105, 130})]
     [Signature("(Lcom/weldelia/ee/expr/ExpressionADJ;Lcom/weldelia/ee/optim/RewriteContext;)Ljava/util/Set<Lcom/weldelia/ee/optim/RewriteContext;>;")]
     public override Set unifyingBindings(ExpressionADJ source, RewriteContext rc) {
-        // A source of a different class yields null rather than an empty set.
-        if (this.sameClass(source)){
+        // A source of a different class or operator yields null rather than an empty set.
+        if (this.sameClass(source) && this.op == ((BinaryExpressionADJ) source).op){
             return this.unifyOperandBindings(source, rc);
         }
         return null;
