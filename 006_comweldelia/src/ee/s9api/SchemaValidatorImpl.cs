@@ -510,7 +510,7 @@ namespace com.weldelia.ee.s9api
                 }
                 catch (java.util.concurrent.ExecutionException e)
                 {
-                    e.printStackTrace();
+                    throw new SaxonApiException(e);
                 }
             }
 
@@ -549,7 +549,7 @@ namespace com.weldelia.ee.s9api
                 }
                 catch (XPathException xe)
                 {
-                    xe.printStackTrace();
+                    throw new SaxonApiException(xe);
                 }
             }
         }
@@ -603,7 +603,8 @@ namespace com.weldelia.ee.s9api
 				// "1.0".
 				if (invalidityHandler is InvalidityReportGenerator)
 					((InvalidityReportGenerator)invalidityHandler).setXsdVersion(config.getXsdVersion() == 11 ? "1.1" : "1.0");
-				invalidityHandler.startReporting(source.getSystemId());
+				if (invalidityHandler != null)
+					invalidityHandler.startReporting(source.getSystemId());
 				Sender.send(source, receiver, receiver.getPipelineConfiguration().getParseOptions());
 			}
 			catch (XPathException e)
