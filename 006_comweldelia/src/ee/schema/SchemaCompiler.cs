@@ -716,8 +716,12 @@ namespace com.weldelia.ee.schema
                 // preparedSchema is set for the duration of validate so that callbacks into this
                 // compiler see the composite. It is cleared again afterwards.
                 preparedSchema = composite;
-                composite.validate(this);
+                bool valid = composite.validate(this);
                 preparedSchema = null;
+                if (!valid)
+                {
+                    throw new SchemaException("The schema is invalid");
+                }
             }
         }
 
