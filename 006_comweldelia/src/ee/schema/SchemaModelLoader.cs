@@ -820,7 +820,7 @@ namespace com.weldelia.ee.schema
 						this.me.fixups.add(new SchemaModelLoader.Fixup(this.me, this.complexType, value7, FIXUP_COMPLEX_TYPE_SIMPLE_TYPE));
 					}
 				}
-				if (value2 == null) {
+				if (attributes.getValue("", "name") == null) {
 					this.me.schema.addAnonymousType(this.complexType);
 				} else {
 					this.me.schema.addType(this.complexType);
@@ -1952,7 +1952,7 @@ namespace com.weldelia.ee.schema
 						}
 					}
 				}
-				if (value2 == null) {
+				if (attributes.getValue("", "name") == null) {
 					this.me.schema.addAnonymousType(this.simpleType);
 				} else {
 					this.me.schema.addType(this.simpleType);
