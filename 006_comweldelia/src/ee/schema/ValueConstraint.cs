@@ -86,7 +86,7 @@ namespace com.weldelia.ee.schema {
                     UntypedAtomicValue untypedAtomicValue = new UntypedAtomicValue((CharSequence) this.lexicalForm);
                     this.setValue(untypedAtomicValue);
                 }
-                else if (this.getValue().getLength() == 1)
+                else
                     this.setValue(st.getTypedValue((CharSequence) this.lexicalForm, (NamespaceResolver) null, conversionRules));
                 return true;
             }
