@@ -290,6 +290,11 @@ namespace com.weldelia.ee.schema.sdoc
 					if (isRef)
 					{
 						error("An attribute group redefinition must not be a reference");
+						return;
+					}
+					if (attributeGroupDecl == null)
+					{
+						return;
 					}
 					// Passing null means the first self-reference is not taken as a duplicate.
 					AttributeGroupDecl precursorRedef = patchUpSelfReferences(attributeGroupDecl.getLocalAttributeGroupReferences(), attributeGroupDecl.getAttributeGroupName(), null, compiler);
