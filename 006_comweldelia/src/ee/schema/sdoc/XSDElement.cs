@@ -503,19 +503,20 @@ namespace com.weldelia.ee.schema.sdoc
                         ((UserSimpleType) definition).setContextComponent(this.element);
                         break;
                 }
-                if (typeAlternative != null && typeAlternative.getCondition() != null)
-                {
-                    EnterpriseConfiguration configuration3 = (EnterpriseConfiguration) this.getConfiguration();
-                    string typeDescription = (string) null;
-                    XPathExpression condition = (XPathExpression) null;
-                    typeAlternative = new TypeAlternative(configuration3, condition, typeDescription);
-                    int typeFingerprint = this.element.getTypeFingerprint();
-                    if (typeFingerprint == -1)
-                        typeFingerprint = 572;
-                    TypeReference typeReference3 = new TypeReference(typeFingerprint, configuration3, this.element);
-                    typeAlternative.setTypeReference(typeReference3);
-                    typeAlternative.setLocator(this);
-                }
+            }
+            if (typeAlternative != null && typeAlternative.getCondition() != null)
+            {
+                EnterpriseConfiguration configuration3 = (EnterpriseConfiguration) this.getConfiguration();
+                string typeDescription = (string) null;
+                XPathExpression condition = (XPathExpression) null;
+                typeAlternative = new TypeAlternative(configuration3, condition, typeDescription);
+                int typeFingerprint = this.element.getTypeFingerprint();
+                if (typeFingerprint == -1)
+                    typeFingerprint = 572;
+                TypeReference typeReference3 = new TypeReference(typeFingerprint, configuration3, this.element);
+                typeAlternative.setTypeReference(typeReference3);
+                typeAlternative.setLocator(this);
+                this.element.addTypeAlternative(typeAlternative);
             }
         }
 
