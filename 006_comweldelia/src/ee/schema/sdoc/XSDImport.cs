@@ -274,6 +274,12 @@ namespace com.weldelia.ee.schema.sdoc
 				}
 			}
 			
+			if (source == null)
+			{
+				importedSchema = new SingleNamespaceSchema((com.weldelia.config.EnterpriseConfiguration) getConfiguration(), namespaceUri);
+				return ;
+			}
+			
 			SchemaDocument doc;
 			int importErrorCount;
 			
