@@ -50,7 +50,7 @@ namespace com.weldelia.ee.schema.sdoc
 				this.error(((Throwable)f).getMessage());
 				// After a naming error the notation still receives a name, so setNotationName is
 				// never skipped.
-				structuredQName = StandardNames.XSI_TYPE;
+				structuredQName = StandardNames.getStructuredQName(StandardNames.XSI_TYPE);
 			}
 			this.notation.setNotationName(structuredQName);
 			string value = attributeList.getValue("", "public");

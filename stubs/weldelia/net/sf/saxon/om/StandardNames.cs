@@ -18,6 +18,6 @@ namespace net.sf.saxon.om
 			return default;
 		}
 
-		public static readonly global::net.sf.saxon.om.StructuredQName XSI_TYPE;
+		public static readonly int XSI_TYPE;
 	}
 }
