@@ -71,7 +71,7 @@ namespace com.weldelia.ee.schema.sdoc {
 			PipelineConfiguration pipelineConfiguration = getSchemaNodeFactory().getPipelineConfiguration();
 			SchemaCompiler schemaCompiler = getXSDSchema().getSchemaCompiler();
 			Source source = SchemaReader.getSource(baseURI, attributeValue, pipelineConfiguration, null);
-			if (source.getSystemId() == null)
+			if (source != null && source.getSystemId() == null)
 			{
 				string text = "The xsl:override/@schemaLocation resolves to a source with no known system ID";
 				throw new SchemaException(text);
@@ -98,7 +98,7 @@ namespace com.weldelia.ee.schema.sdoc {
 				// Mark before reading so that nested reads reaching this key see it.
 				schemaCompiler.setBeingRead(text2);
 				// On this path originalSchema stays null, so validate and postValidate both skip.
-				if (schemaCompiler.getExistingSchemaDocument(attributeValue, getXSDSchema().getTargetNamespace()) != null)
+				if (schemaCompiler.getExistingSchemaDocument(source.getSystemId(), getXSDSchema().getTargetNamespace()) != null)
 				{
 					error("Saxon can't handle overriding of a schema document that has already been loaded by a different route");
 					return;
