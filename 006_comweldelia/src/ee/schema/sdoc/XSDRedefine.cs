@@ -77,7 +77,7 @@ namespace com.weldelia.ee.schema.sdoc {
 				{
 					error("The schema document " + source.getSystemId() + " includes or redefines itself recursively");
 				}
-				else if (getXSDSchema().getSchemaCompiler().getExistingSchemaDocument(attributeValue, getXSDSchema().getTargetNamespace()) != null)
+				else if (getXSDSchema().getSchemaCompiler().getExistingSchemaDocument(source.getSystemId(), getXSDSchema().getTargetNamespace()) != null)
 				{
 					error("Saxon can't handle redefinition of a schema document that has already been loaded by a different route");
 				}
