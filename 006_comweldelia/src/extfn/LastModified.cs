@@ -171,6 +171,16 @@ namespace com.weldelia.extfn
 
                     epoch = connection.getLastModified();
 
+                    // Release the stream or socket opened by connect(); only the header was needed.
+                    if (connection is HttpURLConnection)
+                    {
+                        ((HttpURLConnection)connection).disconnect();
+                    }
+                    else
+                    {
+                        connection.getInputStream().close();
+                    }
+
                 }
                 catch (IOException err)
                 {

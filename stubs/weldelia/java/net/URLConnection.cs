@@ -24,6 +24,15 @@ namespace java.net
 			connected = true;
 		}
 
+		public virtual java.io.InputStream getInputStream()
+		{
+			if (!connected)
+			{
+				connect();
+			}
+			return new java.io.InputStream(global::System.IO.File.OpenRead(uri.LocalPath));
+		}
+
 		/// <summary>Milliseconds since 1970 of the last change, 0 when unknown.</summary>
 		public virtual long getLastModified()
 		{
