@@ -126,10 +126,10 @@ namespace com.weldelia.extfn
 				pool = context.getController().getNamePool();
 				global::net.sf.saxon.value.ObjectValue queryObject;
 				queryObject = (global::net.sf.saxon.value.ObjectValue)arguments[0].next();
-				// An empty first argument returns a null iterator, and the query is not run.
+				// An empty first argument gives an empty result, and the query is not run.
 				if (queryObject == null)
 				{
-					return null;
+					return global::net.sf.saxon.om.EmptyIterator.getInstance();
 				}
 				net.sf.saxon.query.XQueryExpression xq;
 				// The wrapped object is cast directly. An object of any other kind fails with a

@@ -184,7 +184,7 @@ namespace com.weldelia.extfn
 					// An empty first argument gives an empty result, not an error.
 					if (objectValue == null)
 					{
-						return null;
+						return net.sf.saxon.om.EmptyIterator.getInstance();
 					}
 					javax.xml.transform.Templates templates = (javax.xml.transform.Templates)objectValue.getObject();
 					net.sf.saxon.om.NodeInfo nodeInfo = (net.sf.saxon.om.NodeInfo)arguments[1].next();
@@ -192,7 +192,7 @@ namespace com.weldelia.extfn
 					// created after both checks pass.
 					if (nodeInfo == null)
 					{
-						return null;
+						return net.sf.saxon.om.EmptyIterator.getInstance();
 					}
 					// A new transformer for every call, so parameters set here do not carry over
 					// to other calls.
