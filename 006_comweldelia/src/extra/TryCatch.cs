@@ -294,6 +294,12 @@ namespace com.weldelia.extra
 			catch (net.sf.saxon.trans.XPathException err)
 			{
 				controller.setErrorListener(el);
+				if (err.isGlobalError())
+				{
+					err.setIsGlobalError(false);
+					err.setHasBeenReported(false);
+					throw err;
+				}
 				net.sf.saxon.om.StructuredQName errorCode = err.getErrorCodeQName();
 				for (int i = 0; i < catchClauses.size(); i++)
 				{
