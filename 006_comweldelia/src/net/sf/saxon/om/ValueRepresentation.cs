@@ -11,7 +11,7 @@ namespace net.sf.saxon.om {
     [IKVM.Attributes.Signature("<T::Lnet/sf/saxon/om/Item;>Ljava/lang/Object;")]
     public interface ValueRepresentation {
         
-        public static readonly ValueRepresentation[] EMPTY_VALUE_ARRAY;
+        public static readonly ValueRepresentation[] EMPTY_VALUE_ARRAY = new ValueRepresentation[0];
         
         [IKVM.Attributes.Throws("net.sf.saxon.trans.XPathException")]
         string getStringValue();
