@@ -49,7 +49,7 @@ namespace com.weldelia.xsltextn
 				}
 				// A single mismatch against the first source's definition raises static error
 				// XTSE2210.
-				if (!keys[0].equals(keys[index]))
+				if (!compareSortKeyDefinitions(keys[0], keys[index]))
 				{
 					System.String message = "Corresponding xsl:merge-key attributes in different xsl:merge-source elements " + "do not have the same effective values";
 					System.String errorCode = "XTSE2210";
