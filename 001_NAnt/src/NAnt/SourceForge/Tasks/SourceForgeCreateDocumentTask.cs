@@ -174,7 +174,7 @@ namespace NAnt.SourceForge.Tasks
                     Stopwatch stopwatch = Stopwatch.StartNew();
                     long totalBytesRead = 0;
                     int bytesRead = 0;
-                    using (FileStream inFile = new FileStream(documentLocation, FileMode.Open))
+                    using (FileStream inFile = new FileStream(documentLocation, FileMode.Open, FileAccess.Read))
                     {
                         do
                         {
