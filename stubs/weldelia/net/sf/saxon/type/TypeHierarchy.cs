@@ -6,8 +6,8 @@ namespace net.sf.saxon.type
 		public const int SAME_TYPE = 0;
 		public const int SUBSUMES = 1;
 		public const int SUBSUMED_BY = 2;
-		public const int DISJOINT = 3;
-		public const int OVERLAPS = 4;
+		public const int DISJOINT = 4;
+		public const int OVERLAPS = 3;
 
 		public virtual int relationship(ItemType t1, ItemType t2)
 		{
