@@ -553,9 +553,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnlistProjectLinkedApps2OperationCompleted(object arg) {
-            if ((this.df != null)) {
+            if ((this.listProjectLinkedApps2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new listProjectLinkedApps2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listProjectLinkedApps2CompletedEvent(this, new listProjectLinkedApps2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -598,9 +598,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OncreateUserGroupOperationCompleted(object arg) {
-            if ((this.dg != null)) {
+            if ((this.createUserGroupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dg(this, new createUserGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUserGroupCompletedEvent(this, new createUserGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -636,9 +636,9 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OndeleteUserGroupOperationCompleted(object arg) {
-            if ((this.dh != null)) {
+            if ((this.deleteUserGroupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteUserGroupCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -14,10 +14,10 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         /// </summary>
         public event listProjectLinkedApps2CompletedEventHandler listProjectLinkedApps2Completed {
             add {
-                this.df += value;
+                this.listProjectLinkedApps2CompletedEvent += value;
             }
             remove {
-                this.df -= value;
+                this.listProjectLinkedApps2CompletedEvent -= value;
             }
         }
         
@@ -27,46 +27,46 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         /// </summary>
         public event createUserGroupCompletedEventHandler createUserGroupCompleted {
             add {
-                this.dg += value;
+                this.createUserGroupCompletedEvent += value;
             }
             remove {
-                this.dg -= value;
+                this.createUserGroupCompletedEvent -= value;
             }
         }
         
         public event deleteUserGroupCompletedEventHandler deleteUserGroupCompleted {
             add {
-                this.dh += value;
+                this.deleteUserGroupCompletedEvent += value;
             }
             remove {
-                this.dh -= value;
+                this.deleteUserGroupCompletedEvent -= value;
             }
         }
         
         public event createProjectFromTemplateCompletedEventHandler createProjectFromTemplateCompleted {
             add {
-                this.di += value;
+                this.createProjectFromTemplateCompletedEvent += value;
             }
             remove {
-                this.di -= value;
+                this.createProjectFromTemplateCompletedEvent -= value;
             }
         }
         
         public event getUserByEmailCompletedEventHandler getUserByEmailCompleted {
             add {
-                this.dj += value;
+                this.getUserByEmailCompletedEvent += value;
             }
             remove {
-                this.dj -= value;
+                this.getUserByEmailCompletedEvent -= value;
             }
         }
         
         public event hasPermission2CompletedEventHandler hasPermission2Completed {
             add {
-                this.dk += value;
+                this.hasPermission2CompletedEvent += value;
             }
             remove {
-                this.dk -= value;
+                this.hasPermission2CompletedEvent -= value;
             }
         }
         

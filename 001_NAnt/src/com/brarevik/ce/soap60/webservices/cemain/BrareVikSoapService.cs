@@ -458,17 +458,17 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         
         private listProjectLinkedAppsCompletedEventHandler listProjectLinkedAppsCompletedEvent;
         
-        private listProjectLinkedApps2CompletedEventHandler df;
+        private listProjectLinkedApps2CompletedEventHandler listProjectLinkedApps2CompletedEvent;
         
-        private createUserGroupCompletedEventHandler dg;
+        private createUserGroupCompletedEventHandler createUserGroupCompletedEvent;
         
-        private deleteUserGroupCompletedEventHandler dh;
+        private deleteUserGroupCompletedEventHandler deleteUserGroupCompletedEvent;
         
-        private createProjectFromTemplateCompletedEventHandler di;
+        private createProjectFromTemplateCompletedEventHandler createProjectFromTemplateCompletedEvent;
         
-        private getUserByEmailCompletedEventHandler dj;
+        private getUserByEmailCompletedEventHandler getUserByEmailCompletedEvent;
         
-        private hasPermission2CompletedEventHandler dk;
+        private hasPermission2CompletedEventHandler hasPermission2CompletedEvent;
         
         public BrareVikSoapService() {
             this.Url = "https://ctf.example/ce-soap60/services/BrareVik";

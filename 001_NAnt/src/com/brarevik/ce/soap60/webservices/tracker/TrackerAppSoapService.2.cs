@@ -13,14 +13,14 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             // other synchronized accessor on this object.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ka += value;
+                this.getFields2CompletedEvent += value;
             }
             // Removal takes the same instance lock as add, so an add and a remove racing on
             // different threads are applied one after the other. Removing a handler that was never
             // added leaves the list unchanged.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ka -= value;
+                this.getFields2CompletedEvent -= value;
             }
         }
 
@@ -30,11 +30,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             // shares it.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kb += value;
+                this.getCrossTrackerArtifactListCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kb -= value;
+                this.getCrossTrackerArtifactListCompletedEvent -= value;
             }
         }
 
@@ -42,11 +42,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getCrossTrackerArtifactList2CompletedEventHandler getCrossTrackerArtifactList2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kc += value;
+                this.getCrossTrackerArtifactList2CompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kc -= value;
+                this.getCrossTrackerArtifactList2CompletedEvent -= value;
             }
         }
 
@@ -54,11 +54,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getArtifactDetailList2CompletedEventHandler getArtifactDetailList2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kd += value;
+                this.getArtifactDetailList2CompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kd -= value;
+                this.getArtifactDetailList2CompletedEvent -= value;
             }
         }
 
@@ -66,11 +66,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event reorderTrackersCompletedEventHandler reorderTrackersCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ke += value;
+                this.reorderTrackersCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ke -= value;
+                this.reorderTrackersCompletedEvent -= value;
             }
         }
 
@@ -78,11 +78,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getUnitsByProjectCompletedEventHandler getUnitsByProjectCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kf += value;
+                this.getUnitsByProjectCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kf -= value;
+                this.getUnitsByProjectCompletedEvent -= value;
             }
         }
 
@@ -90,11 +90,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event moveArtifact2CompletedEventHandler moveArtifact2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kg += value;
+                this.moveArtifact2CompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kg -= value;
+                this.moveArtifact2CompletedEvent -= value;
             }
         }
 
@@ -102,11 +102,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event setArtifactRankCompletedEventHandler setArtifactRankCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kh += value;
+                this.setArtifactRankCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kh -= value;
+                this.setArtifactRankCompletedEvent -= value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event addDateFieldCompletedEventHandler addDateFieldCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ki += value;
+                this.addDateFieldCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ki -= value;
+                this.addDateFieldCompletedEvent -= value;
             }
         }
 
@@ -126,11 +126,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event deleteFieldCompletedEventHandler deleteFieldCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kj += value;
+                this.deleteFieldCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kj -= value;
+                this.deleteFieldCompletedEvent -= value;
             }
         }
 
@@ -138,11 +138,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getArtifactDetailListCompletedEventHandler getArtifactDetailListCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kk += value;
+                this.getArtifactDetailListCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kk -= value;
+                this.getArtifactDetailListCompletedEvent -= value;
             }
         }
 
@@ -150,11 +150,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getArtifactDataCompletedEventHandler getArtifactDataCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kl += value;
+                this.getArtifactDataCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kl -= value;
+                this.getArtifactDataCompletedEvent -= value;
             }
         }
 
@@ -162,11 +162,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event addTextFieldCompletedEventHandler addTextFieldCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.km += value;
+                this.addTextFieldCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.km -= value;
+                this.addTextFieldCompletedEvent -= value;
             }
         }
 
@@ -174,11 +174,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getAllowedWorkflowTransitionList2CompletedEventHandler getAllowedWorkflowTransitionList2Completed {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.kn += value;
+                this.getAllowedWorkflowTransitionList2CompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.kn -= value;
+                this.getAllowedWorkflowTransitionList2CompletedEvent -= value;
             }
         }
 
@@ -186,11 +186,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public event getFieldsCompletedEventHandler getFieldsCompleted {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ko += value;
+                this.getFieldsCompletedEvent += value;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ko -= value;
+                this.getFieldsCompletedEvent -= value;
             }
         }
 

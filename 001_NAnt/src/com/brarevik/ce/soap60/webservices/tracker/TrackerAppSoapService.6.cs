@@ -513,12 +513,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When ka is null, the field data is discarded.
+        /// When getFields2CompletedEvent is null, the field data is discarded.
         /// </summary>
         private void OngetFields2OperationCompleted(object arg) {
-            if ((this.ka != null)) {
+            if ((this.getFields2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ka(this, new getFields2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFields2CompletedEvent(this, new getFields2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -572,12 +572,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When kb is null, the cross-tracker result is discarded.
+        /// When getCrossTrackerArtifactListCompletedEvent is null, the cross-tracker result is discarded.
         /// </summary>
         private void OngetCrossTrackerArtifactListOperationCompleted(object arg) {
-            if ((this.kb != null)) {
+            if ((this.getCrossTrackerArtifactListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kb(this, new getCrossTrackerArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCrossTrackerArtifactListCompletedEvent(this, new getCrossTrackerArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -629,12 +629,12 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When kc is null, the result of getCrossTrackerArtifactList2Async is discarded.
+        /// When getCrossTrackerArtifactList2CompletedEvent is null, the result of getCrossTrackerArtifactList2Async is discarded.
         /// </summary>
         private void OngetCrossTrackerArtifactList2OperationCompleted(object arg) {
-            if ((this.kc != null)) {
+            if ((this.getCrossTrackerArtifactList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kc(this, new getCrossTrackerArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCrossTrackerArtifactList2CompletedEvent(this, new getCrossTrackerArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -41,11 +41,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         private void OngetArtifactDetailList2OperationCompleted(object arg) {
             // With no subscriber, the result and any error are dropped without a trace. A build
             // task that needs the outcome must subscribe before starting the call.
-            if ((this.kd != null)) {
+            if ((this.getArtifactDetailList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled pass through unchanged. A handler should check
                 // Error and Cancelled before it uses the result.
-                this.kd(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactDetailList2CompletedEvent(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,10 +107,10 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// cancellation flag and the state, and no result.
         /// </summary>
         private void OnreorderTrackersOperationCompleted(object arg) {
-            if ((this.ke != null)) {
+            if ((this.reorderTrackersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error is not thrown here. It reaches the caller only through the event args.
-                this.ke(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.reorderTrackersCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,9 +164,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetUnitsByProjectOperationCompleted(object arg) {
-            if ((this.kf != null)) {
+            if ((this.getUnitsByProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kf(this, new getUnitsByProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUnitsByProjectCompletedEvent(this, new getUnitsByProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnmoveArtifact2OperationCompleted(object arg) {
-            if ((this.kg != null)) {
+            if ((this.moveArtifact2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kg(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.moveArtifact2CompletedEvent(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnsetArtifactRankOperationCompleted(object arg) {
-            if ((this.kh != null)) {
+            if ((this.setArtifactRankCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactRankCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,9 +338,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnaddDateFieldOperationCompleted(object arg) {
-            if ((this.ki != null)) {
+            if ((this.addDateFieldCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ki(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addDateFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -385,9 +385,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OndeleteFieldOperationCompleted(object arg) {
-            if ((this.kj != null)) {
+            if ((this.deleteFieldCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -456,9 +456,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetArtifactDetailListOperationCompleted(object arg) {
-            if ((this.kk != null)) {
+            if ((this.getArtifactDetailListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kk(this, new getArtifactDetailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactDetailListCompletedEvent(this, new getArtifactDetailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -502,9 +502,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetArtifactDataOperationCompleted(object arg) {
-            if ((this.kl != null)) {
+            if ((this.getArtifactDataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kl(this, new getArtifactDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactDataCompletedEvent(this, new getArtifactDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -575,9 +575,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OnaddTextFieldOperationCompleted(object arg) {
-            if ((this.km != null)) {
+            if ((this.addTextFieldCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.km(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addTextFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -623,9 +623,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         private void OngetAllowedWorkflowTransitionList2OperationCompleted(object arg) {
-            if ((this.kn != null)) {
+            if ((this.getAllowedWorkflowTransitionList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kn(this, new getAllowedWorkflowTransitionList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllowedWorkflowTransitionList2CompletedEvent(this, new getAllowedWorkflowTransitionList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
