@@ -47,15 +47,15 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OninvalidateResourceBundleCacheOperationCompleted(object arg) {
-        // If ad is null the outcome is discarded, including any Error, so a failed asynchronous
+        // If invalidateResourceBundleCacheCompletedEvent is null the outcome is discarded, including any Error, so a failed asynchronous
         // call goes unnoticed unless a handler is attached before it completes.
-        if ((this.ad != null)) {
+        if ((this.invalidateResourceBundleCacheCompletedEvent != null)) {
             // arg is the InvokeCompletedEventArgs the base class builds for a call started by the
             // method above, so the cast matches what InvokeAsync passes.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // This operation returns nothing, so only Error, Cancelled and UserState are
             // forwarded. Unlike the value-returning operations, there is no Results array.
-            this.ad(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.invalidateResourceBundleCacheCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -94,13 +94,13 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Same pattern as the other void operations: with nothing attached to ae, completion and any
+    /// Same pattern as the other void operations: with nothing attached to invalidateEmailTemplateCompletedEvent, completion and any
     /// error are dropped.
     /// </summary>
     private void OninvalidateEmailTemplateOperationCompleted(object arg) {
-        if ((this.ae != null)) {
+        if ((this.invalidateEmailTemplateCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ae(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.invalidateEmailTemplateCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -146,12 +146,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OngetJSessionIdOperationCompleted(object arg) {
-        // When af is null the returned session id is discarded along with any error.
-        if ((this.af != null)) {
+        // When getJSessionIdCompletedEvent is null the returned session id is discarded along with any error.
+        if ((this.getJSessionIdCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // The raw Results array is passed on together with the error state. Nothing is
             // unpacked here.
-            this.af(this, new getJSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getJSessionIdCompletedEvent(this, new getJSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -202,10 +202,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OnhasGeneralPermissionOperationCompleted(object arg) {
-        // When ag is null the outcome of the four-argument check is discarded.
-        if ((this.ag != null)) {
+        // When hasGeneralPermissionCompletedEvent is null the outcome of the four-argument check is discarded.
+        if ((this.hasGeneralPermissionCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ag(this, new hasGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.hasGeneralPermissionCompletedEvent(this, new hasGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -267,10 +267,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OnhasGeneralPermission1OperationCompleted(object arg) {
-        // When ah is null the outcome of the five-argument check is discarded.
-        if ((this.ah != null)) {
+        // When hasGeneralPermission1CompletedEvent is null the outcome of the five-argument check is discarded.
+        if ((this.hasGeneralPermission1CompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ah(this, new hasGeneralPermission1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.hasGeneralPermission1CompletedEvent(this, new hasGeneralPermission1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -322,10 +322,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OnlistUsersWithPermissionOnObjectOperationCompleted(object arg) {
-        // When ai is null the user list and any error are dropped.
-        if ((this.ai != null)) {
+        // When listUsersWithPermissionOnObjectCompletedEvent is null the user list and any error are dropped.
+        if ((this.listUsersWithPermissionOnObjectCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ai(this, new listUsersWithPermissionOnObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.listUsersWithPermissionOnObjectCompletedEvent(this, new listUsersWithPermissionOnObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -379,10 +379,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OnlistGroupsWithGeneralPermissionOperationCompleted(object arg) {
-        // When aj is null the group list and any error are dropped.
-        if ((this.aj != null)) {
+        // When listGroupsWithGeneralPermissionCompletedEvent is null the group list and any error are dropped.
+        if ((this.listGroupsWithGeneralPermissionCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.aj(this, new listGroupsWithGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.listGroupsWithGeneralPermissionCompletedEvent(this, new listGroupsWithGeneralPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -432,10 +432,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OngetPluggablePermissionsForProjectOperationCompleted(object arg) {
-        // When ak is null the permission names and any error are dropped.
-        if ((this.ak != null)) {
+        // When getPluggablePermissionsForProjectCompletedEvent is null the permission names and any error are dropped.
+        if ((this.getPluggablePermissionsForProjectCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ak(this, new getPluggablePermissionsForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getPluggablePermissionsForProjectCompletedEvent(this, new getPluggablePermissionsForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -507,10 +507,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     /// Runs once per completed createUser call started through createUserAsync.
     /// </summary>
     private void OncreateUserOperationCompleted(object arg) {
-        // Without a handler in al the created user object is discarded.
-        if ((this.al != null)) {
+        // Without a handler in createUserCompletedEvent the created user object is discarded.
+        if ((this.createUserCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.al(this, new createUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.createUserCompletedEvent(this, new createUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -555,10 +555,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OnfindUsersOperationCompleted(object arg) {
-        // When am is null the search result and any error are dropped.
-        if ((this.am != null)) {
+        // When findUsersCompletedEvent is null the search result and any error are dropped.
+        if ((this.findUsersCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.am(this, new findUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.findUsersCompletedEvent(this, new findUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -606,10 +606,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     private void OncreateProjectGroupOperationCompleted(object arg) {
-        // When an is null the created group and any error are dropped.
-        if ((this.an != null)) {
+        // When createProjectGroupCompletedEvent is null the created group and any error are dropped.
+        if ((this.createProjectGroupCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.an(this, new createProjectGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.createProjectGroupCompletedEvent(this, new createProjectGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -654,10 +654,10 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     /// Runs once per completed listProjectGroups call started through listProjectGroupsAsync.
     /// </summary>
     private void OnlistProjectGroupsOperationCompleted(object arg) {
-        // With nothing attached to ao the list and any error are dropped.
-        if ((this.ao != null)) {
+        // With nothing attached to listProjectGroupsCompletedEvent the list and any error are dropped.
+        if ((this.listProjectGroupsCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ao(this, new listProjectGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.listProjectGroupsCompletedEvent(this, new listProjectGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     

@@ -13,23 +13,23 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 	public event addProjectGroupAdminsCompletedEventHandler addProjectGroupAdminsCompleted
 	{
 		// MethodImplOptions.Synchronized locks the instance for the whole accessor, so concurrent
-		// subscribers cannot lose each other's handler in the read-combine-write of df.
+		// subscribers cannot lose each other's handler in the read-combine-write of addProjectGroupAdminsCompletedEvent.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// Delegate.Combine returns a new invocation list and does not mutate df; without the
-			// assignment the handler would be dropped. A null df with a handler gives just that
+			// Delegate.Combine returns a new invocation list and does not mutate addProjectGroupAdminsCompletedEvent; without the
+			// assignment the handler would be dropped. A null addProjectGroupAdminsCompletedEvent with a handler gives just that
 			// handler.
-			this.df = (addProjectGroupAdminsCompletedEventHandler)System.Delegate.Combine(this.df, value);
+			this.addProjectGroupAdminsCompletedEvent = (addProjectGroupAdminsCompletedEventHandler)System.Delegate.Combine(this.addProjectGroupAdminsCompletedEvent, value);
 		}
-		// Removal takes the same instance lock as add, so an add and a remove racing on df cannot
+		// Removal takes the same instance lock as add, so an add and a remove racing on addProjectGroupAdminsCompletedEvent cannot
 		// interleave.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			// Delegate.Remove returns null once the last handler is gone, which leaves df null
+			// Delegate.Remove returns null once the last handler is gone, which leaves addProjectGroupAdminsCompletedEvent null
 			// again, the "no subscribers" state.
-			this.df = (addProjectGroupAdminsCompletedEventHandler)System.Delegate.Remove(this.df, value);
+			this.addProjectGroupAdminsCompletedEvent = (addProjectGroupAdminsCompletedEventHandler)System.Delegate.Remove(this.addProjectGroupAdminsCompletedEvent, value);
 		}
 	}
 
@@ -39,15 +39,15 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// The backing field dg holds every subscriber as one multicast delegate. Combine with
-			// a null dg yields just the new handler.
-			this.dg = (removeProjectGroupAdminsCompletedEventHandler)System.Delegate.Combine(dg, value);
+			// The backing field removeProjectGroupAdminsCompletedEvent holds every subscriber as one multicast delegate. Combine with
+			// a null removeProjectGroupAdminsCompletedEvent yields just the new handler.
+			this.removeProjectGroupAdminsCompletedEvent = (removeProjectGroupAdminsCompletedEventHandler)System.Delegate.Combine(removeProjectGroupAdminsCompletedEvent, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			// Removing a handler that was never added leaves dg unchanged instead of throwing.
-			this.dg = (removeProjectGroupAdminsCompletedEventHandler)System.Delegate.Remove(dg, value);
+			// Removing a handler that was never added leaves removeProjectGroupAdminsCompletedEvent unchanged instead of throwing.
+			this.removeProjectGroupAdminsCompletedEvent = (removeProjectGroupAdminsCompletedEventHandler)System.Delegate.Remove(removeProjectGroupAdminsCompletedEvent, value);
 		}
 	}
 
@@ -57,16 +57,16 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// Subscribers accumulate in dh. Adding the same handler twice puts it in the list
+			// Subscribers accumulate in removeProjectGroupMemberCompletedEvent. Adding the same handler twice puts it in the list
 			// twice, and it is then invoked twice.
-			this.dh = (removeProjectGroupMemberCompletedEventHandler)System.Delegate.Combine(dh, value);
+			this.removeProjectGroupMemberCompletedEvent = (removeProjectGroupMemberCompletedEventHandler)System.Delegate.Combine(removeProjectGroupMemberCompletedEvent, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			// Remove drops only the last matching entry from dh, so a handler added twice needs
+			// Remove drops only the last matching entry from removeProjectGroupMemberCompletedEvent, so a handler added twice needs
 			// two removes.
-			this.dh = (removeProjectGroupMemberCompletedEventHandler)System.Delegate.Remove(dh, value);
+			this.removeProjectGroupMemberCompletedEvent = (removeProjectGroupMemberCompletedEventHandler)System.Delegate.Remove(removeProjectGroupMemberCompletedEvent, value);
 		}
 	}
 
@@ -76,15 +76,15 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// The combined list is stored back into di under the instance lock, so concurrent adds
+			// The combined list is stored back into getProjectGroupMemberListCompletedEvent under the instance lock, so concurrent adds
 			// are serialized.
-			this.di = (getProjectGroupMemberListCompletedEventHandler)System.Delegate.Combine(di, value);
+			this.getProjectGroupMemberListCompletedEvent = (getProjectGroupMemberListCompletedEventHandler)System.Delegate.Combine(getProjectGroupMemberListCompletedEvent, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			// A null result from Remove is stored as-is, so di is null once no handlers remain.
-			this.di = (getProjectGroupMemberListCompletedEventHandler)System.Delegate.Remove(di, value);
+			// A null result from Remove is stored as-is, so getProjectGroupMemberListCompletedEvent is null once no handlers remain.
+			this.getProjectGroupMemberListCompletedEvent = (getProjectGroupMemberListCompletedEventHandler)System.Delegate.Remove(getProjectGroupMemberListCompletedEvent, value);
 		}
 	}
 
@@ -94,14 +94,14 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// Invocation order of handlers in dj follows the order they were added.
-			this.dj = (getWebAndSoapSessionIdCompletedEventHandler)System.Delegate.Combine(dj, value);
+			// Invocation order of handlers in getWebAndSoapSessionIdCompletedEvent follows the order they were added.
+			this.getWebAndSoapSessionIdCompletedEvent = (getWebAndSoapSessionIdCompletedEventHandler)System.Delegate.Combine(getWebAndSoapSessionIdCompletedEvent, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
-			// Removing from an empty (null) dj is a no-op that keeps dj null.
-			this.dj = (getWebAndSoapSessionIdCompletedEventHandler)System.Delegate.Remove(dj, value);
+			// Removing from an empty (null) getWebAndSoapSessionIdCompletedEvent is a no-op that keeps getWebAndSoapSessionIdCompletedEvent null.
+			this.getWebAndSoapSessionIdCompletedEvent = (getWebAndSoapSessionIdCompletedEventHandler)System.Delegate.Remove(getWebAndSoapSessionIdCompletedEvent, value);
 		}
 	}
 
@@ -111,14 +111,14 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		add
 		{
-			// Handlers stored in dk fire in the order they were subscribed.
-			this.dk = (getJSessionBySoapIdCompletedEventHandler)System.Delegate.Combine(dk, value);
+			// Handlers stored in getJSessionBySoapIdCompletedEvent fire in the order they were subscribed.
+			this.getJSessionBySoapIdCompletedEvent = (getJSessionBySoapIdCompletedEventHandler)System.Delegate.Combine(getJSessionBySoapIdCompletedEvent, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		remove
 		{
 			// The cast is needed because Delegate.Remove returns the base Delegate type.
-			this.dk = (getJSessionBySoapIdCompletedEventHandler)System.Delegate.Remove(dk, value);
+			this.getJSessionBySoapIdCompletedEvent = (getJSessionBySoapIdCompletedEventHandler)System.Delegate.Remove(getJSessionBySoapIdCompletedEvent, value);
 		}
 	}
 
@@ -179,16 +179,16 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// This runs when createGroupAsync finishes. If no handler is attached to a, the result is
+    /// This runs when createGroupAsync finishes. If no handler is attached to createGroupCompletedEvent, the result is
     /// silently dropped.
     /// </summary>
     private void OncreateGroupOperationCompleted(object arg) {
         // This check avoids a NullReferenceException when nobody has subscribed.
-        if ((this.a != null)) {
+        if ((this.createGroupCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // The raw result array, error, cancel flag and user state are wrapped so that handlers
             // get a typed result.
-            this.a(this, new createGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.createGroupCompletedEvent(this, new createGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -234,12 +234,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// The completion result is discarded when b has no handlers.
+    /// The completion result is discarded when getVersionCompletedEvent has no handlers.
     /// </summary>
     private void OngetVersionOperationCompleted(object arg) {
-        if ((this.b != null)) {
+        if ((this.getVersionCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.b(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getVersionCompletedEvent(this, new getVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -286,13 +286,13 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// A void operation has no Results, so plain AsyncCompletedEventArgs are raised through c.
+    /// A void operation has no Results, so plain AsyncCompletedEventArgs are raised through setUserDataCompletedEvent.
     /// </summary>
     private void OnsetUserDataOperationCompleted(object arg) {
-        // Completions with no subscriber on c are dropped, including any error.
-        if ((this.c != null)) {
+        // Completions with no subscriber on setUserDataCompletedEvent are dropped, including any error.
+        if ((this.setUserDataCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.c(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.setUserDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -349,12 +349,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Handlers attached to d receive the typed result. With no handlers, the result is discarded.
+    /// Handlers attached to hasPermissionCompletedEvent receive the typed result. With no handlers, the result is discarded.
     /// </summary>
     private void OnhasPermissionOperationCompleted(object arg) {
-        if ((this.d != null)) {
+        if ((this.hasPermissionCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.d(this, new hasPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.hasPermissionCompletedEvent(this, new hasPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -404,12 +404,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Handlers are raised through f. With none attached, the result is dropped.
+    /// Handlers are raised through getUserDataCompletedEvent. With none attached, the result is dropped.
     /// </summary>
     private void OngetUserDataOperationCompleted(object arg) {
-        if ((this.f != null)) {
+        if ((this.getUserDataCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.f(this, new getUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getUserDataCompletedEvent(this, new getUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -460,12 +460,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results reach g only when it has subscribers.
+    /// Results reach listAttachmentsCompletedEvent only when it has subscribers.
     /// </summary>
     private void OnlistAttachmentsOperationCompleted(object arg) {
-        if ((this.g != null)) {
+        if ((this.listAttachmentsCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.g(this, new listAttachmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.listAttachmentsCompletedEvent(this, new listAttachmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -512,12 +512,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results are raised through h only when a handler exists.
+    /// Results are raised through getCurrentUserDataCompletedEvent only when a handler exists.
     /// </summary>
     private void OngetCurrentUserDataOperationCompleted(object arg) {
-        if ((this.h != null)) {
+        if ((this.getCurrentUserDataCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.h(this, new getCurrentUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getCurrentUserDataCompletedEvent(this, new getCurrentUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -564,12 +564,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results are raised through i only when a handler exists.
+    /// Results are raised through getProjectListCompletedEvent only when a handler exists.
     /// </summary>
     private void OngetProjectListOperationCompleted(object arg) {
-        if ((this.i != null)) {
+        if ((this.getProjectListCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.i(this, new getProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getProjectListCompletedEvent(this, new getProjectListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -626,12 +626,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results are raised through j only when a handler exists.
+    /// Results are raised through createProjectCompletedEvent only when a handler exists.
     /// </summary>
     private void OncreateProjectOperationCompleted(object arg) {
-        if ((this.j != null)) {
+        if ((this.createProjectCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.j(this, new createProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.createProjectCompletedEvent(this, new createProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -681,12 +681,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results are raised through k only when a handler exists.
+    /// Results are raised through getProjectAccessLevelCompletedEvent only when a handler exists.
     /// </summary>
     private void OngetProjectAccessLevelOperationCompleted(object arg) {
-        if ((this.k != null)) {
+        if ((this.getProjectAccessLevelCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.k(this, new getProjectAccessLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getProjectAccessLevelCompletedEvent(this, new getProjectAccessLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -736,13 +736,13 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// This is a void operation, so plain AsyncCompletedEventArgs are raised through l.
+    /// This is a void operation, so plain AsyncCompletedEventArgs are raised through deleteAttachmentCompletedEvent.
     /// </summary>
     private void OndeleteAttachmentOperationCompleted(object arg) {
-        // Without subscribers on l, any error is lost.
-        if ((this.l != null)) {
+        // Without subscribers on deleteAttachmentCompletedEvent, any error is lost.
+        if ((this.deleteAttachmentCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.l(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.deleteAttachmentCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -793,12 +793,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// Results are raised through m only when a handler exists.
+    /// Results are raised through getGroupDataCompletedEvent only when a handler exists.
     /// </summary>
     private void OngetGroupDataOperationCompleted(object arg) {
-        if ((this.m != null)) {
+        if ((this.getGroupDataCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.m(this, new getGroupDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getGroupDataCompletedEvent(this, new getGroupDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -844,12 +844,12 @@ public partial class BrareVikSoapService : System.Web.Services.Protocols.SoapHtt
     }
     
     /// <summary>
-    /// This is a void operation raised through n. Without handlers, errors are lost.
+    /// This is a void operation raised through setGroupDataCompletedEvent. Without handlers, errors are lost.
     /// </summary>
     private void OnsetGroupDataOperationCompleted(object arg) {
-        if ((this.n != null)) {
+        if ((this.setGroupDataCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.n(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.setGroupDataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     

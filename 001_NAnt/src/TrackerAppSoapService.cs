@@ -66,11 +66,11 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// non-null, so with nothing attached a failure from the service is dropped without notice.
     /// </summary>
     private void OnaddTextFieldOperationCompleted(object arg) {
-        if ((this.gz != null)) {
+        if ((this.addTextFieldCompletedEvent != null)) {
             // InvokeAsync always hands this callback InvokeCompletedEventArgs, so the cast holds.
             // addTextField returns nothing, so the results are not passed on.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.gz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.addTextFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -145,9 +145,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// value. If the field checked here is null, nothing is raised.
     /// </summary>
     private void OnaddSingleSelectFieldOperationCompleted(object arg) {
-        if ((this.ha != null)) {
+        if ((this.addSingleSelectFieldCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ha(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.addSingleSelectFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -219,9 +219,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// non-null.
     /// </summary>
     private void OnaddMultiSelectFieldOperationCompleted(object arg) {
-        if ((this.hb != null)) {
+        if ((this.addMultiSelectFieldCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.addMultiSelectFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -293,9 +293,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// non-null.
     /// </summary>
     private void OnaddUserSelectFieldOperationCompleted(object arg) {
-        if ((this.hc != null)) {
+        if ((this.addUserSelectFieldCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.addUserSelectFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -350,9 +350,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// getFields2CompletedEventArgs so the handler can read the array.
     /// </summary>
     private void OngetFields2OperationCompleted(object arg) {
-        if ((this.hd != null)) {
+        if ((this.getFields2CompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hd(this, new getFields2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getFields2CompletedEvent(this, new getFields2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -427,9 +427,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// Passes Results on, so getArtifactDetailList2CompletedEventArgs can expose the list.
     /// </summary>
     private void OngetArtifactDetailList2OperationCompleted(object arg) {
-        if ((this.he != null)) {
+        if ((this.getArtifactDetailList2CompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.he(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getArtifactDetailList2CompletedEvent(this, new getArtifactDetailList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -487,9 +487,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// Passes Results on, so findArtifactsCompletedEventArgs can expose the list.
     /// </summary>
     private void OnfindArtifactsOperationCompleted(object arg) {
-        if ((this.hf != null)) {
+        if ((this.findArtifactsCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hf(this, new findArtifactsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.findArtifactsCompletedEvent(this, new findArtifactsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -541,9 +541,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// Passes Results on, so getArtifactData2CompletedEventArgs can expose the work item.
     /// </summary>
     private void OngetArtifactData2OperationCompleted(object arg) {
-        if ((this.hg != null)) {
+        if ((this.getArtifactData2CompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hg(this, new getArtifactData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.getArtifactData2CompletedEvent(this, new getArtifactData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -606,9 +606,9 @@ public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapH
     /// non-null.
     /// </summary>
     private void OnsetArtifactData2OperationCompleted(object arg) {
-        if ((this.hh != null)) {
+        if ((this.setArtifactData2CompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.hh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.setArtifactData2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     

@@ -33,14 +33,14 @@ namespace SourceForge
 
         private void OngetProjectGroupMemberListOperationCompleted(object arg)
         {
-            // Nothing is raised unless di is non-null, so a completed call's result or error is
+            // Nothing is raised unless getProjectGroupMemberListCompletedEvent is non-null, so a completed call's result or error is
             // dropped otherwise.
-            if ((this.di != null))
+            if ((this.getProjectGroupMemberListCompletedEvent != null))
             {
                 // InvokeAsync always hands back an InvokeCompletedEventArgs here, so the cast
                 // holds.
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.di(this, new getProjectGroupMemberListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectGroupMemberListCompletedEvent(this, new getProjectGroupMemberListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -93,11 +93,11 @@ namespace SourceForge
 
         private void OngetWebAndSoapSessionIdOperationCompleted(object arg)
         {
-            // Nothing is raised unless dj is non-null.
-            if ((this.dj != null))
+            // Nothing is raised unless getWebAndSoapSessionIdCompletedEvent is non-null.
+            if ((this.getWebAndSoapSessionIdCompletedEvent != null))
             {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.dj(this, new getWebAndSoapSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getWebAndSoapSessionIdCompletedEvent(this, new getWebAndSoapSessionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -144,11 +144,11 @@ namespace SourceForge
 
         private void OngetJSessionBySoapIdOperationCompleted(object arg)
         {
-            // Nothing is raised unless dk is non-null.
-            if ((this.dk != null))
+            // Nothing is raised unless getJSessionBySoapIdCompletedEvent is non-null.
+            if ((this.getJSessionBySoapIdCompletedEvent != null))
             {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.dk(this, new getJSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getJSessionBySoapIdCompletedEvent(this, new getJSessionBySoapIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -16,11 +16,11 @@ namespace SourceForge {
         /// error, is not reported.
         /// </summary>
         private void OncreateArtifact2OperationCompleted(object arg) {
-            if ((this.hi != null)) {
+            if ((this.createArtifact2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on as they are. A failed call
                 // still reaches this point, with Error set and Results not meant to be read.
-                this.hi(this, new createArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifact2CompletedEvent(this, new createArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -91,9 +91,9 @@ namespace SourceForge {
         
         private void OnmoveArtifact2OperationCompleted(object arg) {
             // When the field checked here is null, the finished move is not reported.
-            if ((this.hj != null)) {
+            if ((this.moveArtifact2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hj(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.moveArtifact2CompletedEvent(this, new moveArtifact2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -145,9 +145,9 @@ namespace SourceForge {
         
         private void OngetAllowedWorkflowTransitionListOperationCompleted(object arg) {
             // When the field checked here is null, the transition list from this call is dropped.
-            if ((this.hk != null)) {
+            if ((this.getAllowedWorkflowTransitionListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hk(this, new getAllowedWorkflowTransitionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllowedWorkflowTransitionListCompletedEvent(this, new getAllowedWorkflowTransitionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -198,11 +198,11 @@ namespace SourceForge {
         
         private void OnremoveArtifactDependencyOperationCompleted(object arg) {
             // When the field checked here is null, the result of the removal is not reported.
-            if ((this.hl != null)) {
+            if ((this.removeArtifactDependencyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results, so the plain AsyncCompletedEventArgs is raised
                 // instead of a typed subclass.
-                this.hl(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeArtifactDependencyCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -249,9 +249,9 @@ namespace SourceForge {
         
         private void OngetTracker2ListOperationCompleted(object arg) {
             // When the field checked here is null, the tracker list is dropped.
-            if ((this.hm != null)) {
+            if ((this.getTracker2ListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hm(this, new getTracker2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker2ListCompletedEvent(this, new getTracker2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -298,9 +298,9 @@ namespace SourceForge {
         
         private void OngetTracker2DataOperationCompleted(object arg) {
             // When the field checked here is null, the tracker data is dropped.
-            if ((this.hn != null)) {
+            if ((this.getTracker2DataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hn(this, new getTracker2DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTracker2DataCompletedEvent(this, new getTracker2DataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -349,10 +349,10 @@ namespace SourceForge {
         private void OnsetTracker2DataOperationCompleted(object arg) {
             // When the field checked here is null, the outcome of the update, including any error,
             // is not reported.
-            if ((this.ho != null)) {
+            if ((this.setTracker2DataCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results, so the plain AsyncCompletedEventArgs is raised.
-                this.ho(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setTracker2DataCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -417,9 +417,9 @@ namespace SourceForge {
         private void OncreateTracker2OperationCompleted(object arg) {
             // When the field checked here is null, the created tracker is not reported to the
             // caller.
-            if ((this.hp != null)) {
+            if ((this.createTracker2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hp(this, new createTracker2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTracker2CompletedEvent(this, new createTracker2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -471,9 +471,9 @@ namespace SourceForge {
         private void OnsetField3OperationCompleted(object arg) {
             // When the field checked here is null, the outcome of the field update is not
             // reported.
-            if ((this.hq != null)) {
+            if ((this.setField3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setField3CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -552,9 +552,9 @@ namespace SourceForge {
         private void OnaddTextField2OperationCompleted(object arg) {
             // When the field checked here is null, the outcome of adding the field is not
             // reported.
-            if ((this.hr != null)) {
+            if ((this.addTextField2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hr(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addTextField2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -621,9 +621,9 @@ namespace SourceForge {
         private void OnaddSingleSelectChildFieldOperationCompleted(object arg) {
             // When the field checked here is null, the outcome of adding the field is not
             // reported.
-            if ((this.hs != null)) {
+            if ((this.addSingleSelectChildFieldCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hs(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addSingleSelectChildFieldCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -694,9 +694,9 @@ namespace SourceForge {
         private void OnaddSingleSelectField2OperationCompleted(object arg) {
             // When the field checked here is null, the outcome of adding the field is not
             // reported.
-            if ((this.ht != null)) {
+            if ((this.addSingleSelectField2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ht(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addSingleSelectField2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

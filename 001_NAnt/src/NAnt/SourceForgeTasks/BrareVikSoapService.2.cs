@@ -76,11 +76,11 @@ namespace NAnt.SourceForgeTasks
         /// values instead of being thrown.
         /// </summary>
         private void OnlistProjectAdminsOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.listProjectAdminsCompletedEvent != null)) {
                 // The cast holds because InvokeAsync hands its callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new listProjectAdminsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listProjectAdminsCompletedEvent(this, new listProjectAdminsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -122,9 +122,9 @@ namespace NAnt.SourceForgeTasks
         /// listProjectAdmins2CompletedEventArgs, which carries the User2SoapList result.
         /// </summary>
         private void OnlistProjectAdmins2OperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.listProjectAdmins2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new listProjectAdmins2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listProjectAdmins2CompletedEvent(this, new listProjectAdmins2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -170,9 +170,9 @@ namespace NAnt.SourceForgeTasks
         /// is no return value to hand on.
         /// </summary>
         private void OnaddProjectGroupMemberOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.addProjectGroupMemberCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addProjectGroupMemberCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -207,9 +207,9 @@ namespace NAnt.SourceForgeTasks
                         groupId}, this.getActiveGroupMembers2OperationCompleted, userState);
         }
         private void OngetActiveGroupMembers2OperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.getActiveGroupMembers2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new getActiveGroupMembers2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActiveGroupMembers2CompletedEvent(this, new getActiveGroupMembers2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -284,9 +284,9 @@ namespace NAnt.SourceForgeTasks
         /// set, no user was returned.
         /// </summary>
         private void OncreateUser2OperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.createUser2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new createUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUser2CompletedEvent(this, new createUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +351,9 @@ namespace NAnt.SourceForgeTasks
                         password}, this.createUserWithOrganizationOperationCompleted, userState);
         }
         private void OncreateUserWithOrganizationOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.createUserWithOrganizationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new createUserWithOrganizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createUserWithOrganizationCompletedEvent(this, new createUserWithOrganizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -388,9 +388,9 @@ namespace NAnt.SourceForgeTasks
                         username}, this.getUserData2OperationCompleted, userState);
         }
         private void OngetUserData2OperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.getUserData2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new getUserData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserData2CompletedEvent(this, new getUserData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,9 +425,9 @@ namespace NAnt.SourceForgeTasks
                         email}, this.getUserByEmailOperationCompleted, userState);
         }
         private void OngetUserByEmailOperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.getUserByEmailCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new getUserByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserByEmailCompletedEvent(this, new getUserByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,9 +462,9 @@ namespace NAnt.SourceForgeTasks
                         fullname}, this.getUserByNameOperationCompleted, userState);
         }
         private void OngetUserByNameOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.getUserByNameCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new getUserByNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserByNameCompletedEvent(this, new getUserByNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -504,9 +504,9 @@ namespace NAnt.SourceForgeTasks
         /// Cancelled and UserState.
         /// </summary>
         private void OnsetUserData2OperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.setUserData2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setUserData2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -541,9 +541,9 @@ namespace NAnt.SourceForgeTasks
                         queryString}, this.findUsers2OperationCompleted, userState);
         }
         private void OnfindUsers2OperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.findUsers2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new findUsers2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findUsers2CompletedEvent(this, new findUsers2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -578,9 +578,9 @@ namespace NAnt.SourceForgeTasks
                         soapFilter}, this.getUserList2OperationCompleted, userState);
         }
         private void OngetUserList2OperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.getUserList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new getUserList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserList2CompletedEvent(this, new getUserList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -619,9 +619,9 @@ namespace NAnt.SourceForgeTasks
         /// Attachment2SoapList result.
         /// </summary>
         private void OnlistAttachments2OperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.listAttachments2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new listAttachments2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listAttachments2CompletedEvent(this, new listAttachments2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -69,15 +69,15 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Builds event arguments only when bu is non-null. Otherwise the completion, including any
+        /// Builds event arguments only when getProjectGroupListCompletedEvent is non-null. Otherwise the completion, including any
         /// error or cancellation, is dropped without notice.
         /// </summary>
         private void OngetProjectGroupListOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.getProjectGroupListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are handed on unchanged from the
                 // completed invocation.
-                this.bu(this, new getProjectGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectGroupListCompletedEvent(this, new getProjectGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -129,13 +129,13 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when bv is non-null. When bv is null, the result and any error are
+        /// Completes only when getGroupList2CompletedEvent is non-null. When getGroupList2CompletedEvent is null, the result and any error are
         /// discarded.
         /// </summary>
         private void OngetGroupList2OperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getGroupList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getGroupList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getGroupList2CompletedEvent(this, new getGroupList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -184,12 +184,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Nothing is raised when bw is null, so the completion is lost.
+        /// Nothing is raised when getUserGroupListCompletedEvent is null, so the completion is lost.
         /// </summary>
         private void OngetUserGroupListOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.getUserGroupListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new getUserGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserGroupListCompletedEvent(this, new getUserGroupListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -238,12 +238,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when bx is non-null.
+        /// Completes only when getConfigurationValueCompletedEvent is non-null.
         /// </summary>
         private void OngetConfigurationValueOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.getConfigurationValueCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new getConfigurationValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getConfigurationValueCompletedEvent(this, new getConfigurationValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -304,12 +304,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Nothing is raised when bz is null, so the outcome of the change is dropped.
+        /// Nothing is raised when doMandatoryPasswordChangeCompletedEvent is null, so the outcome of the change is dropped.
         /// </summary>
         private void OndoMandatoryPasswordChangeOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.doMandatoryPasswordChangeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new doMandatoryPasswordChangeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.doMandatoryPasswordChangeCompletedEvent(this, new doMandatoryPasswordChangeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -359,12 +359,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when ca is non-null.
+        /// Completes only when getProjectListWithHierarchyCompletedEvent is non-null.
         /// </summary>
         private void OngetProjectListWithHierarchyOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.getProjectListWithHierarchyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new getProjectListWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectListWithHierarchyCompletedEvent(this, new getProjectListWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -413,12 +413,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when cb is non-null.
+        /// Completes only when getUserProjectListWithHierarchyCompletedEvent is non-null.
         /// </summary>
         private void OngetUserProjectListWithHierarchyOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.getUserProjectListWithHierarchyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getUserProjectListWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserProjectListWithHierarchyCompletedEvent(this, new getUserProjectListWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -470,12 +470,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when cc is non-null.
+        /// Completes only when getProjectListForUserWithHierarchyCompletedEvent is non-null.
         /// </summary>
         private void OngetProjectListForUserWithHierarchyOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.getProjectListForUserWithHierarchyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new getProjectListForUserWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectListForUserWithHierarchyCompletedEvent(this, new getProjectListForUserWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -527,12 +527,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when cd is non-null.
+        /// Completes only when getProjectsForUserWithHierarchyCompletedEvent is non-null.
         /// </summary>
         private void OngetProjectsForUserWithHierarchyOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.getProjectsForUserWithHierarchyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new getProjectsForUserWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectsForUserWithHierarchyCompletedEvent(this, new getProjectsForUserWithHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -584,12 +584,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when ce is non-null.
+        /// Completes only when findProjects2CompletedEvent is non-null.
         /// </summary>
         private void OnfindProjects2OperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.findProjects2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new findProjects2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findProjects2CompletedEvent(this, new findProjects2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -638,12 +638,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when cf is non-null, so a lock's outcome is otherwise not reported.
+        /// Completes only when lockProjectCompletedEvent is non-null, so a lock's outcome is otherwise not reported.
         /// </summary>
         private void OnlockProjectOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.lockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new lockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lockProjectCompletedEvent(this, new lockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -692,12 +692,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when cg is non-null.
+        /// Completes only when unLockProjectCompletedEvent is non-null.
         /// </summary>
         private void OnunLockProjectOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.unLockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new unLockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.unLockProjectCompletedEvent(this, new unLockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -746,12 +746,12 @@ namespace NAnt.SourceForgeTasks {
         }
 
         /// <summary>
-        /// Completes only when ch is non-null. Otherwise the result and any error are discarded.
+        /// Completes only when getProjectData2CompletedEvent is non-null. Otherwise the result and any error are discarded.
         /// </summary>
         private void OngetProjectData2OperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.getProjectData2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new getProjectData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectData2CompletedEvent(this, new getProjectData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -44,16 +44,16 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OnaddMultiSelectField2OperationCompleted(object arg) {
-            // The completion is raised only when hu is non-null. With nothing attached, the
+            // The completion is raised only when addMultiSelectField2CompletedEvent is non-null. With nothing attached, the
             // outcome is dropped, including any Error, so a call started this way that fails goes
             // unnoticed.
-            if ((this.hu != null)) {
+            if ((this.addMultiSelectField2CompletedEvent != null)) {
                 // The object handed to the callback is the InvokeCompletedEventArgs that
                 // InvokeAsync built for this call, which is what makes the cast hold.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This operation returns nothing, so only Error, Cancelled and UserState are
                 // forwarded and Results is never read.
-                this.hu(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addMultiSelectField2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -129,11 +129,11 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OnaddUserSelectField2OperationCompleted(object arg) {
-            // As with the other completions, a null hv means the outcome and any Error are
+            // As with the other completions, a null addUserSelectField2CompletedEvent means the outcome and any Error are
             // dropped.
-            if ((this.hv != null)) {
+            if ((this.addUserSelectField2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hv(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUserSelectField2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -195,9 +195,9 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OnaddDateField2OperationCompleted(object arg) {
-            if ((this.hw != null)) {
+            if ((this.addDateField2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addDateField2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,11 +247,11 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetFields3OperationCompleted(object arg) {
-            if ((this.hx != null)) {
+            if ((this.getFields3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on here because this operation returns a value. The void
                 // operations leave it out.
-                this.hx(this, new getFields3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFields3CompletedEvent(this, new getFields3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +296,9 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OndeleteSeparatorOperationCompleted(object arg) {
-            if ((this.hy != null)) {
+            if ((this.deleteSeparatorCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteSeparatorCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -343,10 +343,10 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetOrderedTrackerFieldsOperationCompleted(object arg) {
-            // A null hz drops the returned list along with any Error.
-            if ((this.hz != null)) {
+            // A null getOrderedTrackerFieldsCompletedEvent drops the returned list along with any Error.
+            if ((this.getOrderedTrackerFieldsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hz(this, new getOrderedTrackerFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOrderedTrackerFieldsCompletedEvent(this, new getOrderedTrackerFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -391,9 +391,9 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OnreorderTrackerFieldsOperationCompleted(object arg) {
-            if ((this.ia != null)) {
+            if ((this.reorderTrackerFieldsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ia(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.reorderTrackerFieldsCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -445,11 +445,11 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetArtifactList3OperationCompleted(object arg) {
-            if ((this.ib != null)) {
+            if ((this.getArtifactList3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                // Results carries the Artifact3SoapList. A null ib discards it, and any failure
+                // Results carries the Artifact3SoapList. A null getArtifactList3CompletedEvent discards it, and any failure
                 // with it.
-                this.ib(this, new getArtifactList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactList3CompletedEvent(this, new getArtifactList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +495,9 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetArtifactList2OperationCompleted(object arg) {
-            if ((this.ic != null)) {
+            if ((this.getArtifactList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ic(this, new getArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactList2CompletedEvent(this, new getArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -552,11 +552,11 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetCrossTrackerArtifactList2OperationCompleted(object arg) {
-            if ((this.ie != null)) {
+            if ((this.getCrossTrackerArtifactList2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is forwarded so the typed arguments can expose the returned list. A null
-                // ie discards the outcome.
-                this.ie(this, new getCrossTrackerArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                // getCrossTrackerArtifactList2CompletedEvent discards the outcome.
+                this.getCrossTrackerArtifactList2CompletedEvent(this, new getCrossTrackerArtifactList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -605,9 +605,9 @@ namespace NAnt.SourceForgeTasks {
         }
         
         private void OngetCrossTrackerArtifactListOperationCompleted(object arg) {
-            if ((this.ig != null)) {
+            if ((this.getCrossTrackerArtifactListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ig(this, new getCrossTrackerArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCrossTrackerArtifactListCompletedEvent(this, new getCrossTrackerArtifactListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -37,17 +37,17 @@ namespace NAnt.SfeeTasks.SfeeService {
         /// <summary>
         /// Runs through the SendOrPostCallback after the call finishes, on the synchronization
         /// context that was current when getArtifactDetailList3Async was called. Where no context
-        /// is set, as in a console build, it runs on a thread-pool thread. When ih is null, nothing
+        /// is set, as in a console build, it runs on a thread-pool thread. When getArtifactDetailList3CompletedEvent is null, nothing
         /// is raised, so the result and any error are dropped.
         /// </summary>
         private void OngetArtifactDetailList3OperationCompleted(object arg) {
-            if ((this.ih != null)) {
+            if ((this.getArtifactDetailList3CompletedEvent != null)) {
                 // The base class hands InvokeCompletedEventArgs to this callback; the cast would
                 // throw on any other type.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState pass through unchanged, so the handler
                 // gets back the same userState object the caller supplied.
-                this.ih(this, new getArtifactDetailList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactDetailList3CompletedEvent(this, new getArtifactDetailList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,11 +108,11 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OnfindArtifacts3OperationCompleted(object arg) {
-            // ii is a separate field from ih, so each operation's completion reaches only the
-            // target held for that operation. If ii is null, the result is dropped.
-            if ((this.ii != null)) {
+            // findArtifacts3CompletedEvent is a separate field from getArtifactDetailList3CompletedEvent, so each operation's completion reaches only the
+            // target held for that operation. If findArtifacts3CompletedEvent is null, the result is dropped.
+            if ((this.findArtifacts3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ii(this, new findArtifacts3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findArtifacts3CompletedEvent(this, new findArtifacts3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,9 +164,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OnfindArtifacts2OperationCompleted(object arg) {
-            if ((this.ij != null)) {
+            if ((this.findArtifacts2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ij(this, new findArtifacts2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.findArtifacts2CompletedEvent(this, new findArtifacts2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,9 +209,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OngetArtifactData3OperationCompleted(object arg) {
-            if ((this.ik != null)) {
+            if ((this.getArtifactData3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ik(this, new getArtifactData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getArtifactData3CompletedEvent(this, new getArtifactData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,12 +270,12 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OnsetArtifactData3OperationCompleted(object arg) {
-            if ((this.il != null)) {
+            if ((this.setArtifactData3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results to carry, so plain AsyncCompletedEventArgs
                 // passes on only Error, Cancelled and UserState, and invokeArgs.Results is not
                 // read.
-                this.il(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setArtifactData3CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,9 +380,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OncreateArtifact3OperationCompleted(object arg) {
-            if ((this.im != null)) {
+            if ((this.createArtifact3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.im(this, new createArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createArtifact3CompletedEvent(this, new createArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -433,9 +433,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OnmoveArtifact3OperationCompleted(object arg) {
-            if ((this.io != null)) {
+            if ((this.moveArtifact3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.io(this, new moveArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.moveArtifact3CompletedEvent(this, new moveArtifact3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -483,9 +483,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OncopyWorkflowTransitions2OperationCompleted(object arg) {
-            if ((this.ip != null)) {
+            if ((this.copyWorkflowTransitions2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ip(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyWorkflowTransitions2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -533,9 +533,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OngetChildDependency2ListOperationCompleted(object arg) {
-            if ((this.iq != null)) {
+            if ((this.getChildDependency2ListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.iq(this, new getChildDependency2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getChildDependency2ListCompletedEvent(this, new getChildDependency2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -578,9 +578,9 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OngetParentDependency2ListOperationCompleted(object arg) {
-            if ((this.ir != null)) {
+            if ((this.getParentDependency2ListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ir(this, new getParentDependency2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getParentDependency2ListCompletedEvent(this, new getParentDependency2ListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -622,11 +622,11 @@ namespace NAnt.SfeeTasks.SfeeService {
         }
         
         private void OnreorderTrackersOperationCompleted(object arg) {
-            if ((this.it != null)) {
+            if ((this.reorderTrackersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // As for the other void operations, only Error, Cancelled and UserState reach the
                 // handler. it being null means the completion goes unreported.
-                this.it(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.reorderTrackersCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
