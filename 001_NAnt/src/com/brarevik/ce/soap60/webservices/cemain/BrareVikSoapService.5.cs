@@ -62,7 +62,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetCommentListOperationCompleted(object arg) {
-            // When ab is null the completion is dropped, including any error it carries. A fault
+            // When getCommentListCompletedEvent is null the completion is dropped, including any error it carries. A fault
             // then goes unreported for this call.
             if ((this.getCommentListCompletedEvent != null)) {
                 // The arg posted by InvokeAsync is always an InvokeCompletedEventArgs, which is
@@ -116,7 +116,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnfindProjectsOperationCompleted(object arg) {
-            // When ac is null the completion and any fault it carries are dropped.
+            // When findProjectsCompletedEvent is null the completion and any fault it carries are dropped.
             if ((this.findProjectsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.findProjectsCompletedEvent(this, new findProjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -166,7 +166,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnunLockProjectOperationCompleted(object arg) {
-            // When ad is null the completion is dropped, including errors.
+            // When unLockProjectCompletedEvent is null the completion is dropped, including errors.
             if ((this.unLockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.unLockProjectCompletedEvent(this, new unLockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -214,7 +214,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetProjectMemberListOperationCompleted(object arg) {
-            // When ae is null the completion is dropped.
+            // When getProjectMemberListCompletedEvent is null the completion is dropped.
             if ((this.getProjectMemberListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getProjectMemberListCompletedEvent(this, new getProjectMemberListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -262,7 +262,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnlistProjectAdminsOperationCompleted(object arg) {
-            // When af is null the completion is dropped.
+            // When listProjectAdminsCompletedEvent is null the completion is dropped.
             if ((this.listProjectAdminsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.listProjectAdminsCompletedEvent(this, new listProjectAdminsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -310,7 +310,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetUserGroupListForProjectOperationCompleted(object arg) {
-            // When ag is null the completion is dropped.
+            // When getUserGroupListForProjectCompletedEvent is null the completion is dropped.
             if ((this.getUserGroupListForProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getUserGroupListForProjectCompletedEvent(this, new getUserGroupListForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -372,7 +372,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnhasPermissionOperationCompleted(object arg) {
-            // When ah is null the completion is dropped. Permission faults are then not seen.
+            // When hasPermissionCompletedEvent is null the completion is dropped. Permission faults are then not seen.
             if ((this.hasPermissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.hasPermissionCompletedEvent(this, new hasPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -420,7 +420,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnlockProjectOperationCompleted(object arg) {
-            // When ai is null the completion is dropped.
+            // When lockProjectCompletedEvent is null the completion is dropped.
             if ((this.lockProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.lockProjectCompletedEvent(this, new lockProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -468,7 +468,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetAssociationListOperationCompleted(object arg) {
-            // When aj is null the completion is dropped.
+            // When getAssociationListCompletedEvent is null the completion is dropped.
             if ((this.getAssociationListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getAssociationListCompletedEvent(this, new getAssociationListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -521,7 +521,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetAuditHistoryListOperationCompleted(object arg) {
-            // When ak is null the completion is dropped.
+            // When getAuditHistoryListCompleted is null the completion is dropped.
             if ((this.getAuditHistoryListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getAuditHistoryListCompleted(this, new getAuditHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -568,7 +568,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OnreindexObjectOperationCompleted(object arg) {
-            // When al is null the completion is dropped, errors included.
+            // When reindexObjectCompleted is null the completion is dropped, errors included.
             if ((this.reindexObjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no return part there is no Results array. The plain AsyncCompletedEventArgs
@@ -615,7 +615,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetUserEffectiveModeOperationCompleted(object arg) {
-            // When am is null the completion is dropped.
+            // When getUserEffectiveModeCompleted is null the completion is dropped.
             if ((this.getUserEffectiveModeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getUserEffectiveModeCompleted(this, new getUserEffectiveModeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -663,7 +663,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetConfigurationValueOperationCompleted(object arg) {
-            // When an is null the completion is dropped.
+            // When getConfigurationValueCompleted is null the completion is dropped.
             if ((this.getConfigurationValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getConfigurationValueCompleted(this, new getConfigurationValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -710,7 +710,7 @@ namespace com.brarevik.ce.soap60.webservices.cemain {
         }
         
         private void OngetProjectByPathOperationCompleted(object arg) {
-            // When ao is null the completion is dropped.
+            // When getProjectByPathCompleted is null the completion is dropped.
             if ((this.getProjectByPathCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getProjectByPathCompleted(this, new getProjectByPathCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

@@ -10,7 +10,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
     public partial class TrackerAppSoapService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <summary>
         /// Runs through the SendOrPostCallback that getParentDependencyListAsync hands to
-        /// InvokeAsync. arg is always the InvokeCompletedEventArgs built by the base class. When ji
+        /// InvokeAsync. arg is always the InvokeCompletedEventArgs built by the base class. When getParentDependencyListCompleted
         /// is null the completion is dropped, and Results, Error and UserState are not kept
         /// anywhere.
         /// </summary>
@@ -87,7 +87,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         private void OngetChildDependencyListOperationCompleted(object arg) {
-            // Same pattern as the other completion handlers. When jj is null the result is
+            // Same pattern as the other completion handlers. When getChildDependencyListCompleted is null the result is
             // discarded.
             if ((this.getChildDependencyListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -148,7 +148,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// Runs on the captured context. When jk is null the new tracker in Results is lost.
+        /// Runs on the captured context. When cloneTrackerCompleted is null the new tracker in Results is lost.
         /// </summary>
         private void OncloneTrackerOperationCompleted(object arg) {
             if ((this.cloneTrackerCompleted != null)) {
@@ -206,7 +206,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jl is null the completion is discarded.
+        /// When cloneTrackerAcrossProjectCompleted is null the completion is discarded.
         /// </summary>
         private void OncloneTrackerAcrossProjectOperationCompleted(object arg) {
             if ((this.cloneTrackerAcrossProjectCompleted != null)) {
@@ -311,7 +311,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jn is null failures of the removal go unseen.
+        /// When removeArtifactDependencyCompleted is null failures of the removal go unseen.
         /// </summary>
         private void OnremoveArtifactDependencyOperationCompleted(object arg) {
             if ((this.removeArtifactDependencyCompleted != null)) {
@@ -363,7 +363,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// Void completion; only Error and Cancelled carry information. Nothing is raised when jo
+        /// Void completion; only Error and Cancelled carry information. Nothing is raised when setArtifactData2Completed
         /// is null.
         /// </summary>
         private void OnsetArtifactData2OperationCompleted(object arg) {
@@ -413,7 +413,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jp is null the outcome is discarded.
+        /// When setArtifactData3Completed is null the outcome is discarded.
         /// </summary>
         private void OnsetArtifactData3OperationCompleted(object arg) {
             if ((this.setArtifactData3Completed != null)) {
@@ -462,7 +462,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jq is null the outcome is discarded.
+        /// When setArtifactData4Completed is null the outcome is discarded.
         /// </summary>
         private void OnsetArtifactData4OperationCompleted(object arg) {
             if ((this.setArtifactData4Completed != null)) {
@@ -515,7 +515,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jr is null the list is dropped.
+        /// When getArtifactListCompleted is null the list is dropped.
         /// </summary>
         private void OngetArtifactListOperationCompleted(object arg) {
             if ((this.getArtifactListCompleted != null)) {
@@ -562,7 +562,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When js is null the list is dropped.
+        /// When getArtifactList2Completed is null the list is dropped.
         /// </summary>
         private void OngetArtifactList2OperationCompleted(object arg) {
             if ((this.getArtifactList2Completed != null)) {
@@ -616,7 +616,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker
         }
         
         /// <summary>
-        /// When jt is null the search results are lost.
+        /// When findArtifactsCompleted is null the search results are lost.
         /// </summary>
         private void OnfindArtifactsOperationCompleted(object arg) {
             if ((this.findArtifactsCompleted != null)) {

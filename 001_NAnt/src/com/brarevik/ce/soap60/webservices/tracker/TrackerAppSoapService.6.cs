@@ -26,9 +26,9 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// The framework calls this when getArtifactData2Async finishes. When ju is null the
+        /// The framework calls this when getArtifactData2Async finishes. When getArtifactData2Completed is null the
         /// completion is discarded, and so is any server fault held in Error. Callers using this
-        /// path only see failures if ju is set before the call.
+        /// path only see failures if getArtifactData2Completed is set before the call.
         /// </summary>
         private void OngetArtifactData2OperationCompleted(object arg) {
             if ((this.getArtifactData2Completed != null)) {
@@ -107,7 +107,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When jv is null, the result and any error of getArtifactData3Async are dropped without
+        /// When getArtifactData3Completed is null, the result and any error of getArtifactData3Async are dropped without
         /// notice.
         /// </summary>
         private void OngetArtifactData3OperationCompleted(object arg) {
@@ -228,7 +228,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When jw is null, a failed createArtifact2Async leaves no trace on the client, even
+        /// When createArtifact2Completed is null, a failed createArtifact2Async leaves no trace on the client, even
         /// though the artifact may or may not exist on the server.
         /// </summary>
         private void OncreateArtifact2OperationCompleted(object arg) {
@@ -344,7 +344,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When jx is null, the outcome of createArtifact3Async is discarded, including faults.
+        /// When createArtifact3Completed is null, the outcome of createArtifact3Async is discarded, including faults.
         /// </summary>
         private void OncreateArtifact3OperationCompleted(object arg) {
             if ((this.createArtifact3Completed != null)) {
@@ -397,7 +397,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When jy is null, the transition list result is discarded.
+        /// When getAllowedWorkflowTransitionList3Completed is null, the transition list result is discarded.
         /// </summary>
         private void OngetAllowedWorkflowTransitionList3OperationCompleted(object arg) {
             if ((this.getAllowedWorkflowTransitionList3Completed != null)) {
@@ -459,7 +459,7 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         }
         
         /// <summary>
-        /// When jz is null, search results and errors from findArtifacts2Async are dropped.
+        /// When findArtifacts2Completed is null, search results and errors from findArtifacts2Async are dropped.
         /// </summary>
         private void OnfindArtifacts2OperationCompleted(object arg) {
             if ((this.findArtifacts2Completed != null)) {
