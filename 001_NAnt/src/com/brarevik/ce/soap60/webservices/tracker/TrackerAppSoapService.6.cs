@@ -15,14 +15,14 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getArtifactData2OperationCompleted == null)) {
                 this.getArtifactData2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetArtifactData2OperationCompleted);
             }
-            string c0 = "getArtifactData2";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = artifactId;
+            string methodName = "getArtifactData2";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = artifactId;
             // The operation name must equal the synchronous method name that carries the
             // SoapRpcMethod attribute. The framework resolves the message layout from that method,
             // not from this one.
-            this.InvokeAsync(c0, c1, this.getArtifactData2OperationCompleted, userState);
+            this.InvokeAsync(methodName, parameters, this.getArtifactData2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -50,27 +50,27 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public Artifact3SoapDO getArtifactData3(string sessionId, string artifactId) {
             // RPC encoding is positional. Each slot in the argument array must follow the order of
             // this method's parameters, because the serializer pairs them by index.
-            string c0 = "getArtifactData3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = artifactId;
+            string methodName = "getArtifactData3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = artifactId;
             // Invoke blocks until the reply arrives. A server fault is rethrown as a SoapException
             // rather than returned.
-            object[] c2 = this.Invoke(c0, c1);
+            object[] results = this.Invoke(methodName, parameters);
             // Slot 0 of the results holds the value named by the return element
             // getArtifactData3Return. A reply whose type differs from Artifact3SoapDO fails here
             // with an InvalidCastException.
-            return ((Artifact3SoapDO)(c2[0]));
+            return ((Artifact3SoapDO)(results[0]));
         }
         
         public System.IAsyncResult BegingetArtifactData3(string sessionId, string artifactId, System.AsyncCallback callback, object asyncState) {
             // The Begin path still names the synchronous operation. Begin and End are not web
             // methods themselves, and only the name of the attributed method is recognised.
-            string c0 = "getArtifactData3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = artifactId;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "getArtifactData3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = artifactId;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         /// <summary>
@@ -78,8 +78,8 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// rethrows any fault from the exchange, so faults surface here and not in Begin.
         /// </summary>
         public Artifact3SoapDO EndgetArtifactData3(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((Artifact3SoapDO)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((Artifact3SoapDO)(results[0]));
         }
         
         /// <summary>
@@ -99,11 +99,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getArtifactData3OperationCompleted == null)) {
                 this.getArtifactData3OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetArtifactData3OperationCompleted);
             }
-            string c0 = "getArtifactData3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = artifactId;
-            this.InvokeAsync(c0, c1, this.getArtifactData3OperationCompleted, userState);
+            string methodName = "getArtifactData3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = artifactId;
+            this.InvokeAsync(methodName, parameters, this.getArtifactData3OperationCompleted, userState);
         }
         
         /// <summary>
@@ -124,62 +124,62 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("createArtifact2Return")]
         public ArtifactSoapDO createArtifact2(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
-            string c0 = "createArtifact2";
+            string methodName = "createArtifact2";
             // There are 18 slots in parameter order. Value-typed fields such as priority,
             // estimatedEffort, remainingEffort and points are boxed and always sent, so zero is
             // sent as a real value, not as an absent one.
-            object[] c1 = new object[18];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
-            c1[13] = assignedUsername;
-            c1[14] = releaseId;
-            c1[15] = planningFolderId;
+            object[] parameters = new object[18];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
+            parameters[13] = assignedUsername;
+            parameters[14] = releaseId;
+            parameters[15] = planningFolderId;
             // Null flexFields or attachments are passed through unchanged. How the server treats
             // them is decided remotely, not by this client.
-            c1[16] = flexFields;
-            c1[17] = attachments;
-            object[] c2 = this.Invoke(c0, c1);
+            parameters[16] = flexFields;
+            parameters[17] = attachments;
+            object[] results = this.Invoke(methodName, parameters);
             // The created artifact comes back as ArtifactSoapDO. createArtifact3 returns
             // Artifact2SoapDO instead, so the two are not interchangeable at the call site.
-            return ((ArtifactSoapDO)(c2[0]));
+            return ((ArtifactSoapDO)(results[0]));
         }
         
         public System.IAsyncResult BegincreateArtifact2(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, System.AsyncCallback callback, object asyncState) {
-            string c0 = "createArtifact2";
+            string methodName = "createArtifact2";
             // This layout must stay identical to createArtifact2 above. The Begin and sync paths
             // share one wire contract, and a shifted index sends a value under the wrong
             // parameter.
-            object[] c1 = new object[18];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
-            c1[13] = assignedUsername;
-            c1[14] = releaseId;
-            c1[15] = planningFolderId;
-            c1[16] = flexFields;
-            c1[17] = attachments;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            object[] parameters = new object[18];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
+            parameters[13] = assignedUsername;
+            parameters[14] = releaseId;
+            parameters[15] = planningFolderId;
+            parameters[16] = flexFields;
+            parameters[17] = attachments;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         /// <summary>
@@ -187,8 +187,8 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// Begin/End path.
         /// </summary>
         public ArtifactSoapDO EndcreateArtifact2(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((ArtifactSoapDO)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((ArtifactSoapDO)(results[0]));
         }
         
         public void createArtifact2Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, string assignedUsername, string releaseId, string planningFolderId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
@@ -202,29 +202,29 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.createArtifact2OperationCompleted == null)) {
                 this.createArtifact2OperationCompleted = new System.Threading.SendOrPostCallback(this.OncreateArtifact2OperationCompleted);
             }
-            string c0 = "createArtifact2";
+            string methodName = "createArtifact2";
             // Same 18-slot layout as the synchronous createArtifact2. Keep all three copies in
             // step when the parameter list changes.
-            object[] c1 = new object[18];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
-            c1[13] = assignedUsername;
-            c1[14] = releaseId;
-            c1[15] = planningFolderId;
-            c1[16] = flexFields;
-            c1[17] = attachments;
-            this.InvokeAsync(c0, c1, this.createArtifact2OperationCompleted, userState);
+            object[] parameters = new object[18];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
+            parameters[13] = assignedUsername;
+            parameters[14] = releaseId;
+            parameters[15] = planningFolderId;
+            parameters[16] = flexFields;
+            parameters[17] = attachments;
+            this.InvokeAsync(methodName, parameters, this.createArtifact2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -245,68 +245,68 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("createArtifact3Return")]
         public Artifact2SoapDO createArtifact3(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
-            string c0 = "createArtifact3";
+            string methodName = "createArtifact3";
             // There are 20 slots, not 18. autoSummingPoints at 13 and teamId at 17 push every
             // later field down, so assignedUsername moves to 14 and flexFields to 18. Copying
             // indices from createArtifact2 misplaces every field after points.
-            object[] c1 = new object[20];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
+            object[] parameters = new object[20];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
             // autoSummingPoints is a separate flag from autosumming at 11. Both are boolean and
             // both are always sent, so mixing up their positions gives no error, only the wrong
             // behaviour.
-            c1[13] = autoSummingPoints;
-            c1[14] = assignedUsername;
-            c1[15] = releaseId;
-            c1[16] = planningFolderId;
-            c1[17] = teamId;
-            c1[18] = flexFields;
-            c1[19] = attachments;
-            object[] c2 = this.Invoke(c0, c1);
-            return ((Artifact2SoapDO)(c2[0]));
+            parameters[13] = autoSummingPoints;
+            parameters[14] = assignedUsername;
+            parameters[15] = releaseId;
+            parameters[16] = planningFolderId;
+            parameters[17] = teamId;
+            parameters[18] = flexFields;
+            parameters[19] = attachments;
+            object[] results = this.Invoke(methodName, parameters);
+            return ((Artifact2SoapDO)(results[0]));
         }
         
         public System.IAsyncResult BegincreateArtifact3(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments, System.AsyncCallback callback, object asyncState) {
-            string c0 = "createArtifact3";
+            string methodName = "createArtifact3";
             // Must mirror the 20-slot order of the synchronous createArtifact3 exactly.
-            object[] c1 = new object[20];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
-            c1[13] = autoSummingPoints;
-            c1[14] = assignedUsername;
-            c1[15] = releaseId;
-            c1[16] = planningFolderId;
-            c1[17] = teamId;
-            c1[18] = flexFields;
-            c1[19] = attachments;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            object[] parameters = new object[20];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
+            parameters[13] = autoSummingPoints;
+            parameters[14] = assignedUsername;
+            parameters[15] = releaseId;
+            parameters[16] = planningFolderId;
+            parameters[17] = teamId;
+            parameters[18] = flexFields;
+            parameters[19] = attachments;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         public Artifact2SoapDO EndcreateArtifact3(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((Artifact2SoapDO)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((Artifact2SoapDO)(results[0]));
         }
         
         public void createArtifact3Async(string sessionId, string trackerId, string title, string description, string group, string category, string status, string customer, int priority, int estimatedEffort, int remainingEffort, bool autosumming, int points, bool autoSummingPoints, string assignedUsername, string releaseId, string planningFolderId, string teamId, SoapFieldValues flexFields, AttachmentSoapDO[] attachments) {
@@ -317,30 +317,30 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.createArtifact3OperationCompleted == null)) {
                 this.createArtifact3OperationCompleted = new System.Threading.SendOrPostCallback(this.OncreateArtifact3OperationCompleted);
             }
-            string c0 = "createArtifact3";
+            string methodName = "createArtifact3";
             // Must mirror the 20-slot order of the synchronous createArtifact3 exactly.
-            object[] c1 = new object[20];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = title;
-            c1[3] = description;
-            c1[4] = group;
-            c1[5] = category;
-            c1[6] = status;
-            c1[7] = customer;
-            c1[8] = priority;
-            c1[9] = estimatedEffort;
-            c1[10] = remainingEffort;
-            c1[11] = autosumming;
-            c1[12] = points;
-            c1[13] = autoSummingPoints;
-            c1[14] = assignedUsername;
-            c1[15] = releaseId;
-            c1[16] = planningFolderId;
-            c1[17] = teamId;
-            c1[18] = flexFields;
-            c1[19] = attachments;
-            this.InvokeAsync(c0, c1, this.createArtifact3OperationCompleted, userState);
+            object[] parameters = new object[20];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = title;
+            parameters[3] = description;
+            parameters[4] = group;
+            parameters[5] = category;
+            parameters[6] = status;
+            parameters[7] = customer;
+            parameters[8] = priority;
+            parameters[9] = estimatedEffort;
+            parameters[10] = remainingEffort;
+            parameters[11] = autosumming;
+            parameters[12] = points;
+            parameters[13] = autoSummingPoints;
+            parameters[14] = assignedUsername;
+            parameters[15] = releaseId;
+            parameters[16] = planningFolderId;
+            parameters[17] = teamId;
+            parameters[18] = flexFields;
+            parameters[19] = attachments;
+            this.InvokeAsync(methodName, parameters, this.createArtifact3OperationCompleted, userState);
         }
         
         /// <summary>
@@ -358,27 +358,27 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public WorkflowTransition3SoapList getAllowedWorkflowTransitionList3(string sessionId, string trackerId) {
             // The transition list is scoped by trackerId alone, so it covers the tracker's
             // workflow as a whole rather than one artifact.
-            string c0 = "getAllowedWorkflowTransitionList3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            object[] c2 = this.Invoke(c0, c1);
+            string methodName = "getAllowedWorkflowTransitionList3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            object[] results = this.Invoke(methodName, parameters);
             // The reply is deserialized as WorkflowTransition3SoapList. Any other returned type
             // throws at this cast.
-            return ((WorkflowTransition3SoapList)(c2[0]));
+            return ((WorkflowTransition3SoapList)(results[0]));
         }
         
         public System.IAsyncResult BegingetAllowedWorkflowTransitionList3(string sessionId, string trackerId, System.AsyncCallback callback, object asyncState) {
-            string c0 = "getAllowedWorkflowTransitionList3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "getAllowedWorkflowTransitionList3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         public WorkflowTransition3SoapList EndgetAllowedWorkflowTransitionList3(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((WorkflowTransition3SoapList)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((WorkflowTransition3SoapList)(results[0]));
         }
         
         public void getAllowedWorkflowTransitionList3Async(string sessionId, string trackerId) {
@@ -389,11 +389,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getAllowedWorkflowTransitionList3OperationCompleted == null)) {
                 this.getAllowedWorkflowTransitionList3OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetAllowedWorkflowTransitionList3OperationCompleted);
             }
-            string c0 = "getAllowedWorkflowTransitionList3";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            this.InvokeAsync(c0, c1, this.getAllowedWorkflowTransitionList3OperationCompleted, userState);
+            string methodName = "getAllowedWorkflowTransitionList3";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            this.InvokeAsync(methodName, parameters, this.getAllowedWorkflowTransitionList3OperationCompleted, userState);
         }
         
         /// <summary>
@@ -413,32 +413,32 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
                     string queryString, 
                     string projectId, 
                     bool searchAttachments) {
-            string c0 = "findArtifacts2";
+            string methodName = "findArtifacts2";
             // Four slots in parameter order. searchAttachments is boxed and always sent, so false
             // explicitly asks the server not to search attachments.
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
             // The query text is sent as given. Any quoting or syntax rules belong to the server.
-            c1[1] = queryString;
-            c1[2] = projectId;
-            c1[3] = searchAttachments;
-            object[] c2 = this.Invoke(c0, c1);
-            return ((Artifact2SoapList)(c2[0]));
+            parameters[1] = queryString;
+            parameters[2] = projectId;
+            parameters[3] = searchAttachments;
+            object[] results = this.Invoke(methodName, parameters);
+            return ((Artifact2SoapList)(results[0]));
         }
         
         public System.IAsyncResult BeginfindArtifacts2(string sessionId, string queryString, string projectId, bool searchAttachments, System.AsyncCallback callback, object asyncState) {
-            string c0 = "findArtifacts2";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = queryString;
-            c1[2] = projectId;
-            c1[3] = searchAttachments;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "findArtifacts2";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = queryString;
+            parameters[2] = projectId;
+            parameters[3] = searchAttachments;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         public Artifact2SoapList EndfindArtifacts2(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((Artifact2SoapList)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((Artifact2SoapList)(results[0]));
         }
         
         public void findArtifacts2Async(string sessionId, string queryString, string projectId, bool searchAttachments) {
@@ -449,13 +449,13 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.findArtifacts2OperationCompleted == null)) {
                 this.findArtifacts2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnfindArtifacts2OperationCompleted);
             }
-            string c0 = "findArtifacts2";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = queryString;
-            c1[2] = projectId;
-            c1[3] = searchAttachments;
-            this.InvokeAsync(c0, c1, this.findArtifacts2OperationCompleted, userState);
+            string methodName = "findArtifacts2";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = queryString;
+            parameters[2] = projectId;
+            parameters[3] = searchAttachments;
+            this.InvokeAsync(methodName, parameters, this.findArtifacts2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -471,30 +471,30 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("getFields2Return")]
         public TrackerField2SoapDO[] getFields2(string sessionId, string trackerId) {
-            string c0 = "getFields2";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            object[] c2 = this.Invoke(c0, c1);
+            string methodName = "getFields2";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            object[] results = this.Invoke(methodName, parameters);
             // The result is an array, not a list wrapper. It can arrive as null if the reply
             // carries no element, so callers should check it before indexing.
-            return ((TrackerField2SoapDO[])(c2[0]));
+            return ((TrackerField2SoapDO[])(results[0]));
         }
         
         public System.IAsyncResult BegingetFields2(string sessionId, string trackerId, System.AsyncCallback callback, object asyncState) {
-            string c0 = "getFields2";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "getFields2";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         /// <summary>
         /// The same array-or-null result as getFields2, returned after the exchange completes.
         /// </summary>
         public TrackerField2SoapDO[] EndgetFields2(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((TrackerField2SoapDO[])(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((TrackerField2SoapDO[])(results[0]));
         }
         
         public void getFields2Async(string sessionId, string trackerId) {
@@ -505,11 +505,11 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getFields2OperationCompleted == null)) {
                 this.getFields2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetFields2OperationCompleted);
             }
-            string c0 = "getFields2";
-            object[] c1 = new object[2];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            this.InvokeAsync(c0, c1, this.getFields2OperationCompleted, userState);
+            string methodName = "getFields2";
+            object[] parameters = new object[2];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            this.InvokeAsync(methodName, parameters, this.getFields2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -525,33 +525,33 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("getCrossTrackerArtifactListReturn")]
         public ArtifactDetailSoapList getCrossTrackerArtifactList(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
-            string c0 = "getCrossTrackerArtifactList";
+            string methodName = "getCrossTrackerArtifactList";
             // filters comes before selectedColumns here. getArtifactDetailList2 orders them the
             // other way, so positional copying between the two swaps the arrays.
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            object[] c2 = this.Invoke(c0, c1);
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            object[] results = this.Invoke(methodName, parameters);
             // The cross-tracker list is scoped by containerId rather than by a tracker. The result
             // type is ArtifactDetailSoapList, not the 2 variant.
-            return ((ArtifactDetailSoapList)(c2[0]));
+            return ((ArtifactDetailSoapList)(results[0]));
         }
         
         public System.IAsyncResult BegingetCrossTrackerArtifactList(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, System.AsyncCallback callback, object asyncState) {
-            string c0 = "getCrossTrackerArtifactList";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "getCrossTrackerArtifactList";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         public ArtifactDetailSoapList EndgetCrossTrackerArtifactList(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((ArtifactDetailSoapList)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((ArtifactDetailSoapList)(results[0]));
         }
         
         public void getCrossTrackerArtifactListAsync(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
@@ -562,13 +562,13 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getCrossTrackerArtifactListOperationCompleted == null)) {
                 this.getCrossTrackerArtifactListOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetCrossTrackerArtifactListOperationCompleted);
             }
-            string c0 = "getCrossTrackerArtifactList";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            this.InvokeAsync(c0, c1, this.getCrossTrackerArtifactListOperationCompleted, userState);
+            string methodName = "getCrossTrackerArtifactList";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            this.InvokeAsync(methodName, parameters, this.getCrossTrackerArtifactListOperationCompleted, userState);
         }
         
         /// <summary>
@@ -586,29 +586,29 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         public ArtifactDetail2SoapList getCrossTrackerArtifactList2(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
             // The same arguments as getCrossTrackerArtifactList but a different operation. The
             // reply is ArtifactDetail2SoapList, so the two results cannot be cast to each other.
-            string c0 = "getCrossTrackerArtifactList2";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            object[] c2 = this.Invoke(c0, c1);
-            return ((ArtifactDetail2SoapList)(c2[0]));
+            string methodName = "getCrossTrackerArtifactList2";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            object[] results = this.Invoke(methodName, parameters);
+            return ((ArtifactDetail2SoapList)(results[0]));
         }
         
         public System.IAsyncResult BegingetCrossTrackerArtifactList2(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns, System.AsyncCallback callback, object asyncState) {
-            string c0 = "getCrossTrackerArtifactList2";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            string methodName = "getCrossTrackerArtifactList2";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         public ArtifactDetail2SoapList EndgetCrossTrackerArtifactList2(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((ArtifactDetail2SoapList)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((ArtifactDetail2SoapList)(results[0]));
         }
         
         public void getCrossTrackerArtifactList2Async(string sessionId, string containerId, SoapFilter[] filters, string[] selectedColumns) {
@@ -619,13 +619,13 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
             if ((this.getCrossTrackerArtifactList2OperationCompleted == null)) {
                 this.getCrossTrackerArtifactList2OperationCompleted = new System.Threading.SendOrPostCallback(this.OngetCrossTrackerArtifactList2OperationCompleted);
             }
-            string c0 = "getCrossTrackerArtifactList2";
-            object[] c1 = new object[4];
-            c1[0] = sessionId;
-            c1[1] = containerId;
-            c1[2] = filters;
-            c1[3] = selectedColumns;
-            this.InvokeAsync(c0, c1, this.getCrossTrackerArtifactList2OperationCompleted, userState);
+            string methodName = "getCrossTrackerArtifactList2";
+            object[] parameters = new object[4];
+            parameters[0] = sessionId;
+            parameters[1] = containerId;
+            parameters[2] = filters;
+            parameters[3] = selectedColumns;
+            this.InvokeAsync(methodName, parameters, this.getCrossTrackerArtifactList2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -641,45 +641,45 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://schema.open.collab.net/sfee50/soap60/service", ResponseNamespace="http://schema.open.collab.net/sfee50/soap60/service")]
         [return: System.Xml.Serialization.SoapElementAttribute("getArtifactDetailList2Return")]
         public ArtifactDetail2SoapList getArtifactDetailList2(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery) {
-            string c0 = "getArtifactDetailList2";
+            string methodName = "getArtifactDetailList2";
             // There are nine slots. selectedColumns sits before filters, the reverse of the
             // cross-tracker calls, with sortKeys after them.
-            object[] c1 = new object[9];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = selectedColumns;
-            c1[3] = filters;
-            c1[4] = sortKeys;
+            object[] parameters = new object[9];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = selectedColumns;
+            parameters[3] = filters;
+            parameters[4] = sortKeys;
             // startIndex and maxRows page the result. For example, startIndex 50 with maxRows 25
             // asks for the third page of 25 rows, provided the index starts at zero on the server.
-            c1[5] = startIndex;
-            c1[6] = maxRows;
+            parameters[5] = startIndex;
+            parameters[6] = maxRows;
             // Both flags are always sent. exceptionIfExpiredCache and forceNewQuery tell the
             // server how to treat a previously cached query, and the behaviour lives entirely on
             // the server side.
-            c1[7] = exceptionIfExpiredCache;
-            c1[8] = forceNewQuery;
-            object[] c2 = this.Invoke(c0, c1);
+            parameters[7] = exceptionIfExpiredCache;
+            parameters[8] = forceNewQuery;
+            object[] results = this.Invoke(methodName, parameters);
             // Paged rows come back as ArtifactDetail2SoapList. A mismatched reply type throws
             // here.
-            return ((ArtifactDetail2SoapList)(c2[0]));
+            return ((ArtifactDetail2SoapList)(results[0]));
         }
         
         public System.IAsyncResult BegingetArtifactDetailList2(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery, System.AsyncCallback callback, object asyncState) {
-            string c0 = "getArtifactDetailList2";
+            string methodName = "getArtifactDetailList2";
             // This Begin path must keep the same nine-slot order as the synchronous
             // getArtifactDetailList2.
-            object[] c1 = new object[9];
-            c1[0] = sessionId;
-            c1[1] = trackerId;
-            c1[2] = selectedColumns;
-            c1[3] = filters;
-            c1[4] = sortKeys;
-            c1[5] = startIndex;
-            c1[6] = maxRows;
-            c1[7] = exceptionIfExpiredCache;
-            c1[8] = forceNewQuery;
-            return this.BeginInvoke(c0, c1, callback, asyncState);
+            object[] parameters = new object[9];
+            parameters[0] = sessionId;
+            parameters[1] = trackerId;
+            parameters[2] = selectedColumns;
+            parameters[3] = filters;
+            parameters[4] = sortKeys;
+            parameters[5] = startIndex;
+            parameters[6] = maxRows;
+            parameters[7] = exceptionIfExpiredCache;
+            parameters[8] = forceNewQuery;
+            return this.BeginInvoke(methodName, parameters, callback, asyncState);
         }
         
         /// <summary>
@@ -687,8 +687,8 @@ namespace com.brarevik.ce.soap60.webservices.tracker {
         /// exceptionIfExpiredCache, is rethrown here.
         /// </summary>
         public ArtifactDetail2SoapList EndgetArtifactDetailList2(System.IAsyncResult asyncResult) {
-            object[] c0 = this.EndInvoke(asyncResult);
-            return ((ArtifactDetail2SoapList)(c0[0]));
+            object[] results = this.EndInvoke(asyncResult);
+            return ((ArtifactDetail2SoapList)(results[0]));
         }
         
         public void getArtifactDetailList2Async(string sessionId, string trackerId, string[] selectedColumns, SoapFilter[] filters, SoapSortKey[] sortKeys, int startIndex, int maxRows, bool exceptionIfExpiredCache, bool forceNewQuery) {
