@@ -110,7 +110,7 @@ namespace NAnt.SourceForge.Tasks
                 // each run of the nested tasks sees only the current comment's values.
                 for (int row = 0; row < rows.Length; row++)
                 {
-                    CommentSoapRow commentRow = (CommentSoapRow)rows.GetValue(row);
+                    CommentSoapRow commentRow = rows[row];
                     if (!String.IsNullOrEmpty(commentPropertyName))
                         Properties[commentPropertyName] = commentRow.description;
                     // A missing id removes the property rather than leaving it set, so the nested
