@@ -193,8 +193,8 @@ namespace NAnt.SourceForge.Tasks
                     }
                     simpleFileStorageAppSoapService.endFileUpload(sessionId, remote_FileName);
 
-                    string bo = null;
-                    string reservedId = null;
+                    string associationId = null;
+                    string associationDesc = null;
 
                     // The document is created only after endFileUpload, so it refers to a finished
                     // stored file.
@@ -208,8 +208,8 @@ namespace NAnt.SourceForge.Tasks
                                                       Path.GetFileName(documentLocation),
                                                       SourceForgeUtils.MimeType(documentLocation),
                                                       remote_FileName,
-                                                      bo,
-                                                      reservedId);
+                                                      associationId,
+                                                      associationDesc);
 
                     stopwatch.Stop();
                     Log(Level.Verbose, "Create document \"{0}\" completed in {1} ms", DocumentTitle, stopwatch.ElapsedMilliseconds);
