@@ -106,8 +106,8 @@ namespace com.weldelia.ee.schema.sdoc
 		})]
 		public override void validate(SchemaCompiler compiler)
 		{
-			bool flag = false;
-			bool flag2 = false;
+			bool foundAnnotation = false;
+			bool foundSimpleType = false;
 			AxisIterator axisIterator = this.iterateAxis(3);
 			NodeImpl node;
 			while ((node = (NodeImpl)axisIterator.next()) != null)
@@ -116,17 +116,16 @@ namespace com.weldelia.ee.schema.sdoc
 				switch (fingerprint)
 				{
 				case 578:
-					// flag2 is set once the simpleType child has been seen, so an annotation that
-					// comes after it is out of order.
-					if (flag2)
+					// An annotation that comes after the simpleType child is out of order.
+					if (foundSimpleType)
 					{
 						this.mustBeFirstElement("annotation");
 					}
-					if (flag)
+					if (foundAnnotation)
 					{
 						this.duplicateElement("annotation");
 					}
-					flag = true;
+					foundAnnotation = true;
 					break;
 				default:
 					if (fingerprint != 621)
@@ -139,17 +138,17 @@ namespace com.weldelia.ee.schema.sdoc
 						{
 							this.mutuallyExclusiveElementAndAttribute("simpleType", "itemType");
 						}
-						if (flag2)
+						if (foundSimpleType)
 						{
 							this.duplicateElement("simpleType");
 						}
-						flag2 = true;
+						foundSimpleType = true;
 					}
 					break;
 				}
 			}
 			// Reached when there is neither source, for example on an empty list element.
-			if (!this.foundItemType && !flag2)
+			if (!this.foundItemType && !foundSimpleType)
 			{
 				string text = "A <list> element must either have an @itemType attribute or a <simpleType> child";
 				this.error(text);
