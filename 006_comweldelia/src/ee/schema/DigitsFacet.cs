@@ -100,37 +100,37 @@ namespace com.weldelia.ee.schema {
 			{
 				text = String.instancehelper_substring(text, 1);
 			}
-			int num = String.instancehelper_indexOf(text, 46);
-			int num2;
-			int num3;
+			int pointIndex = String.instancehelper_indexOf(text, 46);
+			int integerDigits;
+			int fractionDigits;
 			// For example, "123.45" gives 3 integer and 2 fraction digits, and "0.25" gives 0 and
 			// 2.
-			if (num < 0)
+			if (pointIndex < 0)
 			{
-				num2 = String.instancehelper_length(text);
+				integerDigits = String.instancehelper_length(text);
 				// A single leading zero is not counted, so "0" has no digits.
 				if (String.instancehelper_charAt(text, 0) == '0')
 				{
-					num2--;
+					integerDigits--;
 				}
-				num3 = 0;
+				fractionDigits = 0;
 			}
 			else
 			{
-				num2 = num;
-				num3 = String.instancehelper_length(text) - num2 - 1;
+				integerDigits = pointIndex;
+				fractionDigits = String.instancehelper_length(text) - integerDigits - 1;
 				if (String.instancehelper_charAt(text, 0) == '0')
 				{
-					num2--;
+					integerDigits--;
 				}
 			}
 			if (this is TotalDigitsFacet)
 			{
 				// With a limit of 4, "12.34" passes (2 + 2) and "123.45" fails (5).
-				return num2 + num3 <= requiredValue;
+				return integerDigits + fractionDigits <= requiredValue;
 			}
 			// Only digits after the point count here, so "123.45" passes a limit of 2.
-			return num3 <= requiredValue;
+			return fractionDigits <= requiredValue;
 		}
 
 		[LineNumberTable(new byte[]
