@@ -89,17 +89,17 @@ namespace com.weldelia.ee.schema.sdoc
 			CharSequence charSequence = CharSequence.Cast(value);
 			// Surrounding whitespace is dropped before the comparison, so " suffix " is accepted
 			// as "suffix".
-			string text2 = Whitespace.trim(charSequence);
-			if (text2 != null)
+			string mode = Whitespace.trim(charSequence);
+			if (mode != null)
 			{
-				if (!text2.Equals("interleave") && !text2.Equals("suffix") && !text2.Equals("none"))
+				if (!mode.Equals("interleave") && !mode.Equals("suffix") && !mode.Equals("none"))
 				{
 					// An invalid value leaves mode at its default.
-					this.invalidAttributeValue("mode", text2, "Must be 'interleave' or 'suffix' or 'none");
+					this.invalidAttributeValue("mode", mode, "Must be 'interleave' or 'suffix' or 'none");
 				}
 				else
 				{
-					this.mode = text2;
+					this.mode = mode;
 				}
 			}
 		}
