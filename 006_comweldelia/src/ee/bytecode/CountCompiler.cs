@@ -27,7 +27,7 @@ namespace com.weldelia.ee.bytecode
         public override void compileToPrimitive(CompilerService compiler, Expression expression, Class requiredClass, OnEmpty onEmpty)
         {
             var systemFunctionCall = (SystemFunctionCall)expression;
-            Expression expression2 = systemFunctionCall.getArg(0);
+            Expression argument = systemFunctionCall.getArg(0);
             Generator currentGenerator = compiler.getCurrentGenerator();
             ExpressionCompiler.visitAnnotation(compiler, "count");
             ExpressionCompiler.visitLineNumber(compiler, currentGenerator, expression);
@@ -40,14 +40,14 @@ namespace com.weldelia.ee.bytecode
             // Literals and variable references compile straight to a Sequence whose length is read
             // directly. Any other argument is compiled to an iterator and counted as it is
             // consumed.
-            if (expression2 is Literal || expression2 is VariableReference)
+            if (argument is Literal || argument is VariableReference)
             {
-                compiler.compileToSequence(expression2);
+                compiler.compileToSequence(argument);
                 currentGenerator.invokeStaticMethod(ClassLiteral<SequenceTool>.Value, "getLength", new Class[] { ClassLiteral<Sequence>.Value });
             }
             else
             {
-                compiler.compileToIterator(expression2);
+                compiler.compileToIterator(argument);
                 currentGenerator.invokeStaticMethod(ClassLiteral<net.sf.saxon.functions.Count>.Value, "count", new Class[] { ClassLiteral<SequenceIterator>.Value });
             }
             if (requiredClass == Long.TYPE)
