@@ -66,18 +66,18 @@ namespace com.weldelia.ee.bytecode
 				// The copy has the same length as the context's array, so slots with no parameter
 				// keep their current values. For example, values [a, b, c, d] with parameters for
 				// slots 1 and 3 become [a, b', c, d'].
-				int num = currentMethod.allocateLocal(ikvm.@internal.ClassLiteral<Sequence[]>.Value);
-				NextIterationCompiler.StoreLocal(currentGenerator, num);
-				NextIterationCompiler.LoadLocal(currentGenerator, num);
+				int oldValuesSlot = currentMethod.allocateLocal(ikvm.@internal.ClassLiteral<Sequence[]>.Value);
+				NextIterationCompiler.StoreLocal(currentGenerator, oldValuesSlot);
+				NextIterationCompiler.LoadLocal(currentGenerator, oldValuesSlot);
 				NextIterationCompiler.ArrayLength(currentGenerator);
 				NextIterationCompiler.NewArray(currentGenerator, NextIterationCompiler.GetAsmType(ikvm.@internal.ClassLiteral<Sequence>.Value));
-				int num2 = currentMethod.allocateLocal(ikvm.@internal.ClassLiteral<Sequence[]>.Value);
-				NextIterationCompiler.StoreLocal(currentGenerator, num2);
-				NextIterationCompiler.LoadLocal(currentGenerator, num);
+				int newValuesSlot = currentMethod.allocateLocal(ikvm.@internal.ClassLiteral<Sequence[]>.Value);
+				NextIterationCompiler.StoreLocal(currentGenerator, newValuesSlot);
+				NextIterationCompiler.LoadLocal(currentGenerator, oldValuesSlot);
 				NextIterationCompiler.Push(currentGenerator, 0);
-				NextIterationCompiler.LoadLocal(currentGenerator, num2);
+				NextIterationCompiler.LoadLocal(currentGenerator, newValuesSlot);
 				NextIterationCompiler.Push(currentGenerator, 0);
-				NextIterationCompiler.LoadLocal(currentGenerator, num);
+				NextIterationCompiler.LoadLocal(currentGenerator, oldValuesSlot);
 				NextIterationCompiler.ArrayLength(currentGenerator);
 				// arraycopy(source, 0, target, 0, source length) copies every slot into the new
 				// array.
@@ -96,14 +96,14 @@ namespace com.weldelia.ee.bytecode
 				for (int i = 0; i < parameters.Length; i++)
 				{
 					WithParam withParam = parameters[i];
-					NextIterationCompiler.LoadLocal(currentGenerator, num2);
+					NextIterationCompiler.LoadLocal(currentGenerator, newValuesSlot);
 					NextIterationCompiler.Push(currentGenerator, withParam.getSlotNumber());
 					compiler.compileToSequence(withParam.getSelectExpression());
 					NextIterationCompiler.ArrayStore(currentGenerator, NextIterationCompiler.GetAsmType(ikvm.@internal.ClassLiteral<Sequence>.Value));
 				}
 				compiler.generateGetContext();
 				NextIterationCompiler.CheckClass(currentGenerator, ikvm.@internal.ClassLiteral<XPathContextMajor>.Value);
-				NextIterationCompiler.LoadLocal(currentGenerator, num2);
+				NextIterationCompiler.LoadLocal(currentGenerator, newValuesSlot);
 				// All new values take effect together here, in a single call.
 				NextIterationCompiler.InvokeInstanceMethod(currentGenerator, ikvm.@internal.ClassLiteral<XPathContextMajor>.Value, "resetAllVariableValues", new Class[1] { ikvm.@internal.ClassLiteral<Sequence[]>.Value });
 			}
