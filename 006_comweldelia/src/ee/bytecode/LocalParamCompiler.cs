@@ -124,8 +124,7 @@ namespace com.weldelia.ee.bytecode
 			ifCmp(gen, getIntType(), 154, done.label());
 			// The implicitly required check comes first, so its more specific message is used when
 			// both flags are set.
-			bool flag2 = expr.isImplicitlyRequiredParam();
-			if (flag2)
+			if (expr.isImplicitlyRequiredParam())
 			{
 				string var = new StringBuilder().append("$").append(expr.getVariableQName().getDisplayName()).toString();
 				string msg = new StringBuilder().append("A value must be supplied for parameter ").append(var).append(" because the default value is not a valid instance of the required type").toString();
@@ -133,8 +132,7 @@ namespace com.weldelia.ee.bytecode
 			}
 			else
 			{
-				bool flag3 = expr.isRequiredParam();
-				if (flag3)
+				if (expr.isRequiredParam())
 				{
 					string var2 = new StringBuilder().append("$").append(expr.getVariableQName().getDisplayName()).toString();
 					string msg2 = new StringBuilder().append("No value supplied for required parameter ").append(var2).toString();

@@ -88,14 +88,13 @@ namespace com.weldelia.ee.schema.sdoc
 				{
 					this.error(new StringBuilder().append("Type ").append(value).append(" cannot be used as an item type").toString());
 				}
-				int num2 = num;
 				object configuration = this.getConfiguration();
 				// A null configuration is passed to TypeReference without the cast.
 				if (configuration != null)
 				{
 					configuration = ByteCodeHelper.DynamicCast(configuration, getEnterpriseConfigurationClass());
 				}
-				TypeReference typeReference = new TypeReference(num2, configuration, this);
+				TypeReference typeReference = new TypeReference(num, configuration, this);
 				this.typeDefinition.setItemTypeReference(typeReference);
 			}
 		}
