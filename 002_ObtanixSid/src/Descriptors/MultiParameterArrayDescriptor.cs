@@ -88,7 +88,7 @@ namespace Obtanix.Sid.Descriptors
                 if (!_elementDescriptors[i].Equals(descriptor._elementDescriptors[i]))
                     return false;
             }
-            return Object.Equals(_expression, descriptor._expression); // bug 87066
+            return Object.Equals(_expression, descriptor._expression);
 		}
 
         /// <summary>
