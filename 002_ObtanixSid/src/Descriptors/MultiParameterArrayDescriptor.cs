@@ -198,9 +198,9 @@ namespace Obtanix.Sid.Descriptors
             // element; any other count fails.
             if (value.ElementCount != Size && value.ElementCount != 1)
                 return false;
-            foreach (TextValue string1 in value.Elements)
+            foreach (TextValue element in value.Elements)
 			{
-                if (!DataTypeAsNumeric.CanParse(string1))
+                if (!DataTypeAsNumeric.CanParse(element))
                     return false;
             }
             return true;
