@@ -272,7 +272,7 @@ namespace Obtanix.Sid.Descriptors
             for (int index = 0; index < value.ElementCount; ++index)
             {
                 IDataTypeDescriptor memberType = ((MultiParamArrayElementDescriptor)_elementDescriptors[index]).DataType;
-                primitiveValue.Add((IConvertible)((IBasicDataTypeDescriptor)memberType).ConvertToPrimitive(value[index]));
+                primitiveValue.Add(((IBasicDataTypeDescriptor)memberType).ConvertToPrimitive(value[index]));
             }
             return primitiveValue.ToArray();
         }
