@@ -402,7 +402,7 @@ namespace Obtanix.Sid.Descriptors
         {
             switch (servlinkTypeId)
             {
-                case 48:
+                case FixedRealServlinkTypeId:
                     return new FixedRealDescriptor(16, 16);
             }
             return null;
