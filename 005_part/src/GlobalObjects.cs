@@ -17,7 +17,7 @@ class GlobalObjects
         GlobalObjects.ToolchainQueryObject = new ToolchainQuery(GlobalObjects.Environment);
         GlobalObjects.NativeSizesQueryObject = new NativeSizesQuery(GlobalObjects.Environment);
         GlobalObjects.TextNodeQueryObject = new TextNodeQuery(GlobalObjects.Environment);
-        GlobalObjects.LastQueryResult = (sbyte*)null;
+        GlobalObjects.LastQueryResult = null;
     }
 
     public static MCEnvironment Environment;

@@ -96,7 +96,7 @@ internal class Module1
                 // Each query frees the previous result first, so a returned buffer stays valid
                 // only until the next query call; callers must copy it before querying again and
                 // must never free it themselves.
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.ModuleQueryObject.ModulePattern = new string(module_pattern);
@@ -122,7 +122,7 @@ internal class Module1
             new GlobalObjects();
             if (GlobalObjects.LastQueryResult != null)
             {
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.ResourceQueryObject.Behavior = new string(behavior);
@@ -145,7 +145,7 @@ internal class Module1
             new GlobalObjects();
             if (GlobalObjects.LastQueryResult != null)
             {
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.BehaviorQueryObject.Resource = new string(resource_set);
@@ -168,7 +168,7 @@ internal class Module1
             new GlobalObjects();
             if (GlobalObjects.LastQueryResult != null)
             {
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.ToolchainQueryObject.Module = new string(module);
@@ -190,7 +190,7 @@ internal class Module1
             new GlobalObjects();
             if (GlobalObjects.LastQueryResult != null)
             {
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.NativeSizesQueryObject.Module = new string(module);
@@ -212,7 +212,7 @@ internal class Module1
             new GlobalObjects();
             if (GlobalObjects.LastQueryResult != null)
             {
-                Marshal.FreeHGlobal(new IntPtr((void*)GlobalObjects.LastQueryResult));
+                Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
             GlobalObjects.TextNodeQueryObject.XPath = new string(xpath);
