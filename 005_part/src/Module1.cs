@@ -138,7 +138,7 @@ internal class Module1
     }
 
     [UnmanagedCallersOnly(EntryPoint = "behaviors_query")]
-    internal unsafe static sbyte* behaviors_query(sbyte* resource_set, sbyte* module)
+    internal unsafe static sbyte* behaviors_query(sbyte* resource, sbyte* module)
     {
         try
         {
@@ -148,7 +148,7 @@ internal class Module1
                 Marshal.FreeHGlobal(new IntPtr(GlobalObjects.LastQueryResult));
                 GlobalObjects.LastQueryResult = null;
             }
-            GlobalObjects.BehaviorQueryObject.Resource = new string(resource_set);
+            GlobalObjects.BehaviorQueryObject.Resource = new string(resource);
             GlobalObjects.BehaviorQueryObject.Module = new string(module);
             IntPtr intPtr = Marshal.StringToHGlobalAnsi(GlobalObjects.BehaviorQueryObject.Run());
             GlobalObjects.LastQueryResult = (sbyte*)intPtr.ToPointer();
