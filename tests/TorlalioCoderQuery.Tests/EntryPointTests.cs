@@ -7,19 +7,19 @@ using Xunit;
 namespace TorlalioCoderQuery.Tests
 {
     /// <summary>
-    /// Calls Module1's exported entry points through unmanaged function pointers, as a native host
-    /// does, on the sample MOTOCODER_DIR shipped in 005_part/example. The entry points share one
-    /// environment and one result buffer, so these tests run one at a time.
+    /// Calls EntryPoints' exported entry points through unmanaged function pointers, as a native
+    /// host does, on the sample MOTOCODER_DIR shipped in 005_part/example. The entry points share
+    /// one environment and one result buffer, so these tests run one at a time.
     /// </summary>
-    [Collection("Module1")]
+    [Collection("EntryPoints")]
     public unsafe class EntryPointTests
     {
         private static readonly string Sample = Path.Combine(AppContext.BaseDirectory, "motocoder");
-        private static readonly Type Module1 = Assembly.Load("TorlalioCoderQuery.Native").GetType("Module1");
+        private static readonly Type EntryPoints = Assembly.Load("TorlalioCoderQuery.Native").GetType("EntryPoints");
 
         private static IntPtr Export(string name)
         {
-            return Module1.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).MethodHandle.GetFunctionPointer();
+            return EntryPoints.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).MethodHandle.GetFunctionPointer();
         }
 
         private static void SetEnvironment(string motocoderDir, string product)

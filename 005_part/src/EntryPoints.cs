@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-internal class Module1
+internal class EntryPoints
 {
     /// <summary>
     /// Guards against adding the resolve handler more than once when the environment is set
