@@ -9,7 +9,8 @@ using Xunit;
 namespace Obtanix.Sid.Tests
 {
     /// <summary>
-    /// Error paths the parser checks, and the slips mended in the parser.
+    /// Error paths the parser checks, and how it reads bit vectors, event status tables, fixed reals
+    /// and structures.
     /// </summary>
     public class ParserTests
     {
