@@ -9,7 +9,8 @@ using Xunit;
 namespace Obtanix.Sid.Tests
 {
     /// <summary>
-    /// Error paths the parser checks, and the slips mended in the parser.
+    /// Error paths the parser checks, and how it reads bit vectors, event status tables, fixed reals
+    /// and structures.
     /// </summary>
     public class ParserTests
     {
@@ -73,6 +74,21 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void SkipsCommentsAmongBitsAndSecurityItems()
+        {
+            const string Bits = "<BitVector Size=\"8\"><!-- bit 0 is spare --><Bit Name=\"Run\" Position=\"1\"/></BitVector>";
+            using (SidDocument document = Sample.Inline("<DataItem Name=\"Ctl\" Handle=\"1\">" + Bits + "</DataItem><Constant Name=\"Mask\">" + Bits + "<Value>2</Value></Constant>"
+                + "<SecurityProtocol-ServlinkDA><!-- login items --><DataItem Name=\"PasswordDataItem\" Handle=\"2\"><Integer Size=\"32\"/></DataItem>"
+                + "<DataItem Name=\"LevelDataItem\" Handle=\"3\"><Integer Size=\"8\"/></DataItem><DataItem Name=\"RandomDataItem\" Handle=\"4\"><Integer Size=\"32\"/></DataItem></SecurityProtocol-ServlinkDA>"))
+            {
+                Assert.True(document.ParameterDescriptors.Contains(new ParameterName("Ctl-Run")));
+                BitVectorDescriptor mask = (BitVectorDescriptor)((ConstantDescriptor)document.ConstantDescriptors[new ParameterName("Mask")]).DataTypeDescriptor;
+                Assert.Equal(new ParameterName("Run"), mask.BitNames[1]);
+                Assert.Equal(new ParameterName("LevelDataItem"), ((ServlinkDASecurityDescriptor)document.SecurityDescriptor).LevelDescriptor.Name);
+            }
+        }
+
+        [Fact]
         public void EventStatusKeepsAttributesAfterTheLastEvent()
         {
             using (SidDocument document = Sample.Inline("<EventStatus Name=\"E\"><Attribute Name=\"Text\" IsConst=\"true\"><String MaximumSize=\"8\"/></Attribute>"
@@ -80,6 +96,17 @@ namespace Obtanix.Sid.Tests
             {
                 EventStatusDescriptor events = (EventStatusDescriptor)document.EventStatusDescriptors[new ParameterName("E")];
                 Assert.Equal(new[] { "ID", "Text", "Count" }, events.Attributes.Select(attribute => attribute.Name));
+            }
+        }
+
+        [Fact]
+        public void ArrayWithAnExpressionKeepsTheStepSizeSetOnIt()
+        {
+            using (SidDocument document = Sample.Inline("<DataItem Name=\"Presets\" Handle=\"1\"><MultiParamArray><MultiParamArrayElement Handle=\"2\"><Integer Size=\"16\"/></MultiParamArrayElement></MultiParamArray><Expression>0.5 0</Expression></DataItem>"))
+            {
+                INumericDescriptor presets = (INumericDescriptor)((ParameterDescriptor)document.ArrayDescriptors[new ParameterName("Presets")]).DataTypeDescriptor;
+                presets.MaximumPercentageChange = 25;
+                Assert.Equal(25u, presets.MaximumPercentageChange);
             }
         }
 

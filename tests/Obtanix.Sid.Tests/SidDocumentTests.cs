@@ -275,12 +275,43 @@ namespace Obtanix.Sid.Tests
         }
 
         [Fact]
+        public void WritesIntegerTypeCodesWithTheSignSchemeOfEveryWidth()
+        {
+            using (SidDocument document = Sample.Open())
+            {
+                MemoryStream bytes = new MemoryStream();
+                DataStream stream = new DataStream(bytes, document.IsMostSignificantByteFirst);
+                Parameter(document, "Mode").DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+                ((FunctionDescriptor)document.FunctionDescriptors[new ParameterName("SaveValues")]).InvokeParameterDescriptor.DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+                Parameter(document, "Speed").DataTypeDescriptor.WriteServlinkTypeIdToStream(stream);
+
+                // Signed 8 and 16 bits are 2 and 3; unsigned types add 128.
+                Assert.Equal(new byte[] { 2, 130, 131 }, bytes.ToArray());
+            }
+        }
+
+        [Fact]
         public void NamesFilesAfterTheApplicationIdentifier()
         {
             using (SidDocument document = Sample.Open())
             {
                 Assert.Equal("Pump%3a5418-1234%2fA.sid", document.Identifier.AsFilename);
                 Assert.Equal(document.Identifier, ApplicationIdentifier.CreateFromSidFile("Pump%3A5418-1234%2FA", ".sid"));
+            }
+        }
+
+        [Fact]
+        public void FindsEqualItemsOfAnotherReadInHashedCollections()
+        {
+            using (SidDocument first = Sample.Open())
+            using (SidDocument second = Sample.Open())
+            {
+                Func<SidDocument, object[]> items = document => new object[] { Parameter(document, "Speed"), Parameter(document, "Speed").InitialValue,
+                    ((EnumeratedIntegerDescriptor)Parameter(document, "Mode").DataTypeDescriptor).Enumeration, Array(document, "Presets").DataTypeDescriptor,
+                    Parameter(document, "Gain").DataTypeDescriptor, ((MomentaryFunctionDescriptor)document.FunctionDescriptors[new ParameterName("Jog")]).InvokeParameterDescriptor.DataTypeDescriptor };
+                HashSet<object> seen = new HashSet<object>(items(first)) { first.Identifier };
+                Assert.All(items(second), item => Assert.True(seen.Contains(item), item.ToString()));
+                Assert.True(seen.Contains(ApplicationIdentifier.CreateFromSidFile("PUMP%3A5418-1234%2FA", ".sid")));
             }
         }
 

@@ -647,6 +647,10 @@ namespace Obtanix.Sid.Descriptors
         /// </summary>
         private void InsertPredefinedAttributes()
         {
+            if (_attributes == null)
+            {
+                _attributes = new AttributeDescriptor[0];
+            }
             var tempAttributes = new List<AttributeDescriptor>(_attributes);
             InsertIdColumn(tempAttributes);
             // The Event column is added only when events carry more constants than there are
@@ -926,7 +930,7 @@ namespace Obtanix.Sid.Descriptors
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return Identifier;
             }
 
             /// <summary>
@@ -1041,7 +1045,7 @@ namespace Obtanix.Sid.Descriptors
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return _name != null ? _name.GetHashCode() : 0;
             }
         }
 

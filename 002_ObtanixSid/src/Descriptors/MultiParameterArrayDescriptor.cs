@@ -13,6 +13,8 @@ namespace Obtanix.Sid.Descriptors
         private bool _isMonotonicRestricted;
         private ArrayList _elementDescriptors;
         private readonly ExpressionDescriptor _expression;
+        [NonSerialized]
+        private FloatDescriptor _expressionDataType;
 
 		public MultiParameterArrayDescriptor(ArrayList elementDescriptors)
 		{
@@ -86,16 +88,16 @@ namespace Obtanix.Sid.Descriptors
                 if (!_elementDescriptors[i].Equals(descriptor._elementDescriptors[i]))
                     return false;
             }
-            return Object.Equals(_expression, descriptor._expression); // bug 87066
+            return Object.Equals(_expression, descriptor._expression);
 		}
 
         /// <summary>
-        /// The hash code is by reference while Equals compares contents, so equal instances can
-        /// hash differently in hashed collections.
+        /// The hash code uses only the element count, so instances that Equals treats as equal
+        /// hash the same in hashed collections.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _elementDescriptors.Count;
         }
 
 		#endregion
@@ -124,7 +126,11 @@ namespace Obtanix.Sid.Descriptors
             {
                 // Note: If there is an expression, we treat this the same as a float.  
                 if (_expression != null)
-                    return new FloatDescriptor(FloatDescriptor.PrecisionEnum.Single);
+                {
+                    if (_expressionDataType == null)
+                        _expressionDataType = new FloatDescriptor(FloatDescriptor.PrecisionEnum.Single);
+                    return _expressionDataType;
+                }
                 return DeviceDataType;
             }
         }
@@ -192,9 +198,9 @@ namespace Obtanix.Sid.Descriptors
             // element; any other count fails.
             if (value.ElementCount != Size && value.ElementCount != 1)
                 return false;
-            foreach (TextValue string1 in value.Elements)
+            foreach (TextValue element in value.Elements)
 			{
-                if (!DataTypeAsNumeric.CanParse(string1))
+                if (!DataTypeAsNumeric.CanParse(element))
                     return false;
             }
             return true;
@@ -212,7 +218,7 @@ namespace Obtanix.Sid.Descriptors
 		
 		public bool IsRangeConstrained(RangeLimitDescriptor minimum, RangeLimitDescriptor maximum)
 		{
-			return (!DefaultMinimumRangeLimit().Equals(minimum) || !DefaultMaximumRangeLimit().Equals(maximum));
+			return (!Equals(DefaultMinimumRangeLimit(), minimum) || !Equals(DefaultMaximumRangeLimit(), maximum));
 		}
 
 		#endregion
@@ -266,7 +272,7 @@ namespace Obtanix.Sid.Descriptors
             for (int index = 0; index < value.ElementCount; ++index)
             {
                 IDataTypeDescriptor memberType = ((MultiParamArrayElementDescriptor)_elementDescriptors[index]).DataType;
-                primitiveValue.Add((IConvertible)((IBasicDataTypeDescriptor)memberType).ConvertToPrimitive(value[index]));
+                primitiveValue.Add(((IBasicDataTypeDescriptor)memberType).ConvertToPrimitive(value[index]));
             }
             return primitiveValue.ToArray();
         }

@@ -1,33 +1,38 @@
 namespace com.weldelia.functions.map
 {
-	[global::IKVM.Attributes.SourceFileAttribute("ImmutableMap.java")]
-	[global::IKVM.Attributes.ModifiersAttribute((global::IKVM.Attributes.Modifiers)32)]
-	[global::IKVM.Attributes.SignatureAttribute("Lnet/sf/saxon/tree/iter/IteratorIterator<Lnet/sf/saxon/value/AtomicValue;>;")]
-	[global::IKVM.Attributes.InnerClassAttribute(null, (global::IKVM.Attributes.Modifiers)0)]
-	[global::IKVM.Attributes.EnclosingMethodAttribute("com.weldelia.functions.map.ImmutableMap", "keys", "()Lnet.sf.saxon.tree.iter.UnfailingIterator;")]
-	internal sealed partial class KeyIterator : global::net.sf.saxon.tree.iter.IteratorIterator
+	
+	/// <summary>
+	/// Iterates a map's keys as atomic values.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("ImmutableMap.java")]
+	[global::IKVM.Attributes.InnerClass(null, default(global::IKVM.Attributes.Modifiers))]
+	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super, null)]
+	[global::IKVM.Attributes.EnclosingMethod("com.weldelia.functions.map.ImmutableMap", "keys", "()Lnet.sf.saxon.tree.iter.UnfailingIterator;")]
+	[global::IKVM.Attributes.Signature("Lnet/sf/saxon/tree/iter/IteratorIterator<Lnet/sf/saxon/value/AtomicValue;>;")]
+	internal sealed class KeyIterator : net.sf.saxon.tree.iter.IteratorIterator
 	{
+		/// <summary>
+		/// Kept only so getAnother can restart the walk; the base iterator alone cannot be reset.
+		/// </summary>
+		private ImmutableMap map;
+		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute(434)]
-		[global::IKVM.Attributes.SignatureAttribute("()Lnet/sf/saxon/tree/iter/UnfailingIterator<Lnet/sf/saxon/value/AtomicValue;>;")]
+		[global::IKVM.Attributes.LineNumberTable(431)]
+		[global::IKVM.Attributes.Signature("()Lnet/sf/saxon/tree/iter/UnfailingIterator<Lnet/sf/saxon/value/AtomicValue;>;")]
 		public override global::net.sf.saxon.tree.iter.UnfailingIterator getAnother()
 		{
-			// A fresh walk comes from asking the map again for its keys, not from rewinding this
-			// one, so it restarts from the first key. Because the map cannot change, the new walk
-			// yields the same keys.
-			return ast.keys();
+			// Rather than rewinding this iterator, a new walk is begun by asking the owning map
+			// for its keys again, so the copy always starts from the first key whatever this one
+			// has consumed.
+			return map.keys();
 		}
-
-		/// <summary>
-		/// The Java iterator b supplies the keys for this walk, while a is kept only so getAnother
-		/// can start another walk.
-		/// </summary>
+		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute(431)]
-		internal KeyIterator(global::com.weldelia.functions.map.ImmutableMap a, global::java.util.Iterator b) : 
-				base(b)
+		[global::IKVM.Attributes.LineNumberTable(428)]
+		internal KeyIterator(ImmutableMap owner, global::java.util.Iterator iterator)
+			: base(iterator)
 		{
-			ast = a;
+			map = owner;
 		}
 	}
 }
