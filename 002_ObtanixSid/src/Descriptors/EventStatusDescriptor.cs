@@ -92,7 +92,7 @@ namespace Obtanix.Sid.Descriptors
         /// <summary>
         /// Several stream layouts are read. Single handles are wrapped into
         /// CommunicationProperties, and the oldest layout has no _attributes and names its handles
-        /// "_reset...". In that oldest case _attributes stays null until FinishDeserializing.
+        /// "_reset...". In that oldest case _attributes starts empty.
         /// </summary>
         private EventStatusDescriptor(SerializationInfo info, StreamingContext context)
         {
@@ -129,6 +129,7 @@ namespace Obtanix.Sid.Descriptors
             }
             else /* old style */
             {
+                _attributes = new AttributeDescriptor[0];
                 _commandCommunicationProperties = new CommunicationProperties(info.GetUInt32("_resetCommandHandle"));
                 _selectorCommunicationProperties = new CommunicationProperties(info.GetUInt32("_resetSelectorHandle"));
             }
@@ -647,10 +648,6 @@ namespace Obtanix.Sid.Descriptors
         /// </summary>
         private void InsertPredefinedAttributes()
         {
-            if (_attributes == null)
-            {
-                _attributes = new AttributeDescriptor[0];
-            }
             var tempAttributes = new List<AttributeDescriptor>(_attributes);
             InsertIdColumn(tempAttributes);
             // The Event column is added only when events carry more constants than there are
