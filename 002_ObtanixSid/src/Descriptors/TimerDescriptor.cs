@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Xml;
 using System.Diagnostics;
-using System.Text.RegularExpressions;
 using Obtanix.Utility;
 
 namespace Obtanix.Sid.Descriptors {
@@ -124,10 +123,15 @@ namespace Obtanix.Sid.Descriptors {
         /// <param name="inputValue">The candidate value.</param>
         /// <returns>True if the value can be parsed into a valid timer. </returns>
         public bool CanParse(TextValue inputValue) {
-            // Only an optional culture positive sign followed by digits matches. A sign, decimal
-            // point or separator of any other kind is rejected.
-            String regInt = "^" + Regex.Escape(inputValue.CultureInfo.NumberFormat.PositiveSign) + "?\\d+$";
-            return Regex.IsMatch(inputValue.AsString(), regInt);
+            // The value is accepted in the duration form that is written to and read from the
+            // stream.
+            try {
+                inputValue.AsTimeSpan();
+                return true;
+            }
+            catch (Exception) {
+                return false;
+            }
 		}
 
 		/// <summary>
@@ -229,8 +233,7 @@ namespace Obtanix.Sid.Descriptors {
         /// <returns>The resulting timer value.</returns>
         /// <exception type="ArgumentException">If the input string Can not be parsed as a timer value.</exception>
         public TextValue CreateValue(string value) {
-            // CanParse accepts only an integer string. That string is kept as it stands, without
-            // being converted to a TimeSpan.
+            // The string is kept as it stands, without being converted to a TimeSpan.
             TextValue textValue = new TextValue(value);
             if (!CanParse(textValue)) {
                 throw new ArgumentException("Invalid value");
