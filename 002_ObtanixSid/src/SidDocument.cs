@@ -223,20 +223,24 @@ namespace Obtanix.Sid
         #endregion EnforceStrictSettingsConversion
 
         #region PreSettingsLoadFunction
-        /// <summary>
-        /// Not parsed on access. This stays null until another property has triggered
-        /// ParseDescriptors.
-        /// </summary>
         public FunctionDescriptor PreSettingsLoadFunction
         {
-            get { return _preSettingsLoadFunction; }
+            get
+            {
+                ParseDescriptors();
+                return _preSettingsLoadFunction;
+            }
         }
         #endregion PreSettingsLoadFunction
 
         #region PostSettingsLoadFunction
         public FunctionDescriptor PostSettingsLoadFunction
         {
-            get { return _postSettingsLoadFunction; }
+            get
+            {
+                ParseDescriptors();
+                return _postSettingsLoadFunction;
+            }
         }
         #endregion PostSettingsLoadFunction
 
@@ -525,8 +529,7 @@ namespace Obtanix.Sid
         #region Methods
 
         /// <summary>
-        /// Errors are only traced, so _xmlReader can stay null. Later use then fails with a
-        /// NullReferenceException.
+        /// Errors are traced and then surface as a FormatException wrapping the cause.
         /// </summary>
         private void InitializeXMLReader(Stream inStream)
         {
@@ -540,6 +543,7 @@ namespace Obtanix.Sid
             catch (Exception e)
             {
                 Trace.WriteLine("Error initializing SID document. " + e.Message);
+                throw new FormatException("Invalid SID format.", e);
             }
         }
 
@@ -606,24 +610,25 @@ namespace Obtanix.Sid
             {
                 XmlDocument xmlDocument = new XmlDocument();
                 XmlNode xmlNode = xmlDocument.ReadNode(_xmlReader);
-                if (xmlNode.NodeType != XmlNodeType.XmlDeclaration)
+                if (xmlNode == null || xmlNode.NodeType != XmlNodeType.XmlDeclaration)
                 {
                     throw new XmlException("Missing declaration element in SID file.");
                 }
 
                 _serviceIntDefNode = xmlDocument.ReadNode(_xmlReader);
 
-                _sidAttributes = new SidAttributesDescriptor(_serviceIntDefNode);
+                SidAttributesDescriptor sidAttributes = new SidAttributesDescriptor(_serviceIntDefNode);
 
-                if (_sidAttributes.Schema == null || !IsSupportedSchema(_sidAttributes.Schema))
+                if (sidAttributes.Schema == null || !IsSupportedSchema(sidAttributes.Schema))
                 {
                     if (_xmlReader != null)
                     {
                         _xmlReader.Close();
                     }
                     throw new XmlException(string.Format("Invalid SID file. Unsupported schema version({0}).",
-                                                            _sidAttributes.Schema));
+                                                            sidAttributes.Schema));
                 }
+                _sidAttributes = sidAttributes;
 
             }
             catch (XmlException e) { HandleException(e); }

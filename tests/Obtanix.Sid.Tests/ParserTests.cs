@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Xml;
 using Obtanix.Sid;
@@ -26,7 +27,16 @@ namespace Obtanix.Sid.Tests
             using (SidDocument document = Sample.Inline(string.Empty, header))
             {
                 Assert.Throws<FormatException>(() => document.Identifier);
+                Assert.Throws<FormatException>(() => document.Identifier);
             }
+        }
+
+        [Fact]
+        public void RejectsAStreamThatCannotBeRead()
+        {
+            MemoryStream closed = new MemoryStream();
+            closed.Close();
+            Assert.Throws<FormatException>(() => new SidDocument(closed));
         }
 
         [Theory]

@@ -173,6 +173,11 @@ namespace Obtanix.Sid.Tests
         [Fact]
         public void ReadsGroupsSettingsPoliciesAndLogicManagers()
         {
+            using (SidDocument first = Sample.Open(), second = Sample.Open())
+            {
+                Assert.Equal(new ParameterName("PreLoad"), first.PreSettingsLoadFunction.Name);
+                Assert.Equal(new ParameterName("PostLoad"), second.PostSettingsLoadFunction.Name);
+            }
             using (SidDocument document = Sample.Open())
             {
                 Assert.True(document.SupportsGroups);
@@ -235,6 +240,8 @@ namespace Obtanix.Sid.Tests
                 Assert.False(speed.CanParse(new TextValue("-5")));
                 Assert.Throws<ArgumentException>(() => speed.DataTypeDescriptor.CreateValue("fast"));
                 Assert.Equal("1,650", ((INumericDescriptor)speed.DataTypeDescriptor).Increment(speed.InitialValue, "#,0", CultureInfo.InvariantCulture, 10));
+
+                Assert.Equal("00:01:30", Parameter(document, "RunTime").DataTypeDescriptor.CreateValue("00:01:30").AsString());
 
                 ParameterDescriptor gain = Parameter(document, "Gain");
                 Assert.Equal("1,50", ((IFormatDescriptor)gain.DataTypeDescriptor).Format(gain.InitialValue, "0.00", new CultureInfo("de-DE")));
