@@ -140,10 +140,10 @@ namespace com.weldelia.ee.bytecode
 						}
 					}
 				}
-				// A failed comparison falls through to here and then pushes false.
-				meth.placeLabel(returnFalse);
 				meth.releaseLocal(item);
 			}
+			// A failed comparison falls through to here and then pushes false.
+			meth.placeLabel(returnFalse);
 			// Only one of false or true is left on the stack.
 			g.push(false);
 			g.goTo(endCmpToInt);
