@@ -39,6 +39,8 @@ namespace com.weldelia.ee.bytecode.converter
 			{
 				throw new IllegalArgumentException();
 			}
+			LabelInfo labelInfo3 = currentMethod.newLabel("end");
+			LabelInfo labelInfo2 = currentMethod.newLabel("notNullIntToUntyped");
 			if (compiler.isInRangeForLong(baseExpression))
 			{
 				compiler.compileToPrimitive(baseExpression, Long.TYPE, onEmpty);
@@ -50,6 +52,15 @@ namespace com.weldelia.ee.bytecode.converter
 			else
 			{
 				compiler.compileToItem(baseExpression);
+				if (num != 0)
+				{
+					// ifNonNull consumes the reference, so a copy is kept for the conversion
+					// below; a null (empty) item is handed to onEmpty.
+					currentGenerator.dup();
+					currentGenerator.ifNonNull(labelInfo2.label());
+					ExpressionCompiler.handleEmptyStringResult(onEmpty, currentGenerator, currentMethod, labelInfo3);
+					currentMethod.placeLabel(labelInfo2);
+				}
 				currentGenerator.checkClass(ClassLiteral<IntegerValue>.Value);
 				if (requiredClass == ClassLiteral<string>.Value)
 				{
@@ -60,6 +71,7 @@ namespace com.weldelia.ee.bytecode.converter
 					currentGenerator.invokeInstanceMethod(ClassLiteral<IntegerValue>.Value, "getStringValueCS", new Class[0]);
 				}
 			}
+			currentMethod.placeLabel(labelInfo3);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
