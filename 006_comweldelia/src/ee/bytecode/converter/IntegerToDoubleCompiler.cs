@@ -50,6 +50,16 @@ namespace com.weldelia.ee.bytecode.converter
 				// Otherwise the operand is built as an item, checked to be an IntegerValue and
 				// asked for its double value, so both branches leave one double on the stack.
 				compiler.compileToItem(argument);
+				if (allowsEmpty)
+				{
+					// A null (empty) item is popped and handed to onEmpty, which jumps away.
+					global::com.weldelia.ee.bytecode.util.LabelInfo notNull = methXYZ.newLabel("notNull");
+					generator.dup();
+					generator.ifNonNull(notNull.label());
+					generator.pop();
+					onEmpty.generate(generator);
+					methXYZ.placeLabel(notNull);
+				}
 				generator.checkClass(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value);
 				generator.invokeInstanceMethod(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value, "getDoubleValue", new global::java.lang.@Class[]{});
 			}

@@ -50,6 +50,16 @@ namespace com.weldelia.ee.bytecode.converter
 				// from double to float, which can lose more precision. Both branches still leave
 				// one float on the stack.
 				compiler.compileToItem(argument);
+				if (allowsEmpty)
+				{
+					// A null (empty) item is popped and handed to onEmpty, which jumps away.
+					global::com.weldelia.ee.bytecode.util.LabelInfo notNull = methXYZ.newLabel("notNull");
+					generator.dup();
+					generator.ifNonNull(notNull.label());
+					generator.pop();
+					onEmpty.generate(generator);
+					methXYZ.placeLabel(notNull);
+				}
 				generator.checkClass(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value);
 				generator.invokeInstanceMethod(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value, "getDoubleValue", new global::java.lang.@Class[]{});
 				global::org.objectweb.asm.Type typeX_2 = global::org.objectweb.asm.Type.DOUBLE_TYPE;
