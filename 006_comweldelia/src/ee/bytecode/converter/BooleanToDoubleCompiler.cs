@@ -57,8 +57,9 @@ namespace com.weldelia.ee.bytecode.converter{
             if (emptiesPermitted && !(onEmpty is com.weldelia.ee.bytecode.util.OnEmpty.UnwindAndJump)) {
                 throw new java.lang.IllegalArgumentException();
             }
-            // The operand's boolean must be on the stack before the ifTrue test consumes it.
-            compiler.compileToBoolean(@operator);
+            // The operand's boolean must be on the stack before the ifTrue test consumes it. An
+            // empty operand goes to onEmpty.
+            compiler.compileToPrimitive(@operator, java.lang.Boolean.TYPE, onEmpty);
             com.weldelia.ee.bytecode.util.LabelInfo istrue = gmi.newLabel("isTrue");
             com.weldelia.ee.bytecode.util.LabelInfo castend = gmi.newLabel("castEnd");
             // Branch layout: the false case falls through and pushes 0.0, and the true case pushes

@@ -36,7 +36,8 @@ namespace com.weldelia.ee.bytecode.converter{
         
         /// <summary>
         /// Needs no branch: on the JVM a boolean is already an int on the stack, 0 for false and 1
-        /// for true. Compiling the operand to boolean therefore leaves the integer result directly.
+        /// for true. Compiling the operand to a boolean primitive therefore leaves the integer
+        /// result directly, and an empty operand goes to onEmpty.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] {
@@ -57,7 +58,7 @@ namespace com.weldelia.ee.bytecode.converter{
             if (emptiesPermitted && !(onEmpty is com.weldelia.ee.bytecode.util.OnEmpty.UnwindAndJump)) {
                 throw new java.lang.IllegalArgumentException();
             }
-            compiler.compileToBoolean(@operator);
+            compiler.compileToPrimitive(@operator, java.lang.Boolean.TYPE, onEmpty);
         }
         
         /// <summary>

@@ -65,8 +65,9 @@ namespace com.weldelia.ee.bytecode.converter
             {
                 throw new java.lang.IllegalArgumentException();
             }
-            // Leaves the boolean value of the operand on the stack for ifTrue to consume.
-            compiler.compileToBoolean(sourceExpression);
+            // Leaves the boolean value of the operand on the stack for ifTrue to consume. An
+            // empty operand goes to onEmpty.
+            compiler.compileToPrimitive(sourceExpression, java.lang.Boolean.TYPE, onEmpty);
             onTrue = currentMethodInfo.newLabel("isTrue");
             currentMethodInfo.newLabel("makeitem");
             done = currentMethodInfo.newLabel("castEnd");

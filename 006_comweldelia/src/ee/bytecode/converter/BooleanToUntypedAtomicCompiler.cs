@@ -71,8 +71,9 @@ namespace com.weldelia.ee.bytecode.converter
             {
                 throw new java.lang.IllegalArgumentException();
             }
-            // Leaves the operand's boolean on the stack for ifTrue.
-            compiler.compileToBoolean(sourceExpression);
+            // Leaves the operand's boolean on the stack for ifTrue. An empty operand goes to
+            // onEmpty.
+            compiler.compileToPrimitive(sourceExpression, java.lang.Boolean.TYPE, onEmpty);
             onTrue = currentMethodInfo.newLabel("isTrue");
             currentMethodInfo.newLabel("makeitem");
             done = currentMethodInfo.newLabel("castEnd");
