@@ -13,7 +13,7 @@ namespace com.weldelia.ee.bytecode
 	
 	
 	/// <summary>
-	/// Compiles a LocalParamBlock by storing each parameter's select value into its slot, one
+	/// Compiles a LocalParamBlock by compiling each of its parameters in push mode, one
 	/// parameter after another in operand order.
 	/// </summary>
 	public class LocalParamBlockCompiler : ToPushCompiler
@@ -58,17 +58,9 @@ namespace com.weldelia.ee.bytecode
 			{
 				net.sf.saxon.expr.Operand operand = (net.sf.saxon.expr.Operand)ie.next();
 				LocalParam lp = (LocalParam)operand.getChildExpression();
-				// The context and slot are pushed before the sequence so that setLocalVariable
-				// gets (slot, Sequence) on the context as receiver. No supplied value is tested
-				// here, so the select expression is always evaluated.
-				compiler.generateGetContext();
-				push(gen, lp.getSlotNumber());
-				compiler.compileToSequence(lp.getSelectExpression());
-				invokeInstanceMethod(gen, global::ikvm.@internal.ClassLiteral<XPathContext>.Value, "setLocalVariable", new global::java.lang.Class[]
-				{
-					global::java.lang.Integer.TYPE,
-					global::ikvm.@internal.ClassLiteral<net.sf.saxon.om.Sequence>.Value
-				});
+				// Each parameter is compiled by its own compiler, which tests for a supplied value
+				// first and evaluates the default, or raises XTDE0700, only when none was supplied.
+				compiler.compileToPush(lp);
 			}
 		}
 		
