@@ -32,18 +32,26 @@ public class WhichOfCompiler : ExpressionCompiler{
         GeneratedMethodInfo currentMethodInfo = compiler.getCurrentMethod();
         visitAnnotation(compiler, "WhichOfCompiler-Primitive");
         // A single end label is shared by all conditions, so it is created once, before the loop.
-        currentMethodInfo.newLabel("endWhichOf");
-        // Counts conditions from zero and is used only to make each label name unique.
+        LabelInfo end = currentMethodInfo.newLabel("endWhichOf");
+        // Counts conditions from zero; it names each label and is the result pushed when that
+        // condition is the first one true.
         int i = 0;
-        // Each condition gets its own label, such as notTrue0 and notTrue1 for the first two. The
-        // label is placed right after that condition's boolean code. With no conditions, only
-        // endWhichOf is created.
+        // Each condition gets its own label, such as notTrue0 and notTrue1 for the first two. A
+        // false condition jumps to its label, placed after the push of i and the jump to
+        // endWhichOf, so the next condition is tested.
         foreach (Expression actions in compilable.getConditions()){
             LabelInfo info = currentMethodInfo.newLabel(new java.lang.StringBuilder().append("notTrue").append(i).toString());
             compiler.compileToBoolean(actions);
-            info.label();
+            g.ifFalse(info);
+            g.push(i);
+            g.goTo(end);
+            currentMethodInfo.placeLabel(info);
             i++;
         }
+        // Reached only when no condition is true (at once with no conditions); the caller's
+        // OnEmpty decides what is left on the stack.
+        onEmpty.generate(g);
+        currentMethodInfo.placeLabel(end);
     }
 
     [Throws(new String[]{"com.weldelia.ee.bytecode.util.CannotCompileException"})]
