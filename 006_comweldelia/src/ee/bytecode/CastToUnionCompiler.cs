@@ -31,8 +31,8 @@ namespace com.weldelia.ee.bytecode
         }
 
         /// <summary>
-        /// The iterator form repeats the item form apart from its annotation text, so both emit the
-        /// same argument code.
+        /// The iterator form emits the same argument code as the item form, then wraps the item
+        /// in a singleton iterator.
         /// </summary>
         public override void compileToIterator(CompilerService compiler, Expression expression)
         {
@@ -46,8 +46,10 @@ namespace com.weldelia.ee.bytecode
 
             LabelInfo end = mi.newLabel("end-CastUnion");
 
-            // As in compileToItem, the argument is compiled as an item, not as an iterator.
+            // As in compileToItem, the argument is compiled as an item; SingletonIterator.makeIterator
+            // turns it into the iterator this method must leave (an empty one for null).
             compiler.compileToItem(arg);
+            gen.invokeStaticMethod(ikvm.@internal.ClassLiteral<net.sf.saxon.tree.iter.SingletonIterator>.Value, "makeIterator", new java.lang.Class[] {ikvm.@internal.ClassLiteral<net.sf.saxon.om.Item>.Value});
         }
     }
 }
