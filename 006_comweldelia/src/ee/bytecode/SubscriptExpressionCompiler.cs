@@ -5,7 +5,8 @@ namespace com.weldelia.ee.bytecode
 	/// <summary>
 	/// Compiles a positional subscript such as seq[n] to bytecode that leaves one item, or null for
 	/// the empty sequence, on the operand stack. The math and ifZCmp opcodes are JVM constants: 126
-	/// is IAND, 100 is ISUB, 96 is IADD, 154 is IFNE and 157 is IFGT.
+	/// is IAND, 100 is ISUB, 96 is IADD, 154 is IFNE, 155 is IFLT, 157 is IFGT
+	/// and 158 is IFLE.
 	/// </summary>
 	public class SubscriptExpressionCompiler : global::com.weldelia.ee.bytecode.ToItemCompiler
 	{
@@ -128,7 +129,7 @@ namespace com.weldelia.ee.bytecode
 				}
 			}
 			// Exit labels for the runtime path. returnEmpty expects nothing extra on the stack.
-			// popAndreturnEmpty expects one leftover NumericValue.
+			// popAndreturnEmpty expects one leftover subscript value, a NumericValue or an int.
 			global::com.weldelia.ee.bytecode.util.LabelInfo returnEmpty = methodInfo.newLabel("returnEmpty");
 			global::com.weldelia.ee.bytecode.util.LabelInfo popAndreturnEmpty = methodInfo.newLabel("popAndReturnEmpty");
 			global::com.weldelia.ee.bytecode.util.LabelInfo finish = methodInfo.newLabel("end");
@@ -145,6 +146,10 @@ namespace com.weldelia.ee.bytecode
 					// If the subscript turns out empty, the generated code unwinds and jumps to
 					// returnEmpty, which pushes null as the result.
 					compiler.compileToPrimitive(subscription, global::java.lang.Integer.TYPE, new global::com.weldelia.ee.bytecode.util.OnEmpty.UnwindAndJump(returnEmpty));
+					// A subscript of 0 or less matches no position, so the int is popped and the
+					// result is empty.
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.dup(generator);
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 158, popAndreturnEmpty.label());
 				}
 				else
 				{
@@ -170,8 +175,17 @@ namespace com.weldelia.ee.bytecode
 					// 3000000000. No item can have that position, so the value is popped and the
 					// result is empty.
 					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 157, popAndreturnEmpty.label());
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.dup(generator);
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.push(generator, 1L);
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.invokeInstanceMethod(generator, global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.NumericValue>.Value, "compareTo", new global::java.lang.Class[]
+					{
+						global::java.lang.Long.TYPE
+					});
+					// compareTo below zero means the subscript is less than 1, e.g. 0 or -2. No item
+					// can have that position, so the value is popped and the result is empty.
+					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 155, popAndreturnEmpty.label());
 					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.invokeInstanceMethod(generator, global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.NumericValue>.Value, "longValue", new global::java.lang.Class[0]);
-					// This narrowing only runs after the value was shown to be no greater than
+					// This narrowing only runs after the value was shown to be from 1 to
 					// Integer.MAX_VALUE.
 					global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.cast(generator, global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.longType(), global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.intType());
 				}
@@ -193,8 +207,15 @@ namespace com.weldelia.ee.bytecode
 				{
 					global::java.lang.Long.TYPE
 				});
-				// Same upper-bound exit as the integer branch.
+				// Same upper-bound and lower-bound exits as the integer branch.
 				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 157, popAndreturnEmpty.label());
+				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.dup(generator);
+				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.push(generator, 1L);
+				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.invokeInstanceMethod(generator, global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.NumericValue>.Value, "compareTo", new global::java.lang.Class[]
+				{
+					global::java.lang.Long.TYPE
+				});
+				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 155, popAndreturnEmpty.label());
 				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.dup(generator);
 				global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.invokeInstanceMethod(generator, global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.NumericValue>.Value, "isWholeNumber", new global::java.lang.Class[0]);
 				// A fractional subscript such as 2.5 matches no position. The still-duplicated
@@ -218,8 +239,8 @@ namespace com.weldelia.ee.bytecode
 			compiler.compileToIterator(baseExpression);
 			global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.loadLocal(generator, subscriptVar);
 			// Index 0, i.e. subscript 1, needs just the iterator's first item, with no dispatch on
-			// the iterator kind. Subscripts of 0 or less have a negative index and take the
-			// nonZero branch.
+			// the iterator kind. Subscripts of 0 or less were sent to the empty exits above, so
+			// only positive indexes take the nonZero branch.
 			global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.ifZCmp(generator, 154, nonZero.label());
 			global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.invokeInstanceMethod(generator, global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.om.SequenceIterator>.Value, "next", new global::java.lang.Class[0]);
 			global::com.weldelia.ee.bytecode.SubscriptExpressionCompiler.goTo(generator, finish);
