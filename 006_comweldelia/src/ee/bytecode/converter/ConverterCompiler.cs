@@ -35,6 +35,20 @@ namespace com.weldelia.ee.bytecode.converter
 		public abstract void compileToItem(CompilerService cs, global::net.sf.saxon.expr.Expression e);
 
 		/// <summary>
+		/// Tests the item on the stack: a null (empty) item is popped and handed to onEmpty, which
+		/// jumps away; any other item stays for the conversion.
+		/// </summary>
+		protected static void generateEmptyItemTest(Generator generator, GeneratedMethodInfo method, OnEmpty onEmpty)
+		{
+			LabelInfo notNull = method.newLabel("notNull");
+			generator.dup();
+			generator.ifNonNull(notNull.label());
+			generator.pop();
+			onEmpty.generate(generator);
+			method.placeLabel(notNull);
+		}
+
+		/// <summary>
 		/// Handles any atomic-to-atomic cast through a Converter. It uses one picked at compile
 		/// time if the expression has one, and otherwise looks one up at run time from the value's
 		/// primitive type.

@@ -46,13 +46,7 @@ public class IntegerToBooleanCompiler : ConverterCompiler
             compiler.compileToItem(operand);
             if (allowsEmpty)
             {
-                // A null (empty) item is popped and handed to onEmpty, which jumps away.
-                LabelInfo notNull = currentMethod.newLabel("notNull");
-                generator.dup();
-                generator.ifNonNull(notNull.label());
-                generator.pop();
-                onEmpty.generate(generator);
-                currentMethod.placeLabel(notNull);
+                generateEmptyItemTest(generator, currentMethod, onEmpty);
             }
             generator.checkClass(ClassLiteral<IntegerValue>.Value);
             generator.invokeInstanceMethod(ClassLiteral<IntegerValue>.Value, "longValue", new Class[0]);

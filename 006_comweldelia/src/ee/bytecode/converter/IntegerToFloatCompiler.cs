@@ -52,13 +52,7 @@ namespace com.weldelia.ee.bytecode.converter
 				compiler.compileToItem(argument);
 				if (allowsEmpty)
 				{
-					// A null (empty) item is popped and handed to onEmpty, which jumps away.
-					global::com.weldelia.ee.bytecode.util.LabelInfo notNull = methXYZ.newLabel("notNull");
-					generator.dup();
-					generator.ifNonNull(notNull.label());
-					generator.pop();
-					onEmpty.generate(generator);
-					methXYZ.placeLabel(notNull);
+					generateEmptyItemTest(generator, methXYZ, onEmpty);
 				}
 				generator.checkClass(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value);
 				generator.invokeInstanceMethod(global::ikvm.@internal.ClassLiteral<global::net.sf.saxon.value.IntegerValue>.Value, "getDoubleValue", new global::java.lang.@Class[]{});
